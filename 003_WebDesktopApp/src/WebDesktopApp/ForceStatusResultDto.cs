@@ -1,0 +1,9 @@
+namespace WebDesktopApp
+{
+    public class ForceStatusResultDto
+    {
+        public bool IsSuccess { get; set; }
+
+        public string LastOfflineRequestUserFullname { get; set; }
+    }
+}

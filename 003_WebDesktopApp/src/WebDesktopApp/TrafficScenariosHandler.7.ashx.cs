@@ -1,0 +1,51 @@
+using System.Web;
+using Braroro.Omnia.TrafficEventService;
+using EventEngine.EventHandling;
+using Omnia.BaseLibrary;
+using BRASAREX.Shared;
+using EventsEngine.EventHandling;
+using EventsEngine.Utility;
+using System.Dynamic;
+using LockManagerClient;
+using Newtonsoft.Json;
+using TrafficEventManagerClient.Models;
+using Braroro.Omnia.TrafficEventServiceBase;
+
+namespace WebDesktopApp
+{
+    public partial class TrafficScenariosHandler : OmniaBaseHandler
+    {
+        public TrafficScenariosHandler()
+        {
+        }
+
+        private class CScenario
+        {
+            public string nameid;
+            public int daytypeid;
+        }
+
+        private class CFilter
+        {
+            /// <summary>
+            /// Pins the JSON key to lowercase "operator", which can't be a plain C# member name
+            /// because it is a keyword.
+            /// </summary>
+            [JsonProperty("operator")]
+            public string Operator { get; set; }
+            /// <summary>
+            /// Typed object so a filter value can hold any JSON type.
+            /// </summary>
+            public object value { get; set; }
+            public string property { get; set; }
+            public string type { get; set; }
+        }
+
+        private class CSort
+        {
+            public string property { get; set; }
+            public string direction { get; set; }
+        }
+
+    }
+}

@@ -1,0 +1,4 @@
+public partial class WorkflowHandover
+{
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}

@@ -1,0 +1,165 @@
+namespace JalneTia.Programmability {
+    using System;
+    using Tdo;
+    using Tdo.Common;
+    using Tdo.Common.Helper;
+    using Tdo.Common.Programmability;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Data.SqlTypes;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// This class wraps the stored procedure.
+    /// </summary>
+    ///
+    /// <returns>Int32</returns>
+    [Serializable()]
+    public class GetMovementTrafficDataProfileSP : TdoStoredProcedureBase {
+
+        /// <summary>
+        /// Parameter positions are fixed as return value, movement id, day type id, profile type.
+        /// Properties and value assignment index into this order.
+        /// </summary>
+        public GetMovementTrafficDataProfileSP() {
+            #region Init Connection Parameters
+            this.pSchemaName = "dbo";
+            #endregion
+
+            #region Init Command Text
+            this.procedurename = "GetMovementTrafficDataProfile";
+
+            // Int is fixed-length, so the size argument of 0 is unused.
+            SqlParameter parameter0 = new SqlParameter("@RETURN_VALUE", SqlDbType.Int, 0);
+            parameter0.Direction = ParameterDirection.ReturnValue;
+
+            SqlParameter parameter1 = new SqlParameter("@movementId", SqlDbType.Int, 0);
+            parameter1.Direction = ParameterDirection.Input;
+
+            SqlParameter parameter2 = new SqlParameter("@dayTypeId", SqlDbType.Int, 0);
+            parameter2.Direction = ParameterDirection.Input;
+
+            SqlParameter parameter3 = new SqlParameter("@profileType", SqlDbType.Int, 0);
+            parameter3.Direction = ParameterDirection.Input;
+
+            this.pParameters = new SqlParameter[] {
+							parameter0,
+							parameter1,
+							parameter2,
+							parameter3};
+            #endregion
+        }
+
+        /// <summary>
+        /// Chains to the parameterless constructor so parameters are created before the helper is
+        /// stored.
+        /// </summary>
+        public GetMovementTrafficDataProfileSP(ITdoHelper pTdoHelper): 
+                this() {
+            #region Init Connection Parameters
+            this.pTdoHelper = pTdoHelper;
+
+            #endregion
+        }
+
+        [XmlIgnore()]
+        public virtual SqlInt32 pRETURN_VALUE {
+
+            // Unboxes the value as int, so it throws while Value is null or DBNull. Read it only
+            // after running the procedure.
+            get {
+                return ((SqlInt32)((int)(this.pParameters[0].Value)));
+            }
+
+            set {
+                this.pParameters[0].Value = value;
+            }
+        }
+        
+        [XmlIgnore()]
+        public virtual SqlInt32 pmovementId {
+
+            // A direct cast to SqlInt32 succeeds only for values stored as SqlInt32, as the setter
+            // does.
+            get {
+                return ((SqlInt32)(this.pParameters[1]).Value);
+            }
+
+            set {
+                this.pParameters[1].Value = value;
+            }
+        }
+        
+        [XmlIgnore()]
+        public virtual SqlInt32 pdayTypeId {
+
+            get {
+                return ((SqlInt32)(this.pParameters[2]).Value);
+            }
+
+            set {
+                this.pParameters[2].Value = value;
+            }
+        }
+        
+        [XmlIgnore()]
+        public virtual SqlInt32 pprofileType {
+
+            get {
+                return ((SqlInt32)(this.pParameters[3]).Value);
+            }
+
+            set {
+                this.pParameters[3].Value = value;
+            }
+        }
+
+        /// <summary>
+        /// All three arguments are SqlInt32, so the compiler cannot catch swapped movement, day
+        /// type or profile arguments. The order must match the constructor.
+        /// </summary>
+        public virtual void AssignParameterValues(SqlInt32 movementIdValue, SqlInt32 dayTypeIdValue, SqlInt32 profileTypeValue) {
+            base.AssignParameterValues(new INullable[] {
+                        movementIdValue, 
+                        dayTypeIdValue, 
+                        profileTypeValue});
+        }
+
+        /// <summary>
+        /// Each overload assigns all three values first, replacing anything set through the
+        /// properties.
+        /// </summary>
+        public virtual int ExecuteNonQuery(SqlInt32 movementIdValue, SqlInt32 dayTypeIdValue, SqlInt32 profileTypeValue) {
+            base.AssignParameterValues(new INullable[] {
+                        movementIdValue, 
+                        dayTypeIdValue, 
+                        profileTypeValue});
+            return base.ExecuteNonQuery();
+        }
+
+        public virtual object ExecuteScalar(SqlInt32 movementIdValue, SqlInt32 dayTypeIdValue, SqlInt32 profileTypeValue) {
+            base.AssignParameterValues(new INullable[] {
+                        movementIdValue, 
+                        dayTypeIdValue, 
+                        profileTypeValue});
+            return base.ExecuteScalar();
+        }
+
+        public virtual DataSet FillDataSet(SqlInt32 movementIdValue, SqlInt32 dayTypeIdValue, SqlInt32 profileTypeValue) {
+            base.AssignParameterValues(new INullable[] {
+                        movementIdValue, 
+                        dayTypeIdValue, 
+                        profileTypeValue});
+            return base.FillDataSet();
+        }
+
+        public virtual DataTable FillDataTable(SqlInt32 movementIdValue, SqlInt32 dayTypeIdValue, SqlInt32 profileTypeValue) {
+            base.AssignParameterValues(new INullable[] {
+                        movementIdValue, 
+                        dayTypeIdValue, 
+                        profileTypeValue});
+            return base.FillDataTable();
+        }
+    }
+}
