@@ -1,0 +1,86 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using Xunit;
+
+namespace Omnia.Tests
+{
+    /// <summary>
+    /// Starts the two web sites through the README's start command (host/start) for the tests
+    /// of the "web host" collection, unless they already answer, and stops them afterwards.
+    /// </summary>
+    public sealed class WebHostFixture : IDisposable
+    {
+        public const string Desktop = "http://127.0.0.1:8080/";
+        public const string Services = "http://127.0.0.1:8081/";
+        readonly bool started;
+
+        public static string Top
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "Omnia.slnx"))) dir = dir.Parent;
+                return dir.FullName;
+            }
+        }
+
+        public WebHostFixture()
+        {
+            if (Answers(Services) && Answers(Desktop)) return;
+            Run(Path.Combine(Top, "host", "start"));
+            started = true;
+        }
+
+        public void Dispose()
+        {
+            if (started) Run(Path.Combine(Top, "host", "stop"));
+        }
+
+        static void Run(string script)
+        {
+            var p = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false });
+            p.WaitForExit(180000);
+        }
+
+        static bool Answers(string url)
+        {
+            try { Get(url); return true; } catch { return false; }
+        }
+
+        /// <summary>GET a URL: the status code and the body, whatever the status.</summary>
+        public static (int Status, string Body) Get(string url, CookieContainer cookies = null)
+        {
+            var req = (HttpWebRequest)WebRequest.Create(url);
+            req.AllowAutoRedirect = false;
+            req.CookieContainer = cookies;
+            req.Timeout = 120000;
+            HttpWebResponse resp;
+            try { resp = (HttpWebResponse)req.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { resp = (HttpWebResponse)e.Response; }
+            using (resp)
+            using (var r = new StreamReader(resp.GetResponseStream()))
+                return ((int)resp.StatusCode, r.ReadToEnd());
+        }
+    }
+
+    [CollectionDefinition("web host")]
+    public class WebHostCollection : ICollectionFixture<WebHostFixture> { }
+
+    [Collection("web host")]
+    public class WebHostTests
+    {
+        [Fact]
+        public void BothSitesServeTheirCompiledClasses()
+        {
+            var wsdl = WebHostFixture.Get(WebHostFixture.Services + "WS_DataExport.asmx?WSDL");
+            Assert.Equal(200, wsdl.Status);
+            Assert.Contains("name=\"GetAllAlarms\"", wsdl.Body);
+
+            var page = WebHostFixture.Get(WebHostFixture.Desktop + "SessionExpired.aspx?req=/MapView.aspx");
+            Assert.Equal(200, page.Status);
+            Assert.Contains("req=%2fMapView.aspx", page.Body);
+        }
+    }
+}
