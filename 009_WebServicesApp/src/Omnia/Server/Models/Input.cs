@@ -1,0 +1,7 @@
+namespace Omnia.Server.Models
+{
+    public class Input
+    {
+        public int ProgressId { get; set; }
+    }
+}

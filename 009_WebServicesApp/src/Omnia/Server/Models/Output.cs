@@ -1,0 +1,7 @@
+namespace Omnia.Server.Models
+{
+    public class Output
+    {
+        public int ProgressId { get; set; }
+    }
+}

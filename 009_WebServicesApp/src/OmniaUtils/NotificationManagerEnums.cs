@@ -1,0 +1,17 @@
+namespace OmniaUtils
+{
+    public enum NotificationManagerOperation
+    {
+        ADD,
+        EDIT
+    }
+
+    /// <summary>
+    /// Stored as its number in NM_Icons.Scope.
+    /// </summary>
+    public enum NotificationManagerScope
+    {
+        TEMPLATE,
+        ACTION
+    }
+}
