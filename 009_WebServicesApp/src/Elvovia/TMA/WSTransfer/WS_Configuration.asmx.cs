@@ -209,8 +209,8 @@ namespace Elvovia.TMA.WSTransfer
             {
                 // With "as", text that parses to something other than a coordinate system gives
                 // null instead of throwing here.
-                ProjNet.CoordinateSystems.ICoordinateSystem fromCS = ProjNet.Converters.WellKnownText.CoordinateSystemWktReader.Parse(fromWKT) as ProjNet.CoordinateSystems.ICoordinateSystem;
-                ProjNet.CoordinateSystems.ICoordinateSystem toCS = ProjNet.Converters.WellKnownText.CoordinateSystemWktReader.Parse(toWKT) as ProjNet.CoordinateSystems.ICoordinateSystem;
+                ProjNet.CoordinateSystems.CoordinateSystem fromCS = ProjNet.IO.CoordinateSystems.CoordinateSystemWktReader.Parse(fromWKT) as ProjNet.CoordinateSystems.CoordinateSystem;
+                ProjNet.CoordinateSystems.CoordinateSystem toCS = ProjNet.IO.CoordinateSystems.CoordinateSystemWktReader.Parse(toWKT) as ProjNet.CoordinateSystems.CoordinateSystem;
 
                 ProjNet.CoordinateSystems.Transformations.CoordinateTransformationFactory transformationFactory = new ProjNet.CoordinateSystems.Transformations.CoordinateTransformationFactory();
                 ProjNet.CoordinateSystems.Transformations.ICoordinateTransformation trans =
