@@ -1,7 +1,7 @@
 using log4net;
 using Newtonsoft.Json;
 using Braroro.Elvovia.EventsEngineClient;
-using Braroro.Elvovia.EventsEngineClient.Dto;
+using EventsEngineClient.Dto;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -672,7 +672,7 @@ public partial class IntersectionView : OMNIAPage
             SvgLibrary.CSVGLampGroup sgGroup = new SvgLibrary.CSVGLampGroup();
             sgGroup.ID = sg._iProgressId;
             sgGroup.Controller = controllerId;
-            sgGroup.Description = CommonLibrary.StringUtils.TruncateString(sg.getShortDescription(), 11, true);
+            sgGroup.Description = StringUtils.TruncateString(sg.getShortDescription(), 11, true);
             sgGroup.Tooltip = sg.getLongDescription();
 
             // add the group to the diagram

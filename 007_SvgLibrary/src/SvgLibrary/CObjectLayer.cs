@@ -90,11 +90,9 @@ namespace SvgLibrary
 
             // Now Add objects
             AddControllers();
-            // Adding detectors and lamps produces no markup; only controllers, signal groups and
-            // roadside units are drawn.
             AddDetectors();
-            // Group order sets painting order: controllers first, then signal groups, then
-            // roadside units, which end up on top.
+            // Group order sets painting order: controllers, detectors, signal groups with their
+            // lamps, then roadside units, which end up on top.
             AddSignalGroups();
             AddLamps();
             AddRoadsideUnits();

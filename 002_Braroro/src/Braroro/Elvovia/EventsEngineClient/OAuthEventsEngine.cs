@@ -92,7 +92,7 @@ namespace Braroro.Elvovia.EventsEngineClient
         }
 
 
-        private int GetExpirationFromToken(long value) => Convert.ToInt32(TimeSpan.FromMilliseconds(value - DateTimeOffsetExtensions.ToUnixTimeMilliseconds(DateTimeOffset.UtcNow)).TotalSeconds);
+        private int GetExpirationFromToken(long value) => Convert.ToInt32(value);
 
     }
 }

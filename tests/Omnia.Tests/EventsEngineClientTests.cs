@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Braroro.Elvovia.EventsEngineClient;
+using Xunit;
+
+namespace Omnia.Tests
+{
+    public class EventsEngineClientTests
+    {
+        [Fact]
+        public void TokenIsFetchedOnceAndReusedUntilItExpires()
+        {
+            int port = TestPorts.Free();
+            var tokens = 0;
+            var seen = new List<string>();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                listener.Start();
+                Task.Run(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = listener.GetContext(); } catch { return; }
+                        string body;
+                        if (ctx.Request.Url.AbsolutePath == "/auth/token")
+                        {
+                            int n = Interlocked.Increment(ref tokens);
+                            body = "{\"token_type\":\"bearer\",\"access_token\":\"tk" + n + "\",\"expires_in\":1,\"refresh_expires_in\":1}";
+                        }
+                        else
+                        {
+                            lock (seen) seen.Add(ctx.Request.Url.PathAndQuery);
+                            body = "{\"Infos\":[{\"panelId\":3,\"panelName\":\"P3\",\"panelToEventDistance\":120.5}]}";
+                        }
+                        var bytes = Encoding.UTF8.GetBytes(body);
+                        ctx.Response.ContentType = "application/json";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+
+                var oauth = new OAuthEventsEngine(new OAuthConfig("op", "pw", $"http://127.0.0.1:{port}/auth/token", "desk", "secret", true, false));
+                var client = EventsEngineWebClient.GetInstance(oauth, new EventsEngineClientConfig
+                {
+                    BaseUri = $"http://127.0.0.1:{port}/",
+                    IsEnabled = true,
+                    Endpoints = new Dictionary<string, string> { { "EventInfoByCode", "api/events/panels" } },
+                });
+
+                var info = client.GetEventInfoByCode("EV1");
+                client.GetEventInfoByCode("EV2");
+                Assert.Equal(1, tokens);
+                Thread.Sleep(1200); // the token lives one second
+                client.GetEventInfoByCode("EV3");
+                listener.Stop();
+
+                Assert.Equal(2, tokens);
+                Assert.Equal(120.5, info.Infos.Single().panelToEventDistance);
+                Assert.Equal(new[] { "/api/events/panels?eventCode=EV1&token=tk1", "/api/events/panels?eventCode=EV2&token=tk1", "/api/events/panels?eventCode=EV3&token=tk2" }, seen);
+            }
+        }
+    }
+}
