@@ -1,10 +1,13 @@
 namespace OmniaBaseLibrary.DB
 {
     /// <summary>
-    /// Status of a file in the downloads list, stored as its number (Downloads.StatusID). No
-    /// member is named in the code that uses it.
+    /// State of a file being prepared for the downloads list, stored as its number
+    /// (Downloads.StatusID). SOAP sends the member name, so a web method taking it needs members.
     /// </summary>
     public enum DownloadsStatusID
     {
+        InProgress = 1,
+        Completed = 2,
+        Error = 3
     }
 }
