@@ -173,6 +173,11 @@ public class DbManager
         AddParameter(paramName, paramValue, ParameterDirection.Input);
     }
 
+    public void AddParameter(string paramName, object paramValue, SqlDbType type)
+    {
+        AddParameter(paramName, paramValue, type, null);
+    }
+
     public void AddParameter(string paramName, object paramValue, SqlDbType type, int? size)
     {
         SqlParameter param = null;

@@ -5,10 +5,8 @@ using System.Web;
 using System.Web.Services;
 using System.Data;
 using System.Linq;
-using Omnia.Library.Userclasses;
 using System.ServiceModel;
 using Newtonsoft.Json;
-using ProjectUserclasses;
 
 
 

@@ -6,12 +6,9 @@ using System.Web;
 using System.Web.Services;
 using System.Security.Cryptography;
 using System.Text;
-using OmniaWebServicesApp.Utilities;
-using Pelvinor.Tools;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.IO;
-using OmniaWebServicesApp;
 using AccessLibrary;
 using OmniaBaseLibrary.Security;
 
@@ -63,7 +60,7 @@ public class WS_Access : WebService
             domain = null;
         }
         dbMgr.AddParameter("@domain", domain);
-        dbMgr.ExecuteScalar("GetUserID", out userID);
+        dbMgr.ExecuteScalar("GetUserID", ref userID);
 
         if (userID > 0)
         {
@@ -77,7 +74,7 @@ public class WS_Access : WebService
             dbMgr.AddParameter("@username", username);
             dbMgr.AddParameter("@password", Md5Hash(password));
             dbMgr.AddParameter("@domain", domain);
-            dbMgr.ExecuteScalar("GetUserID", out userID);
+            dbMgr.ExecuteScalar("GetUserID", ref userID);
         }
 
         if (userID > 0)
@@ -152,7 +149,7 @@ public class WS_Access : WebService
         DbManager dbMgr = new DbManager();
         dbMgr.AddParameter("@userID", userID);
         dbMgr.AddParameter("@webpage", pageName);
-        dbMgr.ExecuteScalar("IsWebpageVisible", out pageCount);
+        dbMgr.ExecuteScalar("IsWebpageVisible", ref pageCount);
         if (pageCount > 0)
         {
             dbMgr.AddParameter("@userID", userID);

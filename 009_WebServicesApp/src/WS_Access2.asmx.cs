@@ -9,6 +9,7 @@ using System.Web.Services;
 using WebServicesApp.Classes;
 using WS_AccessSetTableAdapters = WebServicesApp.Classes.WS_AccessSetTableAdapters;
 using System.Linq;
+using AccessLibrary;
 using Braroro.Elvovia.TrafficEventManagerClient;
 using TrafficEventManagerClient.Dto;
 using Tdo;

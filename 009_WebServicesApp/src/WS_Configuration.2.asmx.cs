@@ -13,8 +13,6 @@ using Newtonsoft.Json;
 
 
 
-[WebService(Namespace = "http://omnia.example/")]
-[WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
 public partial class WS_Configuration : System.Web.Services.WebService
 {
 

@@ -9,25 +9,10 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using AccessLibrary;
-using AccessLibrary.LogService;
-using AccessLibrary.DbModel;
-using AccessLibrary.DbModel.Repositories;
-using AccessLibrary.Models;
-using TrafficEventManagerLibrary;
 
-using Omnia = OmniaClasses;
-using OT = RalviDexTDO;
-using TDO = RalviDexTDO.OmniaGeneralTdo;
-using CI = CommonLibrary.OPTrafficOperations.ClassificationInfoClasses;
 
-using RalviDexTDO;
-using OmniaDataManager;
 
-using TDOP = RalviDexTDO.OmniaProxy.WebApi;
-using OmniaIO;
-using CommonLibrary.OPTrafficOperations.ClassificationInfoClasses;
 
-using RalviDexTDO.OmniaProxy;
 
 public partial class WS_Configuration : System.Web.Services.WebService
 {

@@ -10,8 +10,6 @@ using System.Web.Services.Protocols;
 /// <summary>
 /// Descrizione di riepilogo per WS_Configuration
 /// </summary>
-[WebService(Namespace = "http://omnia.example/")]
-[WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
 public partial class WS_Configuration : System.Web.Services.WebService
 {
     public WS_Configuration()

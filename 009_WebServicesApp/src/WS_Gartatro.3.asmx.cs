@@ -13,7 +13,6 @@ using System.Security.Cryptography;
 using System.Collections.Concurrent;
 using System.Data.SqlTypes;
 using System.Reflection.Emit;
-using GeoParsing.Services;
 
 /// <summary>
 /// WebService per ambiente GARTATRO

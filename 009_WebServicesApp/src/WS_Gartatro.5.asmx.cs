@@ -1,12 +1,7 @@
 using System;
 using System.Web;
 using System.Web.Services;
-using Scripting;
-using DbAccess;
 using System.Data;
-using Services;
-using VMS_Web_Class;
-using CommonBaseNetForms;
 
 
 /// <summary>

@@ -7,22 +7,10 @@ using System.Web.Services.Protocols;
 using System.Linq;
 using System.Xml.Serialization;
 
-using Omnia.Tdo;
-using Omnia.TransferObject;
-using Omnia.TransferObject.EventManager;
 
-using GisFromSql;
-using ZaldeLixWebClient;
 
-using Omnia.BusinessLogic.Interfaces;
-using Omnia.Libraries.General.AccessLibrary.Utils;
-using Omnia.BusinessLogic.Routines;
 using System.Web.Configuration;
-using it.elvovia.libraries.link;
 
-using Omnia.Eml.ClientProxy;
-using Omnia.Eml.DataModel.TransferObjects.Configuration;
-using Omnia.Eml.DataModel.TransferObjects.Logical;
 
 public partial class WS_Gartatro : System.Web.Services.WebService
 {

@@ -6,25 +6,11 @@ using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
-using TDO;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Web.Configuration;
 using ProjNet.CoordinateSystems;
-using Elvovia.BLL.Normatives;
 using Newtonsoft.Json;
-using Elvovia.BLL.Model.Toponym;
-using Elvovia.BLL.Model.EventData;
-using Elvovia.BLL.TrafficPlans;
-using Elvovia.BLL.TrafficPlans.Presentation;
-using Elvovia.BLL.TrafficPlans.Presentation.Layers;
-using Elvovia.BLL.TrafficPlans.PTMaps;
-using Elvovia.BLL.TrafficPlans.PTMaps.Presentation;
-using Elvovia.BLL.TrafficPlans.PTMaps.Ws.ResponseTypes;
-using Elvovia.BLL.Utility.Log;
-using Elvovia.BLL.VMS;
-using Elvovia.DAL;
-using Elvovia.BLL.Utility;
 
 public partial class WS_Gartatro : System.Web.Services.WebService
 {

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Web.Configuration;
-using Comunications;
 
 public partial class WS_Gartatro: System.Web.Services.WebService {
 

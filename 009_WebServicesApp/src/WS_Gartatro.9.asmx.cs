@@ -10,19 +10,10 @@ using System.Data.SqlClient;
 using System.Configuration;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using OmniaDA.Impl.PMNT.Models;
-using OmniaDA.Impl.PMNT.Models.PMNTModel;
-using OmniaDA.Impl.PMNT.Models.TDSModel;
-using OmniaDA.Impl.PMNT.Models.TDDModel;
-using OmniaDA.Impl.PMNT.Models.TDLModel;
-using OmniaDA.Impl.PMNT.Models.TDLModel.MMS_302;
-using ProjNet.Converters;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TrafficEventManagerClient.Dto;
 using System.ServiceModel.Web;
 using System.ServiceModel;
-using Tdo;
 using System.Web.UI;
 using System.Data.SqlTypes;
 using System.IO.Compression;
@@ -35,25 +26,6 @@ public partial class WS_Gartatro : System.Web.Services.WebService
     private static string m_strConnString = ConfigurationManager.ConnectionStrings["GartatroDb"].ConnectionString;
  
     private static Nullable<int> _sleepCheckScenarioQueue = null;
-
-    public class Centroid
-    {
-        public int zoneid;
-        public int scid;
-        public int flowvar;
-        public int um;
-        public int origin;
-    }
-
-    public class POC
-    {
-        public int pocid;
-        public int arcid;
-        public int value;
-        public float pvalue;
-        public int realValue;
-        public int measureType;
-    }
 
     public class LM_ModulePanelList
     {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using OmniaBaseLibrary;
 using System.Web.Services;
 
 /// <summary>

@@ -5,13 +5,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Web;
 using System.Xml.Serialization;
-using OmniaWDG;
 using System.Data.SqlClient;
 using System.Web.Services;
 using CommonLibrary;
 using System.Data.Sql;
 using System.Data.SqlTypes;
-using OmniaBaseLibrary;
 
 
     public class SimulationResultsDtoItem

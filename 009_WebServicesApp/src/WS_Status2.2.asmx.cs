@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 
 using WebServicesApp.Classes;
-using OmniaTSL;
 
 public partial class WS_Status2 : WS_Status
 {

@@ -10,8 +10,8 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Linq;
 
-[WebService(Namespace = "http://omnia.example/")]
-public class WS_Status2 : WS_Status
+[WebService(Namespace = "http://omnia.elvovia.it/")]
+public partial class WS_Status2 : WS_Status
 {
     #region Alarms
     [WebMethod(Description = "Update blocked New")]

@@ -8,26 +8,19 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Data.SqlClient;
 
-using Tdo;
-using Tdo.Transform;
 
 using CommonLibrary;
-using Tdo.QueryBuilder;
 using System.Data.SqlTypes;
 using Newtonsoft.Json;
 using AccessLibrary;
 using System.Net.Mail;
 using System.Net.Security;
 using System.Data.Common;
-using OmniaBaseLibrary;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
-using OmniaBaseLibrary.CommonClasses;
 
 using System.Xml.Serialization;
 
-using OmniaTDO;
-using OmniaTDO.OmniaTopologyTableAdapters;
 
 public class WS_ObjectDetails
 {

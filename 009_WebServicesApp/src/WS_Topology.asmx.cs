@@ -12,9 +12,7 @@ using System.Globalization;
 using System.Configuration;
 using OmniaTDO;
 using WebServicesApp.Classes;
-using TrafficEventManagerClient;
 using System.Xml;
-using CommonLibrary.Classes.Coordinates;
 
 [WebService(Namespace = "http://omnia.elvovia.it/")]
 [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]

@@ -5,8 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Configuration;
 
-[WebService(Namespace = "http://omnia.elvovia.it/")]
-public class WS_Topology2 : WS_Topology
+public partial class WS_Topology2 : WS_Topology
 {
     #region Detection DDU
 

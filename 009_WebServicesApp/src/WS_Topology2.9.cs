@@ -3,13 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Services;
-using Elletro.Omnia;
 using System.Security.AccessControl;
 using System.Data.SqlClient;
 using System.Configuration;
 
-[WebService(Namespace = "http://omnia.elvovia.it/")]
-public class WS_Topology2 : WS_Topology
+public partial class WS_Topology2 : WS_Topology
 {
     #region VMSMethods 
 

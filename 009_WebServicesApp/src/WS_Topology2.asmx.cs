@@ -3,21 +3,16 @@ using System.Web.Services;
 using System.Data.SqlClient;
 using System.Xml.Schema;
 
-using OmniaTDO.OmniaTopologyTableAdapters;
-using OmniaTDO;
-using OmniaBaseLibrary.CommonClasses;
 
 using System.Data;
 using System.Configuration;
-using OmniaBaseLibrary;
 
 using CommonLibrary;
 using System.Text;
 using System.Text.RegularExpressions;
-using TrafficIntelligence.Library;
 
 [WebService(Namespace = "http://omnia.elvovia.it/")]
-public class WS_Topology2 : WS_Topology
+public partial class WS_Topology2 : WS_Topology
 {
     // #8377
     [WebMethod(Description = "")]

@@ -4,26 +4,17 @@ using System.Linq;
 using System.Web;
 using System.Web.Services;
 using AccessLibrary;
-using OmniaAccessLibrary;
-using TMO;
 using CommonLibrary;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Configuration;
-using omnibasedk;
-using Omnia.Common.Infrastructure.Entity;
-using Omnia.Service.Ai;
-using Omnia.Service.Messaging;
 using Newtonsoft.Json;
-using Omnia.Service.Messaging.Commands;
 using System.ServiceModel;
-using it.elvovia.webservices.Logger;
 using System.Globalization;
 using System.IO;
 using WebServicesApp.Classes;
+using WS_TrafficDataSetTableAdapters = WebServicesApp.Classes.WS_TrafficDataSetTableAdapters;
 
-using MeasurementReport = CommonLibrary.MeasurementReport;
-using Limits = CommonLibrary.Limits;
 
 /// <summary>
 /// Descrizione di riepilogo per WS_TrafficData2

@@ -6,11 +6,7 @@ using System.Web.Services;
 using System.Data;
 using System.Linq;
 using System.Data.SqlTypes;
-using Omnia.Library.Userclasses;
-using Omnia.Library.Userclasses.ParameterUserclasses;
-using Tdo;
 using System.ServiceModel;
-using Omnia.Library.Userclasses.CommandUserclasses;
 using System.Security.Policy;
 using WebServicesApp.Utility;
 

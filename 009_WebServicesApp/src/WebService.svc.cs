@@ -15,19 +15,13 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 using System.Linq;
 using CommonLibrary;
-using Topology;
 using System.Globalization;
-using StampaLogWS;
-using CommonLibrary.ControllerStatus;
 using Newtonsoft.Json.Linq;
-using TrafficEventManagerClient;
 using System.Data.Common;
 using System.Collections;
-using AAster.Common;
-using CommonLibrary.NotificationService;
 using WebServicesApp.Classes;
+using WS_StatusSetTableAdapters = WebServicesApp.Classes.WS_StatusSetTableAdapters;
 
-[WebService(Namespace = "http://omnia.elvovia.it/")]
 #region "classe WS_Status"
 public partial class WS_Status2 : WS_Status
 {

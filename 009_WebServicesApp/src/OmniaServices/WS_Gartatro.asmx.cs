@@ -1,14 +1,9 @@
 using System;
 using System.Web.Services;
-using DbManager = OmniaTDO_3_12.DbManager;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-namespace OmniaServices
-{
-    [WebService(Namespace = "http://omnia.elvovia.it/")]
-    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     public partial class WS_Gartatro : System.Web.Services.WebService
     {
         /// <summary>
@@ -568,4 +563,3 @@ namespace OmniaServices
             return table;
         }
     }
-}

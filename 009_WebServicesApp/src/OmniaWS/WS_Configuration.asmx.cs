@@ -5,8 +5,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Services;
 
-namespace OmniaWS
-{
     public partial class WS_Configuration : WebService
     {
 		[WebMethod(Description = "Add intersection parameters")]
@@ -668,4 +666,3 @@ left join DeviceTypeParameterGroups PG ON  DUP.GroupId = PG.ParameterGroupId
 			return dbManager.ExecuteQuery(queryText);
 		}
 	}
-}

@@ -19,12 +19,7 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 
 using System.Xml.Linq;
-using Tdo;
-using TrafficEventManagerClient;
-using OmniaTDO;
 
-namespace WebServicesApp
-{
     public partial class WS_Configuration : System.Web.Services.WebService
     {
 
@@ -840,4 +835,3 @@ namespace WebServicesApp
             }
         }
     }
-}

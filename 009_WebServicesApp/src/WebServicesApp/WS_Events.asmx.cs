@@ -7,11 +7,6 @@ using System.Data;
 
 namespace WebServicesApp
 {
-    using AccessLibrary.ARV_classes;
-    using CommonLibrary.Classes.BaseClasses;
-    using CommonLibrary.Classes.StructRepository;
-    using CommonLibrary.Localization;
-    using OmniaBaseLibrary.Events;
     using ProjNet.CoordinateSystems;
 
     /// <summary>

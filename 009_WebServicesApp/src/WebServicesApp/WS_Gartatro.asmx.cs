@@ -9,43 +9,15 @@ using System.Globalization;
 using System.Threading;
 using System.Security.Cryptography;
 using System.Xml.XPath;
-using Elvovia.BLL.Configuration;
-using Elvovia.BLL;
-using OmniaTrafficDataManagement;
-using Tdo;
-using Elvovia.BLL.Domain.Events;
-using Omnia.Tact.Common.Model;
-using Elvovia.BLL.UOPT;
-using Elvovia.Xsd.UOPT;
-using Elvovia.Constants;
-using Elvovia.BLL.Domain.TimePlans;
-using Elvovia.BLL.Domain.ScenarioObjects;
-using Omnia.TmcManager;
-using Omnia.TmcManager.Model;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Elvovia.BLL.Domain.Infrastructures;
 using System.ServiceModel;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using OmniaTDO.Messages.Events;
 using System.Data.SqlTypes;
-using Elvovia.Security;
-using Elvovia.Security.Permissions;
-using AccessLibrary.Analytical;
-using AccessLibrary.Dynamic;
-using AccessLibrary.Geo;
-using AccessLibrary.TransportModel;
-using Elvovia.BLL.DataMigration;
-using Elvovia.Security.Profile;
-using AccessLibrary.DB;
-using Omnia.Security;
-using DataMigration;
 
-namespace WebServicesApp
-{
 	public partial class WS_Gartatro : System.Web.Services.WebService
 	{
 		#region Map Viewer
@@ -564,4 +536,3 @@ namespace WebServicesApp
 		#endregion
 	}
 
-}

@@ -13,12 +13,9 @@ using System.Globalization;
 
 using NebulaDataContext = WebServicesApp.Classes.WS_StatusSetTableAdapters.VD_NEBULA_EventsTableAdapter;
 
-using OmniaBaseLibrary;
 using System.Text;
 
 
-namespace WebServicesApp
-{
     public partial class WS_Status2 : WS_Status
     {
         private RoadsideUnitStatus GetEventRoadsideUnitStatus(WebServicesApp.Classes.WS_StatusSet.VD_SystemEventsRow row)
@@ -886,4 +883,3 @@ namespace WebServicesApp
 
         }
     }
-}

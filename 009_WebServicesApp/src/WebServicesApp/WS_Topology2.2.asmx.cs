@@ -8,20 +8,12 @@ using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 
 using Omnia;
-using Omnia.LDO;
-using OL = Omnia.LDO;
-using MyOmnia.Library;
-using OT = Omnia.TDO;
-using myElvovia.LibWebServices.LibWebServicesCommon;
 using System.Web.Hosting;
 using System.Web.Services.Description;
 using Newtonsoft.Json;
 using System.IO;
-using WebServicesApp.TrafficWebService;
 using System.ServiceModel;
 
-namespace WebServicesApp
-{
 	public partial class WS_Topology2 : WS_Topology
 	{
 		#region WebMethods
@@ -856,4 +848,3 @@ namespace WebServicesApp
 		#endregion
 
 	}
-}

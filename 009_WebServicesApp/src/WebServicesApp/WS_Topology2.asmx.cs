@@ -7,10 +7,9 @@ using System.Data.SqlClient;
 using System.Web.Services;
 using System.Xml;
 using System.Linq;
+using Classes = WebServicesApp.Classes;
 
-namespace WebServicesApp {
-	[WebService(Namespace = "http://omnia.elvovia.it/") ]
-	public class WS_Topology2 : WS_Topology
+	public partial class WS_Topology2 : WS_Topology
 	{
 
 		private DetectorHelper _dh;
@@ -953,4 +952,3 @@ namespace WebServicesApp {
 
 		#endregion
 	}
-}

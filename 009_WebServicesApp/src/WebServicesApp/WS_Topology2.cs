@@ -2,19 +2,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Web.Services;
 using System.Data.SqlClient;
-using ClassLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using OmniaTdo.Tdo;
-using OmniaTdo.DataAccess;
-using OmniaTdo.EntityManager;
-using omnia_elvovia;
-using OmniaTDO.StaticData;
-using OmniaTdo.TdoQuery;
 using System.Web.Configuration;
-using OmniaElvoviaPublicLibrary.Logging;
-using OmniaBaseLibrary.PlugInObjects;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
@@ -26,13 +17,10 @@ using System.Web;
 
 
 
-namespace WebServicesApp
-{
     /// <summary>
     /// Summary description for WS_Topology2
     /// </summary>
-    [WebService(Namespace = "http://omnia.example/")]
-    public class WS_Topology2 : WS_Topology
+    public partial class WS_Topology2 : WS_Topology
     {
         [WebMethod(Description = "")]
         public DataTable WGetSegments(int sectorId)
@@ -843,4 +831,3 @@ namespace WebServicesApp
 
        
     }
-}

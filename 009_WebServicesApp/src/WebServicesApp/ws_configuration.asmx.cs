@@ -13,14 +13,12 @@ using System.IO;
 using System.Drawing.Imaging;
 using System.Collections;
 
-namespace WebServicesApp
-{
     /// <summary>
     /// Descrizione di riepilogo per ws_configuration
     /// </summary>
     [WebService(Namespace = "http://omnia.elvovia.it/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    public class WS_Configuration : System.Web.Services.WebService
+    public partial class WS_Configuration : System.Web.Services.WebService
     {
         #region Controller Status Severity Configuration
         [WebMethod(Description= "Get and put in a list all the severities of the operation modes classified by ControllerStatusID")]
@@ -930,4 +928,3 @@ areaId
         }
         #endregion
     }
-}

@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Services;
 using System.Data.SqlClient;
 using System.Data;
-using OmniaWDG;
 
 namespace ZenmeMex_Web
 {

@@ -6,7 +6,6 @@ using System.Web.Services;
 using System.Data;
 using System.Web.Services.Protocols;
 
-namespace Omnia.OmniaWS_Topology {
     /// <summary>
     /// Web Service di Omnia utilizzato per la comunicazione di informazioni di Topologia 2.
     /// </summary>
@@ -664,4 +663,3 @@ namespace Omnia.OmniaWS_Topology {
         #endregion
 
     }
-}

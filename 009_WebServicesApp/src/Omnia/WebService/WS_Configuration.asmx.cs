@@ -4,14 +4,8 @@ using System.Linq;
 using System.Web;
 using System.Web.Services;
 using System.Web.Script.Services;
-using Omnia.Class;
-using SIAppServer;
-using Omnia.Class.Services;
-using Omnia.TC;
 using System.Data;
 
-namespace Omnia.WebService
-{
     public partial class WS_Configuration : System.Web.Services.WebService
     {
     [WebMethod(Description = "")]       // Descrizione del Web method
@@ -902,4 +896,3 @@ namespace Omnia.WebService
 			return dtTasks;
 		}
     }
-}

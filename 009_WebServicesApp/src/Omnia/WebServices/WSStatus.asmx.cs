@@ -5,13 +5,8 @@ using System.Web;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
-using Omnia.Data.DALC;
-using Omnia.WebServices.CommonClasses;
-using Omnia.Tmp.Web.Framework;
 
 
-namespace Omnia.WebServices
-{
     /// <summary>
     /// Web services for object status
     /// </summary> 
@@ -1028,4 +1023,3 @@ namespace Omnia.WebServices
             public int _iAdditionalStatus;
         }   
     }
-}

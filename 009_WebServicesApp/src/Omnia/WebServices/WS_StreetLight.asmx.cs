@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.Services;
-using Omnia.WebServices.StreetLight;
 
 namespace Omnia.WebServices
 {

@@ -4,12 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Services;
-using Elvovia.TMA.Dbmanager;
-using Elvovia.Utility;
 using System.Collections;
 
-namespace Elvovia.TMA.WSTransfer
-{
     public partial class WS_Configuration : System.Web.Services.WebService
     { 
         [WebMethod(Description = "")]
@@ -703,4 +699,3 @@ namespace Elvovia.TMA.WSTransfer
             return bOk;
         }
     }
-}
