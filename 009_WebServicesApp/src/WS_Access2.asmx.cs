@@ -19,7 +19,7 @@ using WebServicesApp.Extensions;
 using WebServicesApp.Utility;
 using WebServicesApp.Utility.Security;
 
-[WebService(Namespace = "http://omnia.example/")]
+[WebService(Namespace = "http://omnia.elvovia.it/")]
 public class WS_Access2 : WS_Access
 {
     [WebMethod(Description = "", MessageName = "")]

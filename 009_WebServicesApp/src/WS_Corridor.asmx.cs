@@ -14,7 +14,7 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-[WebService(Namespace = "http://omnia.example/")]
+[WebService(Namespace = "http://omnia.elvovia.it/")]
 [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
 
 public class WS_Corridor : System.Web.Services.WebService

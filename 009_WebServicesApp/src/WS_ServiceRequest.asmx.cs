@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
-[WebService(Namespace = "http://services.example/")]
+[WebService(Namespace = "http://omnia.elvovia.it/")]
 [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
 public class WS_ServiceRequest : System.Web.Services.WebService {
     #region WEB METHODS

@@ -19,7 +19,7 @@ using WS_TrafficDataSetTableAdapters = WebServicesApp.Classes.WS_TrafficDataSetT
 /// <summary>
 /// Descrizione di riepilogo per WS_TrafficData2
 /// </summary>
-[WebService(Namespace = "http://omnia.elvovia.it/")]
+[WebService(Namespace = "http://trafficdata.example/")]
 public class WS_TrafficData2 : WS_TrafficData
 {
     public WS_TrafficData2()

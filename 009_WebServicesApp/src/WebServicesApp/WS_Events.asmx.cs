@@ -12,7 +12,7 @@ namespace WebServicesApp
     /// <summary>
     /// Summary description for WS_Events
     /// </summary>
-    [WebService(Namespace = "http://omnia.example/")]
+    [WebService(Namespace = "http://omnia.elvovia.it/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     public class WS_Events : System.Web.Services.WebService
     {

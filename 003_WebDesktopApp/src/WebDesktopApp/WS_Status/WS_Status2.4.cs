@@ -31,7 +31,7 @@ namespace WebDesktopApp.WS_Status {
         /// child element per parameter named after the C# parameter. Renaming sWhere therefore
         /// changes the message on the wire, not just the code.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/SOGetAlarms", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SOGetAlarms", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable SOGetAlarms(string sWhere) {
             // The string passed to Invoke must equal this method's name, because the base class
             // finds the attributed method, and its serialization settings, by that name. Index 0
@@ -85,7 +85,7 @@ namespace WebDesktopApp.WS_Status {
         /// This operation takes no arguments, so the wrapped request element is empty. The empty
         /// array passed to Invoke must stay in step with this empty signature.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/GetMoreControllerFields", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/GetMoreControllerFields", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable GetMoreControllerFields() {
             // The argument array is empty because the method has no parameters. Adding a parameter
             // to the signature means adding it here and in the async overload as well.
@@ -115,7 +115,7 @@ namespace WebDesktopApp.WS_Status {
         /// sObject is sent unchanged as a single string element. Whatever it selects is decided by
         /// the service, not here.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/GetObjectParametersFields", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/GetObjectParametersFields", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable GetObjectParametersFields(string sObject) {
             // The array holds exactly one entry, in the position of the single parameter.
             object[] results = this.Invoke("GetObjectParametersFields", new object[] {
@@ -146,7 +146,7 @@ namespace WebDesktopApp.WS_Status {
         /// Same shape as GetObjectParametersFields, but the element is named sObjectType, so the
         /// two calls are not interchangeable on the wire even though both take one string.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/GetMoreObjectStatusFields", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/GetMoreObjectStatusFields", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable GetMoreObjectStatusFields(string sObjectType) {
             object[] results = this.Invoke("GetMoreObjectStatusFields", new object[] {
                         sObjectType});
@@ -177,7 +177,7 @@ namespace WebDesktopApp.WS_Status {
         /// single element named sFilterAreas. The same filter string can be passed to each, and the
         /// string is forwarded unchanged.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/SOGetControllers", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SOGetControllers", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable SOGetControllers(string sFilterAreas) {
             object[] results = this.Invoke("SOGetControllers", new object[] {
                         sFilterAreas});
@@ -206,7 +206,7 @@ namespace WebDesktopApp.WS_Status {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/SOGetDetectors", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SOGetDetectors", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable SOGetDetectors(string sFilterAreas) {
             object[] results = this.Invoke("SOGetDetectors", new object[] {
                         sFilterAreas});
@@ -232,7 +232,7 @@ namespace WebDesktopApp.WS_Status {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/SOGetDetectionUnits", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SOGetDetectionUnits", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable SOGetDetectionUnits(string sFilterAreas) {
             object[] results = this.Invoke("SOGetDetectionUnits", new object[] {
                         sFilterAreas});
@@ -258,7 +258,7 @@ namespace WebDesktopApp.WS_Status {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/SOGetRoadsideUnits", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SOGetRoadsideUnits", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable SOGetRoadsideUnits(string sFilterAreas) {
             object[] results = this.Invoke("SOGetRoadsideUnits", new object[] {
                         sFilterAreas});
@@ -287,7 +287,7 @@ namespace WebDesktopApp.WS_Status {
         /// <summary>
         /// SOGetServices and SOGetAreas take no parameters and send an empty wrapped request.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/SOGetServices", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SOGetServices", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable SOGetServices() {
             object[] results = this.Invoke("SOGetServices", new object[0]);
             return ((System.Data.DataTable)(results[0]));
@@ -311,7 +311,7 @@ namespace WebDesktopApp.WS_Status {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/SOGetAreas", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SOGetAreas", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable SOGetAreas() {
             object[] results = this.Invoke("SOGetAreas", new object[0]);
             return ((System.Data.DataTable)(results[0]));
@@ -339,7 +339,7 @@ namespace WebDesktopApp.WS_Status {
         /// userID is a value type, so it is always sent, and zero or a negative number goes out as
         /// written.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRGetAreas", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRGetAreas", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable PRGetAreas(int userID) {
             object[] results = this.Invoke("PRGetAreas", new object[] {
                         userID});
@@ -370,7 +370,7 @@ namespace WebDesktopApp.WS_Status {
         /// element marked xsi:nil instead of being left out. Page, PageSize and the four clause
         /// strings are forwarded unchanged.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRGetPriorityPerformances", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRGetPriorityPerformances", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable PRGetPriorityPerformances(int Page, int PageSize, string sWhereClause, string sOrderByClause, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtFrom, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtTo, string sControllerWhereClause, string sRouteWhereClause) {
             // The order of this array must match the parameter order of the method. dtFrom and
             // dtTo share a type, and so do all four clause strings. Swapping any of them here
@@ -426,7 +426,7 @@ namespace WebDesktopApp.WS_Status {
         /// sOrderByClause. Passing the same five values as a paged query gives the total that
         /// belongs to those pages.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRCountPriorityPerformances", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRCountPriorityPerformances", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int PRCountPriorityPerformances(string sWhereClause, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtFrom, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtTo, string sControllerWhereClause, string sRouteWhereClause) {
             object[] results = this.Invoke("PRCountPriorityPerformances", new object[] {
                         sWhereClause,
@@ -470,7 +470,7 @@ namespace WebDesktopApp.WS_Status {
         /// Returns one page of priority requests. PRCountPriorityRequests takes the same where
         /// clause and dates, without paging or ordering, and returns the matching total.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRGetPriorityRequests", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRGetPriorityRequests", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable PRGetPriorityRequests(int Page, int PageSize, string sWhereClause, string sOrderByClause, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtFrom, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtTo) {
             // Both dates are DateTime?, so putting them in the wrong order here would still
             // compile. The position in this array decides which element name each value is sent
@@ -514,7 +514,7 @@ namespace WebDesktopApp.WS_Status {
         /// SOAPAction tell the two apart, so the names in the attribute and in the Invoke string
         /// must stay paired.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRGetPriorityRequestsExport", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRGetPriorityRequestsExport", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable PRGetPriorityRequestsExport(int Page, int PageSize, string sWhereClause, string sOrderByClause, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtFrom, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtTo) {
             // This must name the Export operation. Using "PRGetPriorityRequests" here would
             // silently call the non-export operation with the same arguments.
@@ -558,7 +558,7 @@ namespace WebDesktopApp.WS_Status {
         /// Counts priority requests for the same sWhereClause, dtFrom and dtTo that
         /// PRGetPriorityRequests accepts. A null date is sent as nil, just as in the paged call.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRCountPriorityRequests", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRCountPriorityRequests", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int PRCountPriorityRequests(string sWhereClause, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtFrom, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<System.DateTime> dtTo) {
             object[] results = this.Invoke("PRCountPriorityRequests", new object[] {
                         sWhereClause,
@@ -592,7 +592,7 @@ namespace WebDesktopApp.WS_Status {
         /// <summary>
         /// No parameters. The returned table comes straight from results[0] and may be null.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRGetControllerList", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRGetControllerList", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable PRGetControllerList() {
             object[] results = this.Invoke("PRGetControllerList", new object[0]);
             return ((System.Data.DataTable)(results[0]));
@@ -619,7 +619,7 @@ namespace WebDesktopApp.WS_Status {
         /// <summary>
         /// No parameters. Same empty wrapped request as PRGetControllerList.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://status.example/PRGetRouteList", RequestNamespace="http://status.example/", ResponseNamespace="http://status.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/PRGetRouteList", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable PRGetRouteList() {
             object[] results = this.Invoke("PRGetRouteList", new object[0]);
             return ((System.Data.DataTable)(results[0]));

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="ZenmeMex_Web.WS_Map" %>

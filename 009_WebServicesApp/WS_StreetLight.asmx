@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Omnia.WebServices.WS_StreetLight" %>
