@@ -2,7 +2,6 @@ using System.Data;
 using System.Threading;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
-using OMNIA_work;
 
 
 namespace WebDesktopApp.WS_Topology {
