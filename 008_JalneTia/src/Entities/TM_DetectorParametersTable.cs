@@ -7,11 +7,7 @@ using System.Xml.Serialization;
 using Tdo.Common.Entities;
 using Tdo.Common.Entities.Tables;
 using Tdo.Common.TdoTypes;
-using Tdo.Common.Catalog;
-using Tdo.Common.Methods;
-using Tdo.Common.Command;
 using Tdo.Common.TdoSqlExpressionDom;
-using Tdo.Common.Database;
 using Tdo.Common.Helper;
 
 namespace JalneTia.Entities

@@ -6,11 +6,7 @@ using System.Xml.Serialization;
 using Tdo.Common.Entities;
 using Tdo.Common.Entities.Views;
 using Tdo.Common.TdoTypes;
-using Tdo.Common.Catalog;
-using Tdo.Common.Methods;
-using Tdo.Common.Command;
 using Tdo.Common.TdoSqlExpressionDom;
-using Tdo.Common.Database;
 using Tdo.Common.Helper;
 
 namespace JalneTia.Entities

@@ -1,0 +1,44 @@
+namespace JalneTia.Programmability {
+    using System;
+    using Tdo.Common.Helper;
+    using Tdo.Common.Programmability;
+    using System.Data;
+    using System.Data.SqlClient;
+
+
+    /// <summary>
+    /// This class wraps the stored procedure.
+    /// </summary>
+    ///
+    /// <returns>Int32</returns>
+    [Serializable()]
+    public class GetCongestionsSP : TdoStoredProcedureBase {
+
+        /// <summary>
+        /// The only parameter is the return value, so the procedure takes no input.
+        /// </summary>
+        public GetCongestionsSP() {
+            #region Init Connection Parameters
+            this.pSchemaName = "dbo";
+            #endregion
+
+            #region Init Command Text
+            this.procedurename = "GetCongestions";
+
+            SqlParameter parameter0 = new SqlParameter("@RETURN_VALUE", SqlDbType.Int, 0);
+            parameter0.Direction = ParameterDirection.ReturnValue;
+
+            this.pParameters = new SqlParameter[] {
+							parameter0};
+            #endregion
+        }
+
+        public GetCongestionsSP(ITdoHelper pTdoHelper): 
+                this() {
+            #region Init Connection Parameters
+            this.pTdoHelper = pTdoHelper;
+
+            #endregion
+        }
+    }
+}

@@ -1,0 +1,57 @@
+namespace OmniaTDO.Programmability {
+    using System;
+    using Tdo.Common.Helper;
+    using Tdo.Common.Programmability;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Data.SqlTypes;
+
+
+    /// <summary>
+    /// This class wraps the stored procedure.
+    /// </summary>
+    ///
+    /// <returns>Int32</returns>
+    [Serializable()]
+    public class GetControllerPlanListSP : TdoStoredProcedureBase {
+
+        public GetControllerPlanListSP() {
+            #region Init Connection Parameters
+            this.pSchemaName = "dbo";
+            #endregion
+
+            #region Init Command Text
+            this.procedurename = "GetControllerPlanList";
+
+            SqlParameter parameter0 = new SqlParameter("@RETURN_VALUE", SqlDbType.Int, 0);
+            parameter0.Direction = ParameterDirection.ReturnValue;
+
+            SqlParameter parameter1 = new SqlParameter("@controllerId", SqlDbType.Int, 0);
+            parameter1.Direction = ParameterDirection.Input;
+
+            SqlParameter parameter2 = new SqlParameter("@bReturnNotDescribed", SqlDbType.Bit, 0);
+            parameter2.Direction = ParameterDirection.Input;
+
+            this.pParameters = new SqlParameter[] {
+							parameter0,
+							parameter1,
+							parameter2};
+            #endregion
+        }
+
+        public GetControllerPlanListSP(ITdoHelper pTdoHelper): 
+                this() {
+            #region Init Connection Parameters
+            this.pTdoHelper = pTdoHelper;
+
+            #endregion
+        }
+
+        public virtual DataTable FillDataTable(SqlInt32 controllerIdValue, SqlBoolean bReturnNotDescribedValue) {
+            base.AssignParameterValues(new INullable[] {
+                        controllerIdValue,
+                        bReturnNotDescribedValue});
+            return base.FillDataTable();
+        }
+    }
+}

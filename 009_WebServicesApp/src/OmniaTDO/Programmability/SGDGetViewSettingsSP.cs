@@ -1,0 +1,52 @@
+namespace OmniaTDO.Programmability {
+    using System;
+    using Tdo.Common.Helper;
+    using Tdo.Common.Programmability;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Data.SqlTypes;
+
+
+    /// <summary>
+    /// This class wraps the stored procedure.
+    /// </summary>
+    ///
+    /// <returns>Int32</returns>
+    [Serializable()]
+    public class SGDGetViewSettingsSP : TdoStoredProcedureBase {
+
+        public SGDGetViewSettingsSP() {
+            #region Init Connection Parameters
+            this.pSchemaName = "dbo";
+            #endregion
+
+            #region Init Command Text
+            this.procedurename = "SGDGetViewSettings";
+
+            SqlParameter parameter0 = new SqlParameter("@RETURN_VALUE", SqlDbType.Int, 0);
+            parameter0.Direction = ParameterDirection.ReturnValue;
+
+            SqlParameter parameter1 = new SqlParameter("@ConfigurationID", SqlDbType.Int, 0);
+            parameter1.Direction = ParameterDirection.Input;
+
+            this.pParameters = new SqlParameter[] {
+							parameter0,
+							parameter1};
+            #endregion
+        }
+
+        public SGDGetViewSettingsSP(ITdoHelper pTdoHelper): 
+                this() {
+            #region Init Connection Parameters
+            this.pTdoHelper = pTdoHelper;
+
+            #endregion
+        }
+
+        public virtual DataTable FillDataTable(SqlInt32 ConfigurationIDValue) {
+            base.AssignParameterValues(new INullable[] {
+                        ConfigurationIDValue});
+            return base.FillDataTable();
+        }
+    }
+}
