@@ -1,8 +1,8 @@
 using System.Data;
-using WebServicesApp.Classes.WS_DiagnosticSet;
-using WebServicesApp.Classes.WS_StatusSet;
+using static WebServicesApp.Classes.WS_DiagnosticSet;
+using static WebServicesApp.Classes.WS_StatusSet;
 using WebServicesApp.Classes.WS_TopologySetTableAdapters;
-using WebServicesApp.Classes.WS_TopologySet;
+using static WebServicesApp.Classes.WS_TopologySet;
 using WebServicesApp.Classes;
 
 

@@ -21,6 +21,7 @@ using it.elvovia.webservices.Logger;
 using System.Globalization;
 using System.IO;
 using WebServicesApp.Classes;
+using WS_TrafficDataSetTableAdapters = WebServicesApp.Classes.WS_TrafficDataSetTableAdapters;
 
 using MeasurementReport = CommonLibrary.MeasurementReport;
 using Limits = CommonLibrary.Limits;

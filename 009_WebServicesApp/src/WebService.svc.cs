@@ -26,6 +26,7 @@ using System.Collections;
 using AAster.Common;
 using CommonLibrary.NotificationService;
 using WebServicesApp.Classes;
+using WS_StatusSetTableAdapters = WebServicesApp.Classes.WS_StatusSetTableAdapters;
 
 [WebService(Namespace = "http://omnia.elvovia.it/")]
 #region "classe WS_Status"

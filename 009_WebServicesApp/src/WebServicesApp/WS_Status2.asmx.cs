@@ -11,7 +11,6 @@ using WebServicesApp.Classes;
 using WebServicesApp.Classes.WS_StatusSetTableAdapters;
 using System.Globalization;
 
-using NebulaDataContext = WebServicesApp.Classes.WS_StatusSetTableAdapters.VD_NEBULA_EventsTableAdapter;
 
 using OmniaBaseLibrary;
 using System.Text;
