@@ -11,6 +11,7 @@ namespace WebServicesApp.Classes
         public OtherDeviceSet()
         {
             DataSetName = "OtherDeviceSet";
+            Namespace = "http://tempuri.org/OtherDeviceSet.xsd";
             Tables.Add(OtherDevices);
             Tables.Add(OtherDeviceTypes);
         }

@@ -1,8 +1,13 @@
 using System.Data;
+using System.Xml.Schema;
+using System.Xml.Serialization;
 
 namespace WebServicesApp.Classes
 {
-    /// <summary>Typed DataSet of the access services: diagram settings, web pages, software modules.</summary>
+    /// <summary>
+    /// Typed DataSet of the access services: diagram settings, web pages, software modules. The tables
+    /// that web methods return alone describe themselves to the WSDL as a DataTable does.
+    /// </summary>
     public class WS_AccessSet : DataSet
     {
         public DataTable TSDViewSettings { get; } = new DataTable("TSDViewSettings");
@@ -10,22 +15,29 @@ namespace WebServicesApp.Classes
         public WS_AccessSet()
         {
             DataSetName = "WS_AccessSet";
+            Namespace = "http://tempuri.org/WS_AccessSet.xsd";
             Tables.Add(TSDViewSettings);
         }
 
+        [XmlSchemaProvider("GetDataTableSchema")]
         public class SGDGetViewSettings2DataTable : DataTable
         {
             public SGDGetViewSettings2DataTable() : base("SGDGetViewSettings2") { }
+            public static new XmlSchemaComplexType GetDataTableSchema(XmlSchemaSet schemaSet) { return DataTable.GetDataTableSchema(schemaSet); }
         }
 
+        [XmlSchemaProvider("GetDataTableSchema")]
         public class SoftwareModulesStatusDataTable : DataTable
         {
             public SoftwareModulesStatusDataTable() : base("SoftwareModulesStatus") { }
+            public static new XmlSchemaComplexType GetDataTableSchema(XmlSchemaSet schemaSet) { return DataTable.GetDataTableSchema(schemaSet); }
         }
 
+        [XmlSchemaProvider("GetDataTableSchema")]
         public class WebpagesDataTable : DataTable
         {
             public WebpagesDataTable() : base("Webpages") { }
+            public static new XmlSchemaComplexType GetDataTableSchema(XmlSchemaSet schemaSet) { return DataTable.GetDataTableSchema(schemaSet); }
         }
     }
 }

@@ -11,6 +11,7 @@ namespace WebServicesApp.Classes
         public WS_DiagnosticSet()
         {
             DataSetName = "WS_DiagnosticSet";
+            Namespace = "http://tempuri.org/WS_DiagnosticSet.xsd";
             Tables.Add(DetectorsStatus);
         }
 

@@ -27,6 +27,7 @@ namespace WebServicesApp.Classes
         public WS_TopologySet()
         {
             DataSetName = "WS_TopologySet";
+            Namespace = "http://tempuri.org/WS_TopologySet.xsd";
             Tables.AddRange(new DataTable[] { Controllers, ControllerTypes, Detectors, DetectorTypes, Intersections,
                 RoadsideUnits, RoadsideUnitTypes, SignalGroups, Lamps, MapGuideRoadsideUnits, MeasurementStations, Movements });
             Relations.Add("FK_Controllers_ControllerTypes", ControllerTypes.Columns["ControllerTypeID"], Controllers.Columns["ControllerTypeID"], false);

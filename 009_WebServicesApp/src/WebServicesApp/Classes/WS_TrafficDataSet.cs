@@ -10,6 +10,7 @@ namespace WebServicesApp.Classes
         public WS_TrafficDataSet()
         {
             DataSetName = "WS_TrafficDataSet";
+            Namespace = "http://tempuri.org/WS_TrafficDataSet.xsd";
             Tables.Add(GroupSessions);
         }
     }
