@@ -10,42 +10,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
     
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private System.Threading.SendOrPostCallback getSystemEnvVariableOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setSourceInfo2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback sendDispletsToBackOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback listKeyboardShortcutSettingsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback createApplicationWindowOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback copyReadOnlyPerspectiveOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getMessageInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback saveAsUserTilingForPerspectiveOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getPerspectiveInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getDisplaysInfo3OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getDisplaysInfo2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback saveAsUserTilingForDisplayOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback forceRemoveUsersOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback listPerspectivesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setImageDecoratorDetail2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback listGroupsInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback subscribeDispletsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getScreenScrapeSourceDetail2OperationCompleted;
-        
         /// <summary>
         /// The delegate is created once and then reused for every later call on this instance. The
         /// null check keeps repeated async calls from allocating a new callback each time. The

@@ -7,52 +7,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="PerspectiveMgtAPISoapBinding", Namespace="http://openapi.cms.barco.com/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(dimension2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(point2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(rectangularShape))]
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        
-        private System.Threading.SendOrPostCallback getDefaultAreaInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback subscribeSystemVariablesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setApplicationWindowsDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback createPerspectiveOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setImagesInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getRolesInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback createSystemVariableOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback removeSystemPropertyOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback subscribeVideoAudioDefaultSettingOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getTilerInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback listOfAssociatedVideoSourcesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setLogoDecoratorDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback subscribeConfigurationsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getApplicationWindowDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback removeKeyboardShortcutSettingsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback releaseLicensesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getUsedNoOfLicensesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback stopPublishingEventOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback identifyNGPsOperationCompleted;
         
         
         /// <remarks/>

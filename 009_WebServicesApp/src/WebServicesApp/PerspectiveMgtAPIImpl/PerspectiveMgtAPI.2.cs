@@ -8,13 +8,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="PerspectiveMgtAPISoapBinding", Namespace="http://openapi.cms.barco.com/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(dimension2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(point2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(rectangularShape))]
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

@@ -14,41 +14,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// and is filled on the first async call of that operation, then reused for every later
         /// call on this proxy instance.
         /// </summary>
-        private System.Threading.SendOrPostCallback getConfigurationsInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback subscribeAllPerspectivesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getSourceRoutingConfigInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getPerspectivesInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setTilersInfo2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback saveTilingAsGridOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback findSystemPropertyByNameOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback openPerspectiveOnDisplayOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setWindowsInfo3OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getLogoDecoratorDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setWindowsInfo2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback listLocalesSupportedByNGPOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback unbindSystemPropertyOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback findSystemPropertyOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback bringDecoratorToFrontOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback removeDispletsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback bindSessionOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback findSystemVariableOperationCompleted;
         
         /// <summary>
         /// RPC/literal binding. The SOAP method name and the parameter names (arg0, arg1, ...)

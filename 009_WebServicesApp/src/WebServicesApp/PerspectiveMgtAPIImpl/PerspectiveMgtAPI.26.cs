@@ -1,48 +1,5 @@
 namespace WebServicesApp.PerspectiveMgtAPIImpl {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="PerspectiveMgtAPISoapBinding", Namespace="http://openapi.cms.barco.com/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(dimension2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(point2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(rectangularShape))]
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
-
-        private System.Threading.SendOrPostCallback listAllDispletsOperationCompleted;
-
-        private System.Threading.SendOrPostCallback listDisplaysOperationCompleted;
-
-        private System.Threading.SendOrPostCallback setSystemVariableInfoOperationCompleted;
-
-        private System.Threading.SendOrPostCallback setScreenScrapeSourceDetail2OperationCompleted;
-
-        private System.Threading.SendOrPostCallback getWindowInfo2OperationCompleted;
-
-        private System.Threading.SendOrPostCallback getWindowInfo3OperationCompleted;
-
-        private System.Threading.SendOrPostCallback createWebSource2OperationCompleted;
-
-        private System.Threading.SendOrPostCallback setImageDecoratorDetailOperationCompleted;
-
-        private System.Threading.SendOrPostCallback saveSnapshotOperationCompleted;
-
-        private System.Threading.SendOrPostCallback setVideoAndAudioDefaultSettingInfoOperationCompleted;
-
-        private System.Threading.SendOrPostCallback setSourceInfoOperationCompleted;
-
-        private System.Threading.SendOrPostCallback forceRemoveRoleOperationCompleted;
-
-        private System.Threading.SendOrPostCallback openPerspectiveOnDisplay2OperationCompleted;
-
-        private System.Threading.SendOrPostCallback getApplicationsOperationCompleted;
-
-        private System.Threading.SendOrPostCallback getStaticTextDecoratorsDetailOperationCompleted;
-
-        private System.Threading.SendOrPostCallback listAllRolesOperationCompleted;
-
-        private System.Threading.SendOrPostCallback getDisplayInfoOperationCompleted;
-
-        private System.Threading.SendOrPostCallback saveAsUserTilingInPerspective2OperationCompleted;
         
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]

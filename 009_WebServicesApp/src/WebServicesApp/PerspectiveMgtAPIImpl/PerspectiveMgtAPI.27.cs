@@ -11,41 +11,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// reused afterwards. The same instance serves every concurrent call of the same operation;
         /// only the userState passed in tells those calls apart.
         /// </summary>
-        private System.Threading.SendOrPostCallback shareApplicationOnDisplayOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getUserInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback unsharePerspectiveFromDisplayOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getImageDecoratorDetail2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback cleanupConfigurationOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getMGSInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getDisplayWindowsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setImageDecoratorsDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback subscribeSidebarDefaultSettingOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback partialImportOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback unsubscribeAllDisplaysOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback forceRemoveSystemVariableOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback unsubscribeAllSourcesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback unsubscribeAllTilersOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback unsubscribeTilerOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getDispletsInfo2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback removeVideoTemplateURLOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback subscribeSystemPropertyOperationCompleted;
         
         /// <summary>
         /// This handler has no matching backing field or async starter in this part of the class,

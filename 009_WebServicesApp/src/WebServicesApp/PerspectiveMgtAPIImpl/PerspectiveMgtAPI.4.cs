@@ -1,48 +1,5 @@
 namespace WebServicesApp.PerspectiveMgtAPIImpl {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="PerspectiveMgtAPISoapBinding", Namespace="http://openapi.cms.barco.com/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(dimension2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(point2D))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(rectangularShape))]
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        
-        private System.Threading.SendOrPostCallback getDisplayInfo2OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getDisplayInfo3OperationCompleted;
-        
-        private System.Threading.SendOrPostCallback forceRemoveSourcesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback bringWindowForwardOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback findPerspectiveOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback copyDecoratorOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getVideoSourcesDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback listofAssociatedSnapshotsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback removeSourcesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setScreenScrapeSourceDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback forceRemoveApplicationsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setTilersInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getStatusBorderDecoratorsDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback saveAsTilingInPerspectiveOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback removeDecoratorTemplateOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setDispletsInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setBorderDecoratorDetailOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback updateTilerForPerspectiveOperationCompleted;
         
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]

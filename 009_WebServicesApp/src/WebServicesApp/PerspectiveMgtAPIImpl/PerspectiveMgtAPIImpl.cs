@@ -17,43 +17,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl
             /// this operation. Completion is told apart only by the userState passed in, not by the
             /// delegate.
             /// </summary>
-            private System.Threading.SendOrPostCallback unsubscribeProVNCDefaultSettingOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getSourceSignalDetailOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback setSourceTemplateOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback unsubscribeAllPerspectivesOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback saveAsPerspectiveOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback setStatusBorderDecoratorsDetailOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getModulesInfoOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback subscribeDisplayOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getTilerInfo2OperationCompleted;
-            
-            private System.Threading.SendOrPostCallback listSourceRoutingResolutionTypeOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback listSourceRoutingConfigsOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback searchDisplaysOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback unsubscribeAllApplicationsOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback createExternalWindowOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getSystemPropertyInfoOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getWindowsInfo3OperationCompleted;
-            
-            private System.Threading.SendOrPostCallback applyDecoratorToDispletOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback setSourceDimensionOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getRoleInfoOperationCompleted;
             
             /// <summary>
             /// The empty first argument sends an empty SOAPAction header, so the server must pick
