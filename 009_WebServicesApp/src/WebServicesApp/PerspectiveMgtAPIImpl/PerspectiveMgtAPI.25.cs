@@ -27,7 +27,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// must match the service's target namespace, or the server will not bind the call and the
         /// reply will not deserialize.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public groupInfo[] getGroupsInfo(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] objectId[] arg1) {
@@ -83,7 +83,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// There are no return attributes because the operation returns void. A server fault still
         /// surfaces as a SoapException.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void exportFile(sessionId arg0, string arg1) {
             // The result array is ignored here, since a void operation has nothing to read back.
             this.Invoke("exportFile", new object[] {
@@ -123,7 +123,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// The string array is serialized as unqualified "item" children, the same as the other
         /// array parameters.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void setExternalWindowDetail(sessionId arg0, objectId arg1, externalWindowDetail arg2, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg3) {
             // The arguments are placed in the order of the signature. The RPC wrapper relies on
             // position, so reordering them here breaks the call.
@@ -161,7 +161,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// The result is the "return" element with "item" children. The attribute pair must match
         /// the response shape or deserialization fails.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public objectId[] getSharedApplications(sessionId arg0, objectId arg1) {
@@ -196,7 +196,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// The string array goes as repeated "item" elements. A null array is passed to the
         /// serializer as it is.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void unsubscribeSource(sessionId arg0, objectId arg1, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg2) {
             this.Invoke("unsubscribeSource", new object[] {
                         arg0,
@@ -229,7 +229,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// This call takes only the session. The whole routing config list comes back in a single
         /// response.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public sourceRoutingConfigWrapper[] listAllSourceRoutingConfigs(sessionId arg0) {
@@ -262,7 +262,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// Both strings are sent as plain elements. Their order must follow the service's parameter
         /// order.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void updateVideoTemplateURL(sessionId arg0, string arg1, string arg2) {
             this.Invoke("updateVideoTemplateURL", new object[] {
                         arg0,
@@ -295,7 +295,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// The two objectIds are positional, so swapping them changes which object the service acts
         /// on.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void sendWindowBackward(sessionId arg0, objectId arg1, objectId arg2) {
             this.Invoke("sendWindowBackward", new object[] {
                         arg0,
@@ -328,7 +328,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// The return is a single "return" element, not an array, so it is declared with XmlElement
         /// rather than XmlArray.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public objectId createStatusBorderDecoratorTemplate(sessionId arg0, decoratorInfo arg1, statusBorderDecoratorDetail arg2) {
             object[] results = this.Invoke("createStatusBorderDecoratorTemplate", new object[] {
@@ -363,7 +363,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// <summary>
         /// The response uses the same array shape as getSharedApplications.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public objectId[] getSharedPerspectives(sessionId arg0, objectId arg1) {
@@ -396,7 +396,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// <summary>
         /// listSources needs only the session and returns identifiers with no detail.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public objectId[] listSources(sessionId arg0) {
@@ -427,7 +427,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// <summary>
         /// The pool names are sent as unqualified "item" strings.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void subscribeSourcePool(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg1) {
             this.Invoke("subscribeSourcePool", new object[] {
                         arg0,
@@ -458,7 +458,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// Both arrays use the "item" element form. Each is serialized on its own, so this client
         /// does not check that they pair up.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void subscribeTilers(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] objectId[] arg1, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg2) {
             this.Invoke("subscribeTilers", new object[] {
                         arg0,
@@ -491,7 +491,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// Five positional arguments are sent. Their order has to follow the server operation
         /// exactly.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void bindSystemProperty(sessionId arg0, objectId arg1, string arg2, objectId arg3, string arg4) {
             this.Invoke("bindSystemProperty", new object[] {
                         arg0,
@@ -527,7 +527,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// <summary>
         /// The "2" suffix is part of the operation name on the wire and must not be dropped.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public systemVariableInfo getSystemVariableInfo2(sessionId arg0, objectId arg1) {
             object[] results = this.Invoke("getSystemVariableInfo2", new object[] {
@@ -559,7 +559,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// <summary>
         /// The string array is sent after the userInfo structure, as the fourth RPC part.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void setUserInfo(sessionId arg0, objectId arg1, userInfo arg2, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg3) {
             this.Invoke("setUserInfo", new object[] {
                         arg0,
@@ -593,7 +593,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// <summary>
         /// This operation takes three string arguments and returns the new display's identifier.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public objectId createDisplay2(sessionId arg0, string arg1, string arg2, string arg3) {
             object[] results = this.Invoke("createDisplay2", new object[] {
@@ -630,7 +630,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// The arguments follow the same shape as setUserInfo: an id, an info structure, then a
         /// string array.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void setDispletInfo(sessionId arg0, objectId arg1, displetInfo arg2, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg3) {
             this.Invoke("setDispletInfo", new object[] {
                         arg0,
@@ -664,7 +664,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         /// <summary>
         /// This returns one configurationInfo, or null if the reply has no return element.
         /// </summary>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public configurationInfo getConfigurationInfo(sessionId arg0, objectId arg1) {
             object[] results = this.Invoke("getConfigurationInfo", new object[] {

@@ -7,7 +7,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public squidModeConfigurationInfo getSquidModeConfigurationInfo(sessionId arg0, objectId arg1) {
             // The operation name must match the service operation exactly, and the array order
@@ -68,7 +68,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void setPerspectiveWindowDetail(sessionId arg0, objectId arg1, perspectiveWindowDetail arg2, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg3) {
             // Void operation: nothing is read from the result array, so success is shown only by
             // the absence of an exception. Each string array is serialized as a list of
@@ -108,7 +108,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public string getGeneratedPerspectiveName(sessionId arg0, string arg1) {
             // Sends the session and a plain string, and reads back a single string from the
@@ -143,7 +143,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void setStatusImageDecoratorsDetail(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] objectId[] arg1, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] statusImageDecoratorDetail[] arg2, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg3) {
             // The identifier array, the detail array and the string array are sent as three
             // independent lists. Nothing here checks that they line up or have equal lengths, so
@@ -184,7 +184,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void unshareAllPerspectivesFromDisplay(sessionId arg0, objectId arg1) {
             // Takes only the session and a single identifier and returns nothing. Failures arrive
             // as exceptions from Invoke.
@@ -216,7 +216,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void subscribeSquidModeConfiguration(sessionId arg0, objectId arg1, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg2) {
             // The string array is serialized as unqualified item elements. A null array and an
             // empty array are sent differently by the serializer, so callers should pick one on
@@ -251,7 +251,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public systemVariableInfo[] getSystemVariablesInfo(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] objectId[] arg1) {
@@ -288,7 +288,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void setWebSourcesDetail(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] objectId[] arg1, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] webSourceDetail[] arg2, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg3) {
             // Same three-list shape as the status image call: identifiers, details and strings are
             // sent side by side, with no length check on this side.
@@ -324,7 +324,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void subscribeApplications(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] objectId[] arg1, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg2) {
             // Subscription is registered on the service; this client only sends the request, and
             // notifications are not received through this method.
@@ -358,7 +358,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void unsubscribeConfigurationPool(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg1) {
             // Unsubscribing takes only the session and a string list, with no identifier, so the
             // list alone determines what is removed.
@@ -390,7 +390,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void subscribeAllApplications(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string[] arg1) {
             // Takes no identifiers, unlike the per-item application subscription, so the string
             // list is the only filter sent.
@@ -422,7 +422,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void restore(sessionId arg0, objectId arg1) {
             // Returns nothing, so whether the restore happened can only be inferred from the
             // absence of an exception.
@@ -454,7 +454,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public objectId createSourceNameDecoratorTemplate(sessionId arg0, decoratorInfo arg1, labelDecoratorDetail arg2, sourceNameDecoratorDetail arg3) {
             // Three detail objects are sent in a fixed order after the session, and the service
@@ -494,7 +494,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public objectId[] searchPerspectives(sessionId arg0, string arg1) {
@@ -531,7 +531,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlElementAttribute("return")]
         public keyboardShortcutDefaultSettingsInfo getKeyboardShortcutDefaultSettingsInfo(sessionId arg0, objectId arg1) {
             // Single-object read: one identifier in, one info object out via the return element.
@@ -564,7 +564,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         public void applyRoleToRecources(sessionId arg0, objectId arg1, roleResourcesDetail arg2) {
             // The operation name is spelled exactly as the service defines it. Correcting the
             // spelling here would make the request target an operation name the service does not
@@ -601,7 +601,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public screenScrapeSourceDetail[] getScreenScrapeSourcesDetail(sessionId arg0, [System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] objectId[] arg1) {
@@ -636,7 +636,7 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.melvorix.com/", ResponseNamespace="http://openapi.cms.melvorix.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://openapi.cms.barco.com/", ResponseNamespace="http://openapi.cms.barco.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
         [return: System.Xml.Serialization.XmlArrayAttribute("return")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public objectId[] searchDecorators(sessionId arg0, string arg1) {
@@ -653,6 +653,23 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
             // Starts the search without a userState, so the call cannot be singled out for
             // cancellation. Results are delivered only to subscribers of the completed event.
             this.searchDecoratorsAsync(arg0, arg1, null);
+        }
+        
+        /// <remarks/>
+        public void searchDecoratorsAsync(sessionId arg0, string arg1, object userState) {
+            if ((this.searchDecoratorsOperationCompleted == null)) {
+                this.searchDecoratorsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnsearchDecoratorsOperationCompleted);
+            }
+            this.InvokeAsync("searchDecorators", new object[] {
+                        arg0,
+                        arg1}, this.searchDecoratorsOperationCompleted, userState);
+        }
+        
+        private void OnsearchDecoratorsOperationCompleted(object arg) {
+            if ((this.searchDecoratorsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.searchDecoratorsCompleted(this, new searchDecoratorsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }
