@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.Services;
-using OmniaTDO.Common;
 using System.Data;
 using System.Collections.Generic;
 using System.ServiceModel;

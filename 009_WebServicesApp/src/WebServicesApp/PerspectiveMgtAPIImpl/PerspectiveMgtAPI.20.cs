@@ -625,5 +625,22 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl
         public void shareApplicationWithDefaultGeometryAsync(sessionId arg0, objectId arg1, objectId arg2) {
             this.shareApplicationWithDefaultGeometryAsync(arg0, arg1, arg2, null);
         }
+
+        public void shareApplicationWithDefaultGeometryAsync(sessionId arg0, objectId arg1, objectId arg2, object userState) {
+            if ((this.shareApplicationWithDefaultGeometryOperationCompleted == null)) {
+                this.shareApplicationWithDefaultGeometryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnshareApplicationWithDefaultGeometryOperationCompleted);
+            }
+            this.InvokeAsync("shareApplicationWithDefaultGeometry", new object[] {
+                        arg0,
+                        arg1,
+                        arg2}, this.shareApplicationWithDefaultGeometryOperationCompleted, userState);
+        }
+
+        private void OnshareApplicationWithDefaultGeometryOperationCompleted(object arg) {
+            if ((this.shareApplicationWithDefaultGeometryCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.shareApplicationWithDefaultGeometryCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

@@ -1039,5 +1039,23 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
 
         /// <remarks/>
         public event findKeyboardShortcutSettingsCompletedEventHandler findKeyboardShortcutSettingsCompleted;
+        
+        /// <remarks/>
+        public new void CancelAsync(object userState) {
+            base.CancelAsync(userState);
+        }
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
     }
 }
