@@ -10,12 +10,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// The async pattern keeps one completion delegate per operation. Each field starts null
-        /// and is filled on the first async call of that operation, then reused for every later
-        /// call on this proxy instance.
-        /// </summary>
-        
-        /// <summary>
         /// RPC/literal binding. The SOAP method name and the parameter names (arg0, arg1, ...)
         /// become the element names on the wire, so renaming a parameter changes the request the
         /// service receives. The empty first argument means no explicit SOAPAction value is set

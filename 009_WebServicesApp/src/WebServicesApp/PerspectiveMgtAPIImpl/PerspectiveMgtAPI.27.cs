@@ -7,12 +7,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl {
     
     public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <summary>
-        /// One cached SendOrPostCallback per operation, created lazily on the first async call and
-        /// reused afterwards. The same instance serves every concurrent call of the same operation;
-        /// only the userState passed in tells those calls apart.
-        /// </summary>
-        
-        /// <summary>
         /// This handler has no matching backing field or async starter in this part of the class,
         /// so the delegate that leads here is created elsewhere in the class. It only checks
         /// subscribeDisplaysCompleted for null before invoking, so a completed call with no

@@ -13,12 +13,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl
         public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
             
             /// <summary>
-            /// Created lazily by the first async call and then reused for every later async call of
-            /// this operation. Completion is told apart only by the userState passed in, not by the
-            /// delegate.
-            /// </summary>
-            
-            /// <summary>
             /// The empty first argument sends an empty SOAPAction header, so the server must pick
             /// the operation from the body element name in RequestNamespace. The method name string
             /// passed to Invoke must match this C# method name, because Invoke finds this method's
