@@ -148,7 +148,7 @@ public class DbManager
         _sComm.Parameters.Add(sp);
     }
 
-    public void AddParameter(string name, object value, ParameterDirection direction, SqlDbType type, int? size)
+    public void AddParameter(string name, object value, ParameterDirection direction, SqlDbType type, int? size = null)
     {
         SqlParameter parameter = new SqlParameter(name, value)
         {
