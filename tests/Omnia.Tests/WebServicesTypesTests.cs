@@ -67,3 +67,61 @@ namespace Omnia.Tests
         }
     }
 }
+
+namespace Omnia.Tests
+{
+    using System.IO;
+    using System.Net;
+    using System.Text;
+
+    /// <summary>The services that use these types, through the web host.</summary>
+    [Collection("web host")]
+    public class WebServicesTypesHostTests
+    {
+        static string Post(string url, string body, string contentType, string soapAction = null)
+        {
+            var req = (HttpWebRequest)WebRequest.Create(WebHostFixture.Services + url);
+            req.Method = "POST";
+            req.ContentType = contentType;
+            req.Timeout = 120000;
+            if (soapAction != null) req.Headers.Add("SOAPAction", soapAction);
+            var bytes = Encoding.UTF8.GetBytes(body);
+            using (var s = req.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
+            try { using (var r = new StreamReader(req.GetResponse().GetResponseStream())) return r.ReadToEnd(); }
+            catch (WebException e) when (e.Response != null) { using (var r = new StreamReader(e.Response.GetResponseStream())) return r.ReadToEnd(); }
+        }
+
+        const string Wgs84 = "GEOGCS[\"WGS 84\",DATUM[\"WGS_1984\",SPHEROID[\"WGS 84\",6378137,298.257223563]],PRIMEM[\"Greenwich\",0],UNIT[\"degree\",0.0174532925199433]]";
+        const string Utm32 = "PROJCS[\"WGS 84 / UTM zone 32N\"," + Wgs84 + ",PROJECTION[\"Transverse_Mercator\"],PARAMETER[\"latitude_of_origin\",0],"
+            + "PARAMETER[\"central_meridian\",9],PARAMETER[\"scale_factor\",0.9996],PARAMETER[\"false_easting\",500000],PARAMETER[\"false_northing\",0],UNIT[\"metre\",1]]";
+
+        /// <summary>
+        /// UpgradeSystemCoordinates builds the transformation from the two WKT texts before it reads
+        /// the stored positions (which fails here, with no SQL Server): a WKT that does not parse
+        /// stops it before any query.
+        /// </summary>
+        [Fact]
+        public void CoordinateUpgradeParsesTheWktBeforeReadingThePositions()
+        {
+            string log = Path.Combine(WebHostFixture.Top, "009_WebServicesApp", "Log", "exceptionLog.txt");
+            string Upgrade(string from)
+            {
+                long before = File.Exists(log) ? new FileInfo(log).Length : 0;
+                string result = Post("WS_Configuration.asmx/UpgradeSystemCoordinates", "fromWKT=" + Uri.EscapeDataString(from) + "&toWKT=" + Uri.EscapeDataString(Wgs84), "application/x-www-form-urlencoded");
+                Assert.Contains(">false<", result);
+                using (var f = new FileStream(log, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite)) { f.Position = before; return new StreamReader(f).ReadToEnd(); }
+            }
+            Assert.Contains("FROM UI_INTERSECTIONS", Upgrade(Utm32));
+            Assert.DoesNotContain("FROM UI_INTERSECTIONS", Upgrade("PROJCS[\"broken\""));
+        }
+
+        [Fact]
+        public void OmniaWebServiceIsServedAsWcf()
+        {
+            Assert.Contains("name=\"GetIntersection\"", WebHostFixture.Get(WebHostFixture.Services + "OmniaWebService.svc?wsdl").Body);
+            string answer = Post("OmniaWebService.svc", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetController xmlns=\"http://tempuri.org/\"><guid>"
+                + Guid.NewGuid() + "</guid></GetController></s:Body></s:Envelope>", "text/xml; charset=utf-8", "\"http://tempuri.org/IOmniaWebService/GetController\"");
+            Assert.Contains("<GetControllerResult", answer); // no controller without a database
+        }
+    }
+}
