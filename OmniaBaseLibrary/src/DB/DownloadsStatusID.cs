@@ -2,12 +2,14 @@ namespace OmniaBaseLibrary.DB
 {
     /// <summary>
     /// State of a file being prepared for the downloads list, stored as its number
-    /// (Downloads.StatusID). SOAP sends the member name, so a web method taking it needs members.
+    /// (Downloads.StatusID). SOAP sends the member name, so a web method taking it needs members,
+    /// and they are the names 003's WS_Status2 proxy sends.
     /// </summary>
     public enum DownloadsStatusID
     {
-        InProgress = 1,
-        Completed = 2,
-        Error = 3
+        Queued = 1,
+        InProgress,
+        Completed,
+        Failed
     }
 }
