@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace Omnia.Tests
+{
+    /// <summary>
+    /// Stands in for SQL Server on a local port as far as SqlClient needs to send its commands:
+    /// answers the TDS pre-login and login, records each request (a stored procedure call, an
+    /// sp_executesql call or a SQL batch) and answers it with an empty result.
+    /// </summary>
+    public sealed class TdsRecorder : IDisposable
+    {
+        public sealed class Request
+        {
+            public string Procedure;   // "[dbo].[X]", "sp_executesql", or null for a batch
+            public string Text;        // the statement of sp_executesql or of a batch
+            public List<Tuple<string, string, object>> Parameters = new List<Tuple<string, string, object>>();
+
+            public string Parameter(string name)
+            {
+                var p = Parameters.Single(x => x.Item1 == name);
+                return p.Item2 + " " + (p.Item3 is DateTime d ? d.ToString("yyyy-MM-dd HH:mm") : Convert.ToString(p.Item3 ?? "NULL"));
+            }
+        }
+
+        readonly TcpListener listener;
+        readonly List<TcpClient> clients = new List<TcpClient>();
+        public readonly BlockingCollection<Request> Requests = new BlockingCollection<Request>();
+        public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+        public string ConnectionString { get { return "Data Source=127.0.0.1," + Port + ";User ID=t;Password=t;Pooling=false"; } }
+
+        public TdsRecorder(int port = 0)
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Task.Run(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var client = listener.AcceptTcpClient();
+                        lock (clients) clients.Add(client);
+                        Task.Run(() => Serve(client.GetStream()));
+                    }
+                }
+                catch (Exception) { }
+            });
+        }
+
+        public Request Next()
+        {
+            Request r;
+            if (!Requests.TryTake(out r, 30000)) throw new TimeoutException("no request reached the recorder");
+            return r;
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+            lock (clients) clients.ForEach(c => c.Close());
+        }
+
+        void Serve(Stream s)
+        {
+            try
+            {
+                Read(s); // PRELOGIN
+                var v = new byte[] { 0x00, 0, 11, 0, 6, 0x01, 0, 17, 0, 1, 0xFF, 15, 0, 0x07, 0xD0, 0, 0, 2 /* ENCRYPT_NOT_SUP */ };
+                Write(s, v);
+                Read(s); // LOGIN7
+                var m = new MemoryStream();
+                var name = Encoding.Unicode.GetBytes("TdsRecorder");
+                m.WriteByte(0xAD); WriteShort(m, 1 + 4 + 1 + name.Length + 4);
+                m.Write(new byte[] { 1, 0x74, 0, 0, 4, (byte)(name.Length / 2) }, 0, 6); m.Write(name, 0, name.Length);
+                m.Write(new byte[] { 15, 0, 0, 0 }, 0, 4);
+                m.WriteByte(0xE3); WriteShort(m, 8); m.Write(new byte[] { 7, 5, 0x09, 0x04, 0xD0, 0x00, 0x34, 0 }, 0, 8); // collation
+                Done(m, 0xFD);
+                Write(s, m.ToArray());
+                while (true)
+                {
+                    int type;
+                    var data = Read(s, out type);
+                    var r = new BinaryReader(new MemoryStream(data), Encoding.Unicode);
+                    r.ReadBytes(r.ReadInt32() - 4); // ALL_HEADERS
+                    var request = new Request();
+                    if (type == 1)
+                        request.Text = new string(r.ReadChars((data.Length - (int)r.BaseStream.Position) / 2));
+                    else
+                    {
+                        int n = r.ReadUInt16();
+                        if (n == 0xFFFF) { r.ReadUInt16(); request.Procedure = "sp_executesql"; }
+                        else request.Procedure = new string(r.ReadChars(n));
+                        r.ReadUInt16();
+                        while (r.BaseStream.Position < data.Length)
+                        {
+                            string pname = new string(r.ReadChars(r.ReadByte()));
+                            r.ReadByte();
+                            string ptype; object value = ReadValue(r, out ptype);
+                            if (pname == "" && request.Text == null) request.Text = (string)value;
+                            else if (pname != "") request.Parameters.Add(Tuple.Create(pname, ptype, value));
+                        }
+                    }
+                    Requests.Add(request);
+                    var reply = new MemoryStream();
+                    Done(reply, (byte)(type == 1 ? 0xFD : 0xFE));
+                    Write(s, reply.ToArray());
+                }
+            }
+            catch (Exception) { }
+        }
+
+        static object ReadValue(BinaryReader r, out string type)
+        {
+            byte t = r.ReadByte();
+            if (t == 0xE7)
+            {
+                type = "nvarchar"; int max = r.ReadUInt16(); r.ReadBytes(5);
+                if (max == 0xFFFF)
+                {
+                    r.ReadInt64(); var sb = new StringBuilder();
+                    for (int len; (len = r.ReadInt32()) != 0;) sb.Append(r.ReadChars(len / 2));
+                    return sb.ToString();
+                }
+                int n = r.ReadUInt16();
+                return n == 0xFFFF ? null : new string(r.ReadChars(n / 2));
+            }
+            r.ReadByte(); // max length
+            int size = r.ReadByte();
+            type = t == 0x26 ? "int" : t == 0x6D ? "float" : t == 0x68 ? "bit" : t == 0x6F ? (size == 4 ? "smalldatetime" : "datetime") : "0x" + t.ToString("X2");
+            if (size == 0) return null;
+            var b = r.ReadBytes(size);
+            switch (type)
+            {
+                case "int": return BitConverter.ToInt32(b, 0);
+                case "float": return BitConverter.ToDouble(b, 0);
+                case "bit": return b[0] != 0;
+                case "datetime": return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(BitConverter.ToUInt32(b, 4) * 10 / 3.0);
+                case "smalldatetime": return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));
+                default: return b;
+            }
+        }
+
+        static void Done(MemoryStream m, byte token)
+        {
+            m.WriteByte(token);
+            m.Write(new byte[12], 0, 12); // status, command, row count
+        }
+
+        static void WriteShort(MemoryStream m, int v)
+        {
+            m.WriteByte((byte)v); m.WriteByte((byte)(v >> 8));
+        }
+
+        static byte[] Read(Stream s)
+        {
+            int type;
+            return Read(s, out type);
+        }
+
+        static byte[] Read(Stream s, out int type)
+        {
+            var m = new MemoryStream();
+            byte status;
+            do
+            {
+                var h = ReadExactly(s, 8);
+                type = h[0]; status = h[1];
+                var body = ReadExactly(s, (h[2] << 8 | h[3]) - 8);
+                m.Write(body, 0, body.Length);
+            } while ((status & 1) == 0);
+            return m.ToArray();
+        }
+
+        static byte[] ReadExactly(Stream s, int n)
+        {
+            var b = new byte[n];
+            for (int read = 0, k; read < n; read += k)
+                if ((k = s.Read(b, read, n - read)) == 0) throw new EndOfStreamException();
+            return b;
+        }
+
+        static void Write(Stream s, byte[] payload)
+        {
+            var p = new byte[payload.Length + 8];
+            p[0] = 4; p[1] = 1; p[2] = (byte)(p.Length >> 8); p[3] = (byte)p.Length; p[6] = 1;
+            Buffer.BlockCopy(payload, 0, p, 8, payload.Length);
+            s.Write(p, 0, p.Length);
+        }
+    }
+}
