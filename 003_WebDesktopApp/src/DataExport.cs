@@ -17,7 +17,7 @@ using System.Net;
 using System.Threading;
 using Ganss.XSS;
 using WebDesktopApp.WS_Gartatro;
-using WebDesktopApp.IncidentReportHandler;
+using static WebDesktopApp.IncidentReportHandler;
 using System.Globalization;
 
 /// <summary>

@@ -134,8 +134,34 @@ public class Region : ExtComponent
         set { _Height = value; }
     }
 
+    /// <summary>
+    /// The region's config object for the border layout of the page's viewport, e.g.
+    /// {region:'west',title:"Areas",width:300,split:true,collapsible:true,collapsed:false,
+    /// autoScroll:true,items:[myPanel]}. The center region takes no size, split or collapse
+    /// settings; north and south take a height, west and east a width.
+    /// </summary>
     public override string Render()
     {
-        return "";
+        string where = StringValueAttribute.GetStringValue(_Where);
+        string config = "{region:'" + where + "'";
+        if (Title.Length > 0)
+            config += ",title:" + Quote(Title);
+        if (!_TitleBar)
+            config += ",header:false";
+        if (_Layout.Length > 0)
+            config += ",layout:" + Quote(_Layout);
+        config += ",autoScroll:" + (_AutoScroll ? "true" : "false");
+        if (_Where != WHERE.Center)
+        {
+            if (_Where == WHERE.North || _Where == WHERE.South)
+                config += ",height:" + _Height;
+            else
+                config += ",width:" + _Width;
+            config += ",minSize:" + _MinimumSize + ",maxSize:" + _MaximumSize
+                + ",split:" + (_Split ? "true" : "false")
+                + ",collapsible:" + (_Collapsible ? "true" : "false")
+                + ",collapsed:" + (_Collapsed ? "true" : "false");
+        }
+        return config + "," + RenderItems() + "}";
     }
 }

@@ -12,8 +12,6 @@ using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions.Extensions;
 
 public partial class StatusReport : OMNIAPage
 {
-    private const int MAXROWS = 50000;
-
     /// <summary>
     /// Valorizza i dati di un device
     /// </summary>

@@ -13,7 +13,7 @@ namespace WebDesktopApp
     /// <summary>
     /// Supplies the key/label choices for the column filters of the live status view.
     /// </summary>
-    public class LiveStatusHandler : OmniaBaseHandler
+    public partial class LiveStatusHandler : OmniaBaseHandler
     {
         /// <summary>
         /// GetFilterData

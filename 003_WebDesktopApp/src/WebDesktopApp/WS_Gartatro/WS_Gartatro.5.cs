@@ -8,10 +8,6 @@ namespace WebDesktopApp.WS_Gartatro {
     using System.Data;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="WS_GartatroSoap", Namespace="http://omnia.elvovia.it/")]
     public partial class WS_Gartatro : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         private void OnTSDeleteEvtModelOperationCompleted(object arg) {

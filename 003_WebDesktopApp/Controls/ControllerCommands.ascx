@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Controls_ControllerCommands" %>
+<asp:Label ID="_lblControllerID" runat="server" />
