@@ -1,4 +1,3 @@
-using Omnia.WebApi.Model;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Http;
