@@ -9,6 +9,7 @@ using System.Web.Services;
 using WebServicesApp.Classes;
 using WS_AccessSetTableAdapters = WebServicesApp.Classes.WS_AccessSetTableAdapters;
 using System.Linq;
+using AccessLibrary;
 using Braroro.Elvovia.TrafficEventManagerClient;
 using TrafficEventManagerClient.Dto;
 using Tdo;
@@ -18,7 +19,7 @@ using WebServicesApp.Extensions;
 using WebServicesApp.Utility;
 using WebServicesApp.Utility.Security;
 
-[WebService(Namespace = "http://omnia.example/")]
+[WebService(Namespace = "http://omnia.elvovia.it/")]
 public class WS_Access2 : WS_Access
 {
     [WebMethod(Description = "", MessageName = "")]
