@@ -23,3 +23,12 @@ public enum USERREQUESTFILEEXPORT
 {
     MAIL = 2
 }
+
+/// <summary>
+/// The kind of a node of the logical nodes tree (TreeElement).
+/// </summary>
+public enum ElementType
+{
+    LogicalNode,
+    DetectionUnit
+}

@@ -1,4 +1,3 @@
-using Omnia.Base;
 using System.Data;
 
 /// <summary>

@@ -2,3 +2,4 @@
 // the proxy user type without a using directive of their own.
 global using WebDesktopApp;
 global using ExtComponents;
+global using User = WebDesktopApp.WS_Access.User;

@@ -1,8 +1,6 @@
 using System;
 using CommonLibrary;
 using TrafficEventManagerClient.Dto;
-using static TrafficEventManagerClient.Client;
-using static WebDesktopApp.NEvent;
 
 namespace WebDesktopApp
 {
