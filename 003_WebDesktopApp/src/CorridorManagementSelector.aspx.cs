@@ -1,8 +1,6 @@
 using System;
 using WebDesktopApp.WS_Access;
-using WebDesktopApp.WS_VideoManager;
 using System.Configuration;
-using WebDesktopApp.WS_DistributorController2;
 
 using System.Web.Services;
 using System.Web;

@@ -2,15 +2,12 @@ using System;
 
 using System.Web;
 using System.Web.Services;
-using WebDesktopApp.WS_Wkf;
 using System.Web.Http;
 using WebDesktopApp.WS_Topology;
 using WebDesktopApp.Utility.Constant;
 using System.Web.UI;
-using WebDesktopApp.WS_Utility;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using WebDesktopApp.WS_Request;
 
 /// <summary>
 /// Blank page with one center-region panel. Its i18n and page scripts are loaded on first request

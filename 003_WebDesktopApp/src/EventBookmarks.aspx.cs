@@ -8,9 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using WebDesktopApp.WS_Configuration;
-using WebDesktopApp.WS_VideoManager;
 using SO113.Controls;
-using WebDesktopApp.WS_MuniAlarm;
 
 public partial class EventBookmarks : OMNIAPage
 {

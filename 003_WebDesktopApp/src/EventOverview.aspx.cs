@@ -37,10 +37,6 @@ using System.Xml.Serialization;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Status;
-using WebDesktopApp.WS_Users;
-using WebDesktopApp.WS_WFConfig;
-using WebDesktopApp.WS_WFManager;
-using WebDesktopApp.WS_Workflow.NodeDefinitions;
 
 public partial class EventOverview : OMNIAPage
 {

@@ -9,7 +9,6 @@ using System.Data;
 using System.Collections;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Access;
-using WebDesktopApp.WS_Event;
 using Newtonsoft.Json;
 
 public class EventReportExporter : OMNIAPage

@@ -7,8 +7,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using WebDesktopApp.WS_Configuration;
-using WebDesktopApp.WS_Gis;
-using WebDesktopApp.WS_Request;
 
 /// <summary>
 /// Map object search page. The west panel context and the initial object type (objtype) come from

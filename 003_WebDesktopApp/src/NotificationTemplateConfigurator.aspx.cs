@@ -7,8 +7,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using WebDesktopApp.WS_Logistic;
-using WebDesktopApp.WS_Communication;
 using WebDesktopApp.WS_Configuration;
 
 public partial class NotificationTemplateConfigurator : OMNIAPage

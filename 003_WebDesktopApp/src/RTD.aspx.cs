@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
 using WebDesktopApp.WS_Configuration;
-using WebDesktopApp.WS_Plugins;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using WebDesktopApp.REST_Services;

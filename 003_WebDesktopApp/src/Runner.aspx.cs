@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using WebDesktopApp.WS_Access;
-using WebDesktopApp.WS_CommandControl;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_TrafficData;
 

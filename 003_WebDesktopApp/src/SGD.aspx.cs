@@ -8,19 +8,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using WebDesktopApp.WS_Utility;
 using System.Web.Http;
 using System.Web.Services;
 using System.Net.Http;
-using WebDesktopApp.WS_Svg_2;
-using WebDesktopApp.WS_Schedulations;
-using WebDesktopApp.WS_Administration;
 using WebDesktopApp.WS_Topology;
-using WebDesktopApp.WS_Wkf;
-using WebDesktopApp.WS_Request;
 using WebDesktopApp.WS_Configuration;
-using WebDesktopApp.WS_MidEvent;
-using WebDesktopApp.WS_Svg_ByPass;
 
 /// <summary>
 /// Controller group diagram page. The controller id arrives in the query string and reaches script

@@ -14,7 +14,6 @@ using WebDesktopApp;
 using System.Web.Services;
 using System.Web.Script.Serialization;
 using WebDesktopApp.WS_Status;
-using WebDesktopApp.WS_Utility;
 
 
 public partial class StatusReport : OMNIAPage

@@ -6,12 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using WebDesktopApp.WS_Configuration;
-using WebDesktopApp.WS_VariableMessageSign;
 using System.Data.SqlClient;
-using WebDesktopApp.WS_Images;
-using WebDesktopApp.WS_TabularTrendManager;
-using WebDesktopApp.WS_TrafficEmulator;
-using WebDesktopApp.WS_EventsEngine;
 using WebDesktopApp.WS_Map;
 
 public partial class StatusReport : OMNIAPage

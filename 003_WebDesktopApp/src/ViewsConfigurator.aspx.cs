@@ -1,9 +1,7 @@
 using System;
 using System.Web;
 using WebDesktopApp.WS_Access;
-using WebDesktopApp.WS_VideoManager;
 using System.Configuration;
-using WebDesktopApp.WS_Communication;
 
 public partial class ViewsConfigurator : OMNIAPage
 {

@@ -26,7 +26,6 @@ using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Diagnostic;
 using WebDesktopApp.WS_Gartatro;
-using WebDesktopApp.WS_ReportEventManager;
 using WebDesktopApp.WS_Status;
 using WebDesktopApp.WS_Topology;
 using WorkflowManagerClient;

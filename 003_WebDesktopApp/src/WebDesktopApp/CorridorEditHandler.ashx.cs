@@ -6,7 +6,6 @@ using System.Web;
 using Newtonsoft.Json;
 using log4net;
 using WebDesktopApp.WS_Corridor;
-using WebDesktopApp.WS_Security;
 using System.Web.Security;
 using Newtonsoft.Json.Linq;
 using System.Net;

@@ -9,7 +9,6 @@ using Information_Portlet.Backends;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WebDesktopApp.WS_Corridor;
-using WS_CorridorManager;
 using System.Globalization;
 using System.IO;
 using System.Linq.Dynamic.Core;

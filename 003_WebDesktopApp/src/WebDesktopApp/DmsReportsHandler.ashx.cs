@@ -12,7 +12,6 @@ using System.Web.Script.Serialization;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.Classes;
-using WebDesktopApp.WS_Devices;
 
 namespace WebDesktopApp
 {

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using System.Text;
 using System.Globalization;
 using System.Web.SessionState;
-using WebDesktopApp.WS_OperationCodes;
 using OmniaBaseLibrary.BaseClasses;
 
 namespace WebDesktopApp

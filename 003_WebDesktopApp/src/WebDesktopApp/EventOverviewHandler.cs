@@ -16,11 +16,9 @@ using System.Web.SessionState;
 using WebDesktopApp.Utility.Security;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;
-using WebDesktopApp.WS_Lock;
 using WebDesktopApp.WS_Map;
 using WebDesktopApp.WS_Gartatro;
 using WebDesktopApp.WS_NotificationTemplateConfigurator;
-using WebDesktopApp.WS_TrafficEventManager;
 
 namespace WebDesktopApp
 {

@@ -14,7 +14,6 @@ using System.Web;
 using System.Web.Configuration;
 using WebDesktopApp.Advanced_Examples;
 using WebDesktopApp.WS_Access;
-using WebDesktopApp.WS_DataLayer;
 using WebDesktopApp.WS_Topology;
 using static WebDesktopApp.MapHelper;
 using Util = WebDesktopApp.Core.Utility;

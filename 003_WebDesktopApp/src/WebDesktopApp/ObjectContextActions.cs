@@ -2,7 +2,6 @@ using System.Collections;
 using System.Web;
 using WebDesktopApp.PlatformApi;
 using PlatformLogger;
-using WebDesktopApp.WS_PostRun;
 using WebDesktopApp.WS_Gartatro;
 
 using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Xml;
-using WebDesktopApp.WS_PostRun;
 using WebDesktopApp.WS_Diagnostic;
 using PlatformLogger;
 using System.Data.SqlClient;

@@ -3,8 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using WebDesktopApp.WS_Configuration;
-using WebDesktopApp.WS_GisTree;
-using WebDesktopApp.WS_UserConfiguration;
 
 
 namespace WebDesktopApp

@@ -10,7 +10,6 @@ using System.Web.Script.Serialization;
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
 using System.Web.Services.Protocols;
-using WebDesktopApp.WS_TMS;
 using System.Xml.XPath;
 
 namespace WebDesktopApp

@@ -10,7 +10,6 @@ using System.Net.Http.Formatting;
 using System.Web;
 using WebDesktopApp;
 using Omnia.Model;
-using WebDesktopApp.WS_Generics;
 using WebDesktopApp.WS_Topology;
 using System.Configuration;
 using System.Text;
