@@ -11,7 +11,6 @@ using OmniaBaseLibrary.Options;
 using OmniaBaseLibrary.Options.Enums;
 using OmniaBaseLibrary.Options.Extensions;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
-using UrlHelper = Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions.UrlHelper;
 
 public partial class EmergencyPanel : OMNIAPage
 {

@@ -17,7 +17,6 @@ using Newtonsoft.Json;
 using System.Dynamic;
 using ProjNet.CoordinateSystems.Transformations;
 using ProjNet.CoordinateSystems;
-using PTVAdapterClient;
 
 public class EventOverviewExporter : OMNIAPage
 {

@@ -16,7 +16,6 @@ using System.Web.UI.HtmlControls;
 using WebDesktopApp.frameworks.omnia_desktop;
 using System.Web;
 using System.Web.UI;
-using OMNIA.WCF.WorkFLow;
 using WebDesktopApp.Handlers;
 using System.Web.UI.WebControls;
 using Newtonsoft.Json.Linq;

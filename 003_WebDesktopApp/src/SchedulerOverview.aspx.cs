@@ -9,10 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Text;
-using PTV.Framework;
-using PTV.Database.DataAccess.Interfaces.DataMartConfiguration;
-using PTV.Database.DataAccess.Interfaces.IntregationEngine;
-using PTV.Database.DataAccess.Interfaces.Main;
 using WebDesktopApp.WS_Configuration;
 using System.Web.Services;
 

@@ -7,7 +7,6 @@ using WebDesktopApp.Menu;
 
 using System.Linq.Dynamic.Core;
 
-using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions.Extensions;
 
 
 public partial class StatusReport : OMNIAPage

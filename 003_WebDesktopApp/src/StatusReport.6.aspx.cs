@@ -2,7 +2,6 @@ using log4net;
 using Elvovia.BLL;
 using Elvovia.Common;
 using Elvovia.Data;
-using Elvovia.LockManager;
 using Omnia.PET.Facade;
 using Omnia.PET.Facade.Import.ExternalSystem.MXAdams;
 using Omnia.PET.Facade.Import.ExternalSystem.BRARORO;

@@ -2,14 +2,12 @@ using System;
 using System.Web.Services;
 using System.Collections;
 using System.Data;
-using Braroro.Elvovia.ISOPublicTransport.Server;
 using System.Web.UI.WebControls;
 using System.Globalization;
 using System.Web.SessionState;
 using System.Web;
 using System.Web.Configuration;
 using Siemens.Elvovia.TC.OMNIA.PageClasses;
-using Siemens.Elvovia.TC.OMNIA.PageControls;
 using System.Configuration;
 using System.Collections.Generic;
 

@@ -28,7 +28,6 @@ using WebDesktopApp.WS_Diagnostic;
 using WebDesktopApp.WS_Gartatro;
 using WebDesktopApp.WS_Status;
 using WebDesktopApp.WS_Topology;
-using WorkflowManagerClient;
 using WS_Configuration = WebDesktopApp.WS_Configuration;
 using WS_Diagnostic = WebDesktopApp.WS_Diagnostic;
 using WS_Gartatro = WebDesktopApp.WS_Gartatro;

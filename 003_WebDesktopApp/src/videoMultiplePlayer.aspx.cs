@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Newtonsoft.Json;
-using OmniaResourceProvider.properties;
 using WebDesktopApp.Utility.Security;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WebDesktopApp.WS_Corridor;
 using System.Data;
-using Braroro.Elvovia.TC.Libs.Rest.Helpers.Extensions;
 using System.Drawing;
 using RalviDex.RalviDex.Models;
 using Newtonsoft.Json.Converters;

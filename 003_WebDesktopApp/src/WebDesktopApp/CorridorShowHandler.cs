@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using WebDesktopApp.WS_Corridor;
 using System.Web;
-using WorkflowManagerClient;
 using System.Data;
 
 using Newtonsoft.Json;
@@ -10,7 +9,6 @@ using Newtonsoft.Json;
 using log4net;
 using ImageLibrary;
 
-using LockManagerClient;
 using System.Web.SessionState;
 using System.Web.UI.HtmlControls;
 using CommonLibrary;

@@ -1,4 +1,3 @@
-using Braroro.Elvovia.TC.Libs.Rest.Extensions;
 using System.Collections.Generic;
 using System.Data;
 using System.Net.Http;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using System.Text;
-using Braroro.Elvovia.TC.Libs.Rest.Extensions;
 using System.Net.Http;
 using System.Web;
 using System.Web.SessionState;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Net.Http;
 using System.Web;
 using System.Web.Script.Serialization;
-using Braroro.Elvovia.TC.Libs.Rest.Extensions;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;
 

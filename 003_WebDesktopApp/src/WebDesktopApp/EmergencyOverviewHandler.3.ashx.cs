@@ -1,4 +1,3 @@
-using PTVTrafficEvents;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Omnia.Libs.Rest.HttpClientExtensions;
 using System;
 using System.Collections.Generic;
 using System.Collections;

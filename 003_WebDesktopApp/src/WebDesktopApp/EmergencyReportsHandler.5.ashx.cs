@@ -8,7 +8,6 @@ using System.DirectoryServices.ActiveDirectory;
 using SendMail;
 using System.Security.Cryptography;
 using CrossCutting;
-using WorkflowManagerClient;
 using System.ServiceModel;
 
 

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Braroro.Elvovia.TC.Libs.RalviDex;
 using TrafficEventManagerClient;
 using CommonLibrary;
-using PtvAdapterClient;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 using ProjNet.Converters.WellKnownText;

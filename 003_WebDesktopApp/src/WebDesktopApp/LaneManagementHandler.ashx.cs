@@ -6,7 +6,7 @@ using System.Net.Http;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Rest.HttpClientExtensions;
+using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using Braroro.Elvovia.TC.Omnia.PtvAdapterClient;
 using WebDesktopApp.Classes;
 using WebDesktopApp.WS_Configuration;

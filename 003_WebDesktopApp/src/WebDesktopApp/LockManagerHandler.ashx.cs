@@ -10,7 +10,7 @@ using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Topology;
 using Braroro.Elvovia.TC.LockManagerClient;
-using Rest.HttpClientExtensions;
+using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 
 namespace WebDesktopApp
 {
@@ -35,7 +35,7 @@ namespace WebDesktopApp
             var rights = OmniaUserRights.GetRightsFromSession(AppSession);
             string result = "";
 
-            LockManagerApiClient lockClient = new LockManagerApiClient(Rest.HttpClientExtensions.HttpClientProvider.Instance.GetOrAdd("LockManager", (tag) => new Rest.HttpClientExtensions.HttpClientProviderOptions(
+            LockManagerApiClient lockClient = new LockManagerApiClient(HttpClientProvider.Instance.GetOrAdd("LockManager", (tag) => new HttpClientProviderOptions(
                     tag: tag,
                     baseUri: new Uri(
                         new WS_Configuration.WS_Configuration()

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using OmniaGatewayHandlers;
-using Rest.HttpClientExtensions;
+using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using System;
 using System.Collections.Generic;
 using System.Data;

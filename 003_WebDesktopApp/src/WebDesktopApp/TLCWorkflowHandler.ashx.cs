@@ -1,4 +1,3 @@
-using Braroro.Elvovia.TC.Libs.Rest.Extensions;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using BRASAREX.Shared;
 using EventsEngine.EventHandling;
 using EventsEngine.Utility;
 using System.Dynamic;
-using LockManagerClient;
 using Newtonsoft.Json;
 using TrafficEventManagerClient.Models;
 using Braroro.Omnia.TrafficEventServiceBase;

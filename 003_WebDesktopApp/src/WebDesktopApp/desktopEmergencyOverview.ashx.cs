@@ -8,7 +8,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Dynamic;
-using ViaPtvSdk.Serialization;
 
 namespace WebDesktopApp
 {
