@@ -7,17 +7,12 @@ using System.Data;
 
 namespace WebServicesApp
 {
-    using AccessLibrary.ARV_classes;
-    using CommonLibrary.Classes.BaseClasses;
-    using CommonLibrary.Classes.StructRepository;
-    using CommonLibrary.Localization;
-    using OmniaBaseLibrary.Events;
     using ProjNet.CoordinateSystems;
 
     /// <summary>
     /// Summary description for WS_Events
     /// </summary>
-    [WebService(Namespace = "http://omnia.example/")]
+    [WebService(Namespace = "http://omnia.elvovia.it/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     public class WS_Events : System.Web.Services.WebService
     {

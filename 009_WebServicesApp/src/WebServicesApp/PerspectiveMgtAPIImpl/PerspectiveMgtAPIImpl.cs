@@ -13,49 +13,6 @@ namespace WebServicesApp.PerspectiveMgtAPIImpl
         public partial class PerspectiveMgtAPI : System.Web.Services.Protocols.SoapHttpClientProtocol {
             
             /// <summary>
-            /// Created lazily by the first async call and then reused for every later async call of
-            /// this operation. Completion is told apart only by the userState passed in, not by the
-            /// delegate.
-            /// </summary>
-            private System.Threading.SendOrPostCallback unsubscribeProVNCDefaultSettingOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getSourceSignalDetailOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback setSourceTemplateOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback unsubscribeAllPerspectivesOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback saveAsPerspectiveOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback setStatusBorderDecoratorsDetailOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getModulesInfoOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback subscribeDisplayOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getTilerInfo2OperationCompleted;
-            
-            private System.Threading.SendOrPostCallback listSourceRoutingResolutionTypeOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback listSourceRoutingConfigsOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback searchDisplaysOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback unsubscribeAllApplicationsOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback createExternalWindowOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getSystemPropertyInfoOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getWindowsInfo3OperationCompleted;
-            
-            private System.Threading.SendOrPostCallback applyDecoratorToDispletOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback setSourceDimensionOperationCompleted;
-            
-            private System.Threading.SendOrPostCallback getRoleInfoOperationCompleted;
-            
-            /// <summary>
             /// The empty first argument sends an empty SOAPAction header, so the server must pick
             /// the operation from the body element name in RequestNamespace. The method name string
             /// passed to Invoke must match this C# method name, because Invoke finds this method's
