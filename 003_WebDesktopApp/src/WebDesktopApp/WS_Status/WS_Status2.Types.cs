@@ -432,15 +432,12 @@ namespace WebDesktopApp.WS_Status {
     public enum DownloadsStatusID {
         
         /// <remarks/>
-        Queued,
-        
-        /// <remarks/>
         InProgress,
         
         /// <remarks/>
         Completed,
         
         /// <remarks/>
-        Failed,
+        Error,
     }
 }
