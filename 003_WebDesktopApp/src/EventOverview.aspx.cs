@@ -5,17 +5,9 @@ using DCSAdX.Map.Controls;
 using DCSAdX.Map.Events;
 using DCSAdX.Map.Map;
 using HtmlAgilityPack;
-using LockManagerClient;
-using LockManagerClient.ServiceReferenceLockManager;
 using Elvovia.BLL.Model;
 using Elvovia.TMA;
 using Newtonsoft.Json;
-using OmniaResourcesProvider.CustomControls;
-using OmniaResourcesProvider.MyCachedResource;
-using OmniaResourcesProvider.MyComponentModel;
-using OmniaResourcesProvider.MyGlobalResourceHandler;
-using OmniaResourcesProvider.MyLayoutTools;
-using OmniaResourcesProvider.MyResources;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,10 +29,6 @@ using System.Xml.Serialization;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Status;
-using WebDesktopApp.WS_Users;
-using WebDesktopApp.WS_WFConfig;
-using WebDesktopApp.WS_WFManager;
-using WebDesktopApp.WS_Workflow.NodeDefinitions;
 
 public partial class EventOverview : OMNIAPage
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using System.Text;
-using Braroro.Elvovia.TC.Libs.Rest.Extensions;
 using System.Net.Http;
 using System.Web;
 using System.Web.SessionState;
@@ -12,7 +11,6 @@ using System.Web.Script.Serialization;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.Classes;
-using WebDesktopApp.WS_Devices;
 
 namespace WebDesktopApp
 {
