@@ -40,7 +40,8 @@ namespace Omnia.Tests
                 if (proxyNs.ContainsKey(name)) Assert.Equal(proxyNs[name], ns);
                 foreach (var m in type.GetMethods())
                 {
-                    var wm = m.GetCustomAttribute<WebMethodAttribute>();
+                    // an override without its own [WebMethod] is not a web method (as ASMX serves it)
+                    var wm = m.GetCustomAttribute<WebMethodAttribute>(false);
                     if (wm == null) continue;
                     var op = string.IsNullOrEmpty(wm.MessageName) ? m.Name : wm.MessageName;
                     Assert.True(wsdl.Body.Contains("soapAction=\"" + ns + op + "\""), name + " lacks " + op);
