@@ -15,6 +15,7 @@ namespace Omnia.Tests
         public const string Desktop = "http://127.0.0.1:8080/";
         public const string Services = "http://127.0.0.1:8081/";
         readonly bool started;
+        readonly string testSession = Path.Combine(Top, "003_WebDesktopApp", "TestSession.ashx");
 
         public static string Top
         {
@@ -28,6 +29,7 @@ namespace Omnia.Tests
 
         public WebHostFixture()
         {
+            File.Copy(Path.Combine(Top, "tests", "Omnia.Tests", "web", "TestSession.ashx"), testSession, true);
             if (Answers(Services) && Answers(Desktop)) return;
             Run(Path.Combine(Top, "host", "start"));
             started = true;
@@ -35,6 +37,7 @@ namespace Omnia.Tests
 
         public void Dispose()
         {
+            File.Delete(testSession);
             if (started) Run(Path.Combine(Top, "host", "stop"));
         }
 
@@ -47,6 +50,18 @@ namespace Omnia.Tests
         static bool Answers(string url)
         {
             try { Get(url); return true; } catch { return false; }
+        }
+
+        /// <summary>
+        /// A cookie jar whose session holds a logged-in user with the given rights (function codes),
+        /// put there by the test helper TestSession.ashx.
+        /// </summary>
+        public static CookieContainer Login(params string[] functions)
+        {
+            var cookies = new CookieContainer();
+            var r = Get(Desktop + "TestSession.ashx?functions=" + string.Join(",", functions), cookies);
+            if (r.Status != 200) throw new InvalidOperationException("TestSession.ashx answers " + r.Status + ": " + r.Body);
+            return cookies;
         }
 
         /// <summary>GET a URL: the status code and the body, whatever the status.</summary>
