@@ -218,7 +218,7 @@ public class DataExport
             }
             catch (Exception ex)
             {
-                Braroro.Elvovia.Req7.Logger.Error(ex.StackTrace);
+                Logger.Error(ex.StackTrace);
                 string s = ex.Message;
                 result = false;
             }
@@ -254,7 +254,7 @@ public class DataExport
             }
             catch (Exception ex)
             {
-              Braroro.Elvovia.Req7.Logger.Error(ex.StackTrace);
+              Logger.Error(ex.StackTrace);
               string s = ex.Message;
               result = false;
             }
@@ -326,7 +326,7 @@ public class DataExport
                         }
                         catch (Exception e)
                         {
-                            Braroro.Elvovia.Req7.Logger.Warning(e);
+                            Logger.Warning(e);
                         }
                         break;
                     case "base64":
@@ -373,7 +373,7 @@ public class DataExport
                         catch (Exception e)
                         {
                             // Ignore and continue.
-                            Braroro.Elvovia.Req7.Logger.Warning(e);
+                            Logger.Warning(e);
                         }
                         break;
                     case "System.DateTime":
@@ -397,7 +397,7 @@ public class DataExport
                         catch (Exception e)
                         {
                             // Ignore and continue.
-                            Braroro.Elvovia.Req7.Logger.Warning(e);
+                            Logger.Warning(e);
                         }
                         break;
                     default:
@@ -1157,7 +1157,7 @@ public class DataExport
             }
             catch (Exception ex)
             {
-                Braroro.Elvovia.Req7.Logger.Error(ex.StackTrace);
+                Logger.Error(ex.StackTrace);
             }
             // Delivery runs even when building the workbook failed, since that failure is only
             // logged.
@@ -1497,7 +1497,7 @@ public class DataExport
         }
         catch (Exception ex)
         {
-            Braroro.Elvovia.Req7.Logger.Debug("Log Error Export: " + ex);
+            Logger.Debug("Log Error Export: " + ex);
         }
     }
 }

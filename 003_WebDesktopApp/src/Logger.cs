@@ -24,6 +24,11 @@ public static class Logger
         _log.Warn(message);
     }
 
+    public static void Warning(Exception ex)
+    {
+        _log.Warn(ex.Message, ex);
+    }
+
     public static void Error(string message)
     {
         _log.Error(message);
