@@ -1,4 +1,3 @@
-using Omnia.WebDesktopApp.Help;
 using System;
 using System.Configuration;
 using System.Linq;

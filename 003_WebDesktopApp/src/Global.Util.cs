@@ -100,7 +100,7 @@ public static class Util
         translation = string.IsNullOrEmpty(translation) ? originalSeverity : translation;
         return translation;
     }
-    public static double[][] ConvertCoordinatesToArray(string wkt)
+    public static double[][] ConvertCoordinatesToArray(this string wkt)
     {
         // POLYGON text and empty input return an empty array. Otherwise every comma-separated "x
         // y" pair is parsed with the invariant culture and converted from EPSG:4326 into the

@@ -1,4 +1,3 @@
-using ClientDataASP;
 using Newtonsoft.Json;
 using System.Dynamic;
 using System.Web;

@@ -14,6 +14,11 @@ public static class Logger
         _log.Debug(message);
     }
 
+    public static void Debug(Exception ex)
+    {
+        _log.Debug(ex.Message, ex);
+    }
+
     public static void Info(string message)
     {
         _log.Info(message);

@@ -6,7 +6,6 @@ using System.Linq;
 using WebDesktopApp.WS_Configuration;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using WebDesktopApp.REST_Services;
 using System.Data;
 
 public partial class RTD : OMNIAPage

@@ -40,7 +40,7 @@ public partial class TrafficScenarios : OMNIAPage
         this.Layout.CenterRegion.Visible = true;
         this.Layout.CenterRegion.Layout = "border";
         this.Layout.CenterRegion.AutoScroll = false;
-        this.Layout.CenterRegion.AddComponent(new WebDesktopApp.WDTools.ExtJavascriptControl("myPanelId", "myPanel"));
+        this.Layout.CenterRegion.AddComponent(new ExtJavascriptControl("myPanelId", "myPanel"));
 
         // A missing UIVersion setting converts to 0, so the page is not v2; a non-numeric value
         // throws FormatException.
@@ -57,7 +57,7 @@ public partial class TrafficScenarios : OMNIAPage
             this.Layout.EastRegion.MaximumSize = isUIv2 ? 520 : 535;
             this.Layout.EastRegion.Split = true;
             this.Layout.WestRegion.Collapsed = false;
-            this.Layout.EastRegion.AddComponent(new WebDesktopApp.WDTools.ExtJavascriptControl("tsMenuPanelID", "menuPanel"));
+            this.Layout.EastRegion.AddComponent(new ExtJavascriptControl("tsMenuPanelID", "menuPanel"));
         }
         else
         {
@@ -68,7 +68,7 @@ public partial class TrafficScenarios : OMNIAPage
             this.Layout.WestRegion.MaximumSize = isUIv2 ? 520 : 535;
             this.Layout.WestRegion.Split = true;
             this.Layout.WestRegion.Collapsed = false;
-            this.Layout.WestRegion.AddComponent(new WebDesktopApp.WDTools.ExtJavascriptControl("tsMenuPanelID", "menuPanel"));
+            this.Layout.WestRegion.AddComponent(new ExtJavascriptControl("tsMenuPanelID", "menuPanel"));
         }
 
         if (!IsPostBack)

@@ -10,15 +10,10 @@ using System.Data.OleDb;
 using System.Web.Configuration;
 using Newtonsoft.Json;
 using log4net;
-using EngineeringModelNS;
-using EngineeringModelNS.TrafficFlow.Conventional;
 using Newtonsoft.Json.Linq;
-using OmniaResourcesProvider;
 using Newtonsoft.Json.Serialization;
 using static WebDesktopApp.CorridorEditHandler;
 using HtmlAgilityPack;
-using WebDesktopModels;
-using OmniaDynamicSelectQuery;
 namespace WebDesktopApp
 {
     public partial class CorridorEditHandler : OmniaBaseHandler

@@ -10,7 +10,6 @@ using System.Web.Security;
 using Newtonsoft.Json.Linq;
 using System.Net;
 using System.IO;
-using Braroro.Elvovia.TC.Libs.LockManger;
 using log4net.Appender;
 using CommonLibrary;
 

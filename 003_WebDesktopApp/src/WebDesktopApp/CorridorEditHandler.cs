@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Data;
 using EM = TrafficEventManagerClient;
-using SM = TrafficEventManagerClient.DataModels;
 using System.DirectoryServices;
 
 using System.Data.SqlClient;

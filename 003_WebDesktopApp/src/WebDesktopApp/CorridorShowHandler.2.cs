@@ -6,20 +6,7 @@ using System.Linq;
 using System.Web;
 using System.Web.SessionState;
 using Newtonsoft.Json;
-using CommonLibrary.Managements;
-using CommonLibrary.XMLConfigurationTemplate.Management;
-using CommonLibrary.Extensions;
-using CommonLibrary.XMLConfigurationTemplate.Models;
-using Omnia.src.PlugIns.WebDesktopApp.Handlers.URLs.Management;
 using System.Data.SqlClient;
-using Omnia.src.PlugIns.WebDesktopApp.Models.ModuleAndMenu.Management;
-using CommonLibrary.ServerManagement.Management;
-using CommonLibrary.DBManagement.Management;
-using ProfilesManagerClient;
-using Omnia.src.PlugIns.WebDesktopApp.Models.Period.Management;
-using Omnia.src.PlugIns.WebDesktopApp.Models.FunctionalAndAdminLocalizedGroup.Management;
-using Omnia.src.PlugIns.WebDesktopApp.OmniaApplicationResourceProvider.MultilanguageResources.Management;
-using XMLConfigurationTemplateLib.Environment;
 
 namespace WebDesktopApp
 {

@@ -11,7 +11,6 @@ using Newtonsoft.Json.Linq;
 using WebDesktopApp.WS_Corridor;
 using System.Data;
 using System.Drawing;
-using RalviDex.RalviDex.Models;
 using Newtonsoft.Json.Converters;
 
 namespace WebDesktopApp

@@ -1,4 +1,3 @@
-using GridApplication.EasyUI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web;

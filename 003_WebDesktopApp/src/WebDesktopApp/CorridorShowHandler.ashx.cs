@@ -5,7 +5,6 @@ using System.Dynamic;
 using System.Linq;
 using System.Web;
 using System.Xml;
-using Information_Portlet.Backends;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WebDesktopApp.WS_Corridor;
@@ -1033,6 +1032,61 @@ namespace WebDesktopApp
             _context.Response.Flush();
             _context.Response.End();
 
+        }
+
+        /// <summary>
+        /// The destination node each arc of the corridor shows: ConfigurationID and file name,
+        /// for the arcs that have one.
+        /// </summary>
+        private void GetStatusDestNode()
+        {
+            WebDesktopApp.WS_Corridor.WS_Corridor ws = new WebDesktopApp.WS_Corridor.WS_Corridor();
+            int corridorID = 0;
+            int.TryParse(_context.Request["CorridorID"], out corridorID);
+
+            JArray destNodes = new JArray();
+            DataTable arcs = ws.GetArcsConfigurationForCorridor(corridorID);
+            if (arcs != null)
+            {
+                foreach (DataRow arcs_dr in arcs.Rows)
+                {
+                    if (arcs_dr["DestinationNode"] != DBNull.Value && !String.IsNullOrEmpty(arcs_dr["DestinationNode"] as String))
+                    {
+                        JObject destNode = new JObject();
+                        destNode.Add("ConfigurationID", Convert.ToInt32(arcs_dr["ConfigurationID"]));
+                        destNode.Add("progressID", Convert.ToInt32(arcs_dr["progressID"]));
+                        destNode.Add("DestinationNode", arcs_dr["DestinationNode"] as String);
+                        destNodes.Add(destNode);
+                    }
+                }
+            }
+
+            _context.Response.ContentType = "application/json";
+            _context.Response.Write(JsonConvert.SerializeObject(destNodes));
+            _context.Response.Flush();
+            _context.Response.End();
+        }
+
+        /// <summary>
+        /// Sets (or, with "noDestNode" or nothing, clears) the destination node of one arc.
+        /// </summary>
+        private void UpdateStatusDestNode()
+        {
+            WebDesktopApp.WS_Corridor.WS_Corridor ws = new WebDesktopApp.WS_Corridor.WS_Corridor();
+            int configurationID = 0;
+            int.TryParse(_context.Request["ConfigurationID"], out configurationID);
+            String destinationNode = _context.Request["DestinationNode"];
+            if (destinationNode == "noDestNode")
+            {
+                destinationNode = String.Empty;
+            }
+
+            bool isDestNodeUpdated = ws.UpdateArcConfig(configurationID, destinationNode);
+
+            _context.Response.ContentType = "application/json";
+            _context.Response.Write(isDestNodeUpdated);
+            _context.Response.Flush();
+            _context.Response.End();
         }
 
     }

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using OmniaGatewayHandlers;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using System;
 using System.Collections.Generic;

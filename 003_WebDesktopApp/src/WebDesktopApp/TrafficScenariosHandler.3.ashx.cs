@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using Misuro;
 using System.Dynamic;
 using System.Web.Security;
 using System.Web.Script.Serialization;

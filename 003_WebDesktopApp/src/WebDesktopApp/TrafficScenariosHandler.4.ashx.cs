@@ -5,8 +5,6 @@ using System.Web.Configuration;
 using System.Web.SessionState;
 using System.Xml.Serialization;
 using WebDesktopApp.WS_Gartatro;
-using WindowsAppViaSvg;
-using XmlDataProvider = OmniaBaseLibrary.Core.Data.Providers.XmlDataProvider;
 
 namespace WebDesktopApp
 {

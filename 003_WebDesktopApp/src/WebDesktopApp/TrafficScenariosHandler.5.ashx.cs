@@ -17,7 +17,7 @@ namespace WebDesktopApp
         /// (logical AND). An empty filter array returns the input unchanged. An unknown operator or
         /// property leaves the rows as they are.
         /// </summary>
-        private object FilterData(List<ExpandoObject> alldata, CFilter[] filters)
+        private List<ExpandoObject> FilterData(List<ExpandoObject> alldata, CFilter[] filters)
         {
             // Each branch ends in ToList, so its predicate runs while filter still refers to this
             // iteration's element. Left as deferred queries, the lambdas would be evaluated after
@@ -254,7 +254,6 @@ namespace WebDesktopApp
                     }
                 }
             }
-            // The filtered rows are always a List<ExpandoObject>, returned typed as object.
             return alldata;
         }
     }

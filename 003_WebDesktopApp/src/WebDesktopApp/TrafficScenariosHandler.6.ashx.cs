@@ -3,27 +3,11 @@ using System.Linq;
 using System.Web;
 using System.Dynamic;
 using System.Web.Script.Serialization;
-using ILSRESTAPI;
-using Omnia.Web.App.Webservices.Configurations.PowerBI;
-using Omnia.Web.App.Libraries.ArrowHead;
-using WebDesktopApp.Models;
 using System.Web.Http;
 using System.Web.Http.Results;
-using Kendo.Mvc.UI;
-using Omnia.Web.App.Libraries.ArrowHead.Content;
-using static Braroro.Elvovia.HardwareArrowheadAPI.BAS.PG;
-using WebDesktopApp.SignalR;
-using Microsoft.AspNet.SignalR;
-using Omnia.Libraries.SVG;
-using static RalviDex.Omnia.REST;
-using static WebDesktopApp.GlobalMemoryCache;
 using System.Data.SqlClient;
-using WebDesktopApp.Configurations;
-using Omnia.Web.App.Libraries.Portals.Config;
-using Omnia.Web.App.Libraries.Portals;
 using System.Data;
 using System.Web.Services.Description;
-using static BPR.BusinessPropositionRouteCalculation;
 using System.Security.Policy;
 namespace WebDesktopApp
 {
@@ -36,7 +20,7 @@ namespace WebDesktopApp
         /// throws NullReferenceException. A sort builds a new list, and the list passed in is never
         /// reordered.
         /// </summary>
-        private object SortData(List<ExpandoObject> alldata, CSort[] sortArray)
+        private List<ExpandoObject> SortData(List<ExpandoObject> alldata, CSort[] sortArray)
         {
         // Property names match case-sensitively against the row member names, so "pocArcID"
         // matches but "PocArcID" does not. A name with no case falls through and the rows come

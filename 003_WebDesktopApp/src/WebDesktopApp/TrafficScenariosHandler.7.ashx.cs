@@ -1,14 +1,6 @@
 using System.Web;
-using Braroro.Omnia.TrafficEventService;
-using EventEngine.EventHandling;
-using Omnia.BaseLibrary;
-using BRASAREX.Shared;
-using EventsEngine.EventHandling;
-using EventsEngine.Utility;
 using System.Dynamic;
 using Newtonsoft.Json;
-using TrafficEventManagerClient.Models;
-using Braroro.Omnia.TrafficEventServiceBase;
 
 namespace WebDesktopApp
 {

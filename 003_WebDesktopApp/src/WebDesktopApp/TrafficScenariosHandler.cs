@@ -5,7 +5,6 @@ using System.Dynamic;
 using System.Web;
 using System.ServiceModel;
 using WebDesktopApp.WS_Gartatro;
-using ImportFile;
 using System.Runtime.Serialization.Json;
 using System.Data;
 

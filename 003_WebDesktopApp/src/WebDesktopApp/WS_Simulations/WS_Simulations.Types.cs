@@ -11,6 +11,8 @@ namespace WebDesktopApp.WS_Simulations {
         
         private int CountField;
         
+        private SimulationResultsDtoItem[] listField;
+        
         /// <remarks/>
         public int Count {
             get {
@@ -18,6 +20,16 @@ namespace WebDesktopApp.WS_Simulations {
             }
             set {
                 this.CountField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public SimulationResultsDtoItem[] list {
+            get {
+                return this.listField;
+            }
+            set {
+                this.listField = value;
             }
         }
     }
