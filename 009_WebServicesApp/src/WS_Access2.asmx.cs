@@ -15,7 +15,6 @@ using TrafficEventManagerClient.Dto;
 using Tdo;
 using Newtonsoft.Json;
 using System.Configuration;
-using WebServicesApp.Extensions;
 using WebServicesApp.Utility;
 using WebServicesApp.Utility.Security;
 

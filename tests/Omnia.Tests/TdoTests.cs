@@ -92,8 +92,31 @@ namespace Omnia.Tests
     /// with TdsRecorder standing in for the SQL Server of the OmniaDb connection string.
     /// </summary>
     [Collection("web host")]
-    public class TdoServiceTests
+    public class TdoServiceTests : IClassFixture<TdoServiceTests.SqlServerStandIn>
     {
+        /// <summary>
+        /// TdsRecorder on SQL Server's port, for the host only, during the tests of this class.
+        /// When it closes, the host still holds its connection in the pool: one more call finds
+        /// it closed and drops it, so that later tests see no SQL Server again.
+        /// </summary>
+        public sealed class SqlServerStandIn : IDisposable
+        {
+            public readonly TdsRecorder Sql = new TdsRecorder(1433, otherProcessesOnly: true);
+
+            public void Dispose()
+            {
+                Sql.Dispose();
+                Soap("WS_Access.asmx", "GetUserList", "");
+            }
+        }
+
+        readonly TdsRecorder sql;
+
+        public TdoServiceTests(SqlServerStandIn standIn)
+        {
+            sql = standIn.Sql;
+        }
+
         static string Soap(string service, string method, string arguments)
         {
             string ns = Regex.Match(WebHostFixture.Get(WebHostFixture.Services + service + "?WSDL").Body, "targetNamespace=\"([^\"]+)\"").Groups[1].Value;
@@ -113,21 +136,51 @@ namespace Omnia.Tests
         [Fact]
         public void DiagnosticServiceReadsStatusThroughOmniaTdo()
         {
-            using (var sql = new TdsRecorder(1433))
-            {
-                string reply = Soap("WS_Diagnostic.asmx", "GetControllerStatusView", "<ControllerID>5</ControllerID><strDataSetTableName>x</strDataSetTableName>");
-                var call = sql.Next();
-                Assert.Equal("[dbo].[GetControllerStatus]", call.Procedure);
-                Assert.Equal("int 5", call.Parameter("@controllerId"));
-                Assert.Equal("int 0", call.Parameter("@nMinutes"));
-                Assert.StartsWith("datetime " + DateTime.Now.ToString("yyyy-MM-dd"), call.Parameter("@startTime"));
-                Assert.Contains("<strDataSetTableName>GetControllerStatus</strDataSetTableName>", reply);
-                Assert.Contains("OMNIA_workDataSet", reply);
+            string reply = Soap("WS_Diagnostic.asmx", "GetControllerStatusView", "<ControllerID>5</ControllerID><strDataSetTableName>x</strDataSetTableName>");
+            var call = sql.Next();
+            Assert.Equal("[dbo].[GetControllerStatus]", call.Procedure);
+            Assert.Equal("int 5", call.Parameter("@controllerId"));
+            Assert.Equal("int 0", call.Parameter("@nMinutes"));
+            Assert.StartsWith("datetime " + DateTime.Now.ToString("yyyy-MM-dd"), call.Parameter("@startTime"));
+            Assert.Contains("<strDataSetTableName>GetControllerStatus</strDataSetTableName>", reply);
+            Assert.Contains("OMNIA_workDataSet", reply);
 
-                reply = Soap("WS_Diagnostic.asmx", "GetDetectorStatusView", "<DetectorID>0</DetectorID><strDataSetTableName>x</strDataSetTableName>");
-                Assert.Equal("SELECT * FROM [dbo].[VD_DetectorsStatus]", sql.Next().Text);
-                Assert.Contains("<strDataSetTableName>VD_DetectorsStatus</strDataSetTableName>", reply);
-            }
+            reply = Soap("WS_Diagnostic.asmx", "GetDetectorStatusView", "<DetectorID>0</DetectorID><strDataSetTableName>x</strDataSetTableName>");
+            Assert.Equal("SELECT * FROM [dbo].[VD_DetectorsStatus]", sql.Next().Text);
+            Assert.Contains("<strDataSetTableName>VD_DetectorsStatus</strDataSetTableName>", reply);
+        }
+
+        [Fact]
+        public void TopologyAndAccessServicesReturnTheTablesOmniaTdoFills()
+        {
+            string reply = Soap("WS_Topology.asmx", "GetControllerPlanList", "<controllerId>8</controllerId><bReturnNotDescribed>true</bReturnNotDescribed>");
+            var call = sql.Next();
+            Assert.Equal("[dbo].[GetControllerPlanList]", call.Procedure);
+            Assert.Equal("int 8", call.Parameter("@controllerId"));
+            Assert.Equal("bit True", call.Parameter("@bReturnNotDescribed"));
+            Assert.Contains("<GetControllerPlanListResult>", reply);
+
+            reply = Soap("WS_Access.asmx", "GetUserList", "");
+            Assert.Equal("SELECT * FROM [dbo].[Users]", sql.Next().Text);
+            Assert.Contains("<GetUserListResult>", reply);
+        }
+
+        [Fact]
+        public void TrafficDataServiceReadsThroughJalneTia()
+        {
+            string reply = Soap("WS_TrafficData.asmx", "GetDetectorParameter", "<detectorID>12</detectorID><strDataSetTableName>x</strDataSetTableName>");
+            var call = sql.Next();
+            Assert.Equal("SELECT * FROM [dbo].[TM_DetectorParameters] WHERE [DetectorID] = @w0", call.Text);
+            Assert.Equal("int 12", call.Parameter("@w0"));
+            Assert.Contains("<strDataSetTableName>TM_DetectorParameters</strDataSetTableName>", reply);
+
+            reply = Soap("WS_TrafficData.asmx", "GetDetectorTrafficMeasures",
+                "<detectorID>7</detectorID><dataType>2</dataType><start>2024-05-01T08:00:00</start><stop>2024-05-01T09:30:00</stop><strDataSetTableName>x</strDataSetTableName>");
+            call = sql.Next();
+            Assert.Equal("[dbo].[GetDetectorTrafficData]", call.Procedure);
+            Assert.Equal("int 7", call.Parameter("@trafficDataProviderId"));
+            Assert.Equal("datetime 2024-05-01 09:30", call.Parameter("@stopTime"));
+            Assert.Contains("<strDataSetTableName>GetDetectorTrafficData</strDataSetTableName>", reply);
         }
     }
 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -13,7 +14,9 @@ namespace Omnia.Tests
     /// <summary>
     /// Stands in for SQL Server on a local port as far as SqlClient needs to send its commands:
     /// answers the TDS pre-login and login, records each request (a stored procedure call, an
-    /// sp_executesql call or a SQL batch) and answers it with an empty result.
+    /// sp_executesql call or a SQL batch) and answers it with an empty result. With
+    /// otherProcessesOnly it drops the logins of its own process, whose other tests expect no
+    /// SQL Server on that port.
     /// </summary>
     public sealed class TdsRecorder : IDisposable
     {
@@ -31,13 +34,15 @@ namespace Omnia.Tests
         }
 
         readonly TcpListener listener;
+        readonly bool otherProcessesOnly;
         readonly List<TcpClient> clients = new List<TcpClient>();
         public readonly BlockingCollection<Request> Requests = new BlockingCollection<Request>();
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
         public string ConnectionString { get { return "Data Source=127.0.0.1," + Port + ";User ID=t;Password=t;Pooling=false"; } }
 
-        public TdsRecorder(int port = 0)
+        public TdsRecorder(int port = 0, bool otherProcessesOnly = false)
         {
+            this.otherProcessesOnly = otherProcessesOnly;
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Task.Run(() =>
@@ -47,6 +52,7 @@ namespace Omnia.Tests
                     while (true)
                     {
                         var client = listener.AcceptTcpClient();
+                        if (otherProcessesOnly && FromThisProcess(client)) { client.Close(); continue; }
                         lock (clients) clients.Add(client);
                         Task.Run(() => Serve(client.GetStream()));
                     }
@@ -66,6 +72,20 @@ namespace Omnia.Tests
         {
             listener.Stop();
             lock (clients) clients.ForEach(c => c.Close());
+        }
+
+        [DllImport("libc")]
+        static extern IntPtr readlink(string path, byte[] buffer, IntPtr size);
+
+        /// <summary>Whether the client's end of the connection is a socket of this process (Linux).</summary>
+        static bool FromThisProcess(TcpClient client)
+        {
+            string port = ":" + ((IPEndPoint)client.Client.RemoteEndPoint).Port.ToString("X4");
+            var sockets = File.ReadAllLines("/proc/net/tcp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                .Where(f => f[1].EndsWith(port)).Select(f => "socket:[" + f[9] + "]").ToList();
+            var link = new byte[64];
+            return Directory.GetFiles("/proc/self/fd").Any(fd =>
+                sockets.Contains(Encoding.ASCII.GetString(link, 0, Math.Max(0, (int)readlink(fd, link, (IntPtr)link.Length)))));
         }
 
         void Serve(Stream s)

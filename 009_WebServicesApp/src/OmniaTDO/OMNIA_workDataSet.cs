@@ -369,234 +369,408 @@ namespace OmniaTDO {
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ControllerStatusListDataTable : global::System.Data.DataTable {
             
             public ControllerStatusListDataTable() {
                 this.TableName = "ControllerStatusList";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetControllerActiveAlarmsDataTable : global::System.Data.DataTable {
             
             public GetControllerActiveAlarmsDataTable() {
                 this.TableName = "GetControllerActiveAlarms";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetControllerPlanListDataTable : global::System.Data.DataTable {
             
             public GetControllerPlanListDataTable() {
                 this.TableName = "GetControllerPlanList";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetControllerStatusDataTable : global::System.Data.DataTable {
             
             public GetControllerStatusDataTable() {
                 this.TableName = "GetControllerStatus";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetCurrentActiveAlarmsDataTable : global::System.Data.DataTable {
             
             public GetCurrentActiveAlarmsDataTable() {
                 this.TableName = "GetCurrentActiveAlarms";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetCurrentOtherDeviceStatusDataTable : global::System.Data.DataTable {
             
             public GetCurrentOtherDeviceStatusDataTable() {
                 this.TableName = "GetCurrentOtherDeviceStatus";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetDetectorStatusDataTable : global::System.Data.DataTable {
             
             public GetDetectorStatusDataTable() {
                 this.TableName = "GetDetectorStatus";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetObjectStatusListDataTable : global::System.Data.DataTable {
             
             public GetObjectStatusListDataTable() {
                 this.TableName = "GetObjectStatusList";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetRoadsideUnitPlanListDataTable : global::System.Data.DataTable {
             
             public GetRoadsideUnitPlanListDataTable() {
                 this.TableName = "GetRoadsideUnitPlanList";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetRoadsideUnitStatusDataTable : global::System.Data.DataTable {
             
             public GetRoadsideUnitStatusDataTable() {
                 this.TableName = "GetRoadsideUnitStatus";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetSchedulerTasksDataTable : global::System.Data.DataTable {
             
             public GetSchedulerTasksDataTable() {
                 this.TableName = "GetSchedulerTasks";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetUserJunctionViewSettingsDataTable : global::System.Data.DataTable {
             
             public GetUserJunctionViewSettingsDataTable() {
                 this.TableName = "GetUserJunctionViewSettings";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GetUserMapViewSettingsDataTable : global::System.Data.DataTable {
             
             public GetUserMapViewSettingsDataTable() {
                 this.TableName = "GetUserMapViewSettings";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetIntersectionDataTable : global::System.Data.DataTable {
             
             public MapGuideGetIntersectionDataTable() {
                 this.TableName = "MapGuideGetIntersection";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetIntersectionListDataTable : global::System.Data.DataTable {
             
             public MapGuideGetIntersectionListDataTable() {
                 this.TableName = "MapGuideGetIntersectionList";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetMeasurementStationsDataTable : global::System.Data.DataTable {
             
             public MapGuideGetMeasurementStationsDataTable() {
                 this.TableName = "MapGuideGetMeasurementStations";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetNewRoadsDataTable : global::System.Data.DataTable {
             
             public MapGuideGetNewRoadsDataTable() {
                 this.TableName = "MapGuideGetNewRoads";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetRoadVertexDataTable : global::System.Data.DataTable {
             
             public MapGuideGetRoadVertexDataTable() {
                 this.TableName = "MapGuideGetRoadVertex";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetRoadsDataTable : global::System.Data.DataTable {
             
             public MapGuideGetRoadsDataTable() {
                 this.TableName = "MapGuideGetRoads";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetRoadsideUnitDataTable : global::System.Data.DataTable {
             
             public MapGuideGetRoadsideUnitDataTable() {
                 this.TableName = "MapGuideGetRoadsideUnit";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MapGuideGetUserViewsDataTable : global::System.Data.DataTable {
             
             public MapGuideGetUserViewsDataTable() {
                 this.TableName = "MapGuideGetUserViews";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RolesDataTable : global::System.Data.DataTable {
             
             public RolesDataTable() {
                 this.TableName = "Roles";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SGDGetConfigurationsDataTable : global::System.Data.DataTable {
             
             public SGDGetConfigurationsDataTable() {
                 this.TableName = "SGDGetConfigurations";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SGDGetViewSettingsDataTable : global::System.Data.DataTable {
             
             public SGDGetViewSettingsDataTable() {
                 this.TableName = "SGDGetViewSettings";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class TSDGetConfigurationsDataTable : global::System.Data.DataTable {
             
             public TSDGetConfigurationsDataTable() {
                 this.TableName = "TSDGetConfigurations";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class TSDGetViewSettingsDataTable : global::System.Data.DataTable {
             
             public TSDGetViewSettingsDataTable() {
                 this.TableName = "TSDGetViewSettings";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class UsersDataTable : global::System.Data.DataTable {
             
             public UsersDataTable() {
                 this.TableName = "Users";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class VD_DetectorsStatusDataTable : global::System.Data.DataTable {
             
             public VD_DetectorsStatusDataTable() {
                 this.TableName = "VD_DetectorsStatus";
             }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
+            }
         }
         
         [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class VD_OtherDevicesStatusDataTable : global::System.Data.DataTable {
             
             public VD_OtherDevicesStatusDataTable() {
                 this.TableName = "VD_OtherDevicesStatus";
+            }
+            
+            // Describes the table to the WSDL of the web methods that return it alone.
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                return global::System.Data.DataTable.GetDataTableSchema(xs);
             }
         }
     }

@@ -675,24 +675,29 @@ using Classes = WebServicesApp.Classes;
 		/// <summary>
 		/// These overrides return null in this service.
 		/// </summary>
+		[WebMethod]
 		public override string[] GetControllerRoadsMovements(int ControllerID)
 		{
 			return null;
 		}
 
 
+		[WebMethod]
 		public override string[] GetControllerStations(int ControllerID)
 		{
 			return null;
 		}
+		[WebMethod]
 		public override string[] GetControllerStages(int ControllerID)
 		{
 			return null;
 		}
+		[WebMethod]
 		public override System.Xml.XmlDocument GetControllerListFilteredByArea(int areaId)
 		{
 			return null;
 		}
+		[WebMethod]
 		public override OmniaTDO.OMNIA_workDataSet.MapGuideGetRoadsideUnitDataTable
 			GetRoadsideUnit(int roadsideUnitID)
 		{
