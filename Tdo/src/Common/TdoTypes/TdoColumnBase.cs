@@ -8,35 +8,27 @@ using Tdo.Common.TdoSqlExpressionDom;
 namespace Tdo.Common.TdoTypes
 {
     /// <summary>
-    /// What the typed columns share: the column's description as the generated model gives it,
-    /// and the parameters built from its value.
+    /// What the typed columns share: the column's names and size, and the parameters built from
+    /// its value.
     /// </summary>
     [Serializable]
     public abstract class TdoColumnBase : ITdoColumn
     {
-        protected readonly bool pAllowNull;
-        protected readonly bool pIsIdentity;
-        protected readonly long pMinValue;
-        protected readonly long pMaxValue;
         protected readonly string pName;
         protected readonly string pColumnName;
         protected readonly int pSize;
-        protected readonly bool pIsComputed;
-        protected readonly bool pIsPrimaryKey;
         protected readonly TdoEntityBase pOwner;
 
+        /// <summary>
+        /// The column as the generated model describes it. Nullability, range, identity, computed
+        /// and key are the database's own to enforce; the wrappers send every column they hold.
+        /// </summary>
         protected TdoColumnBase(bool allowNull, bool isIdentity, long minValue, long maxValue, string name, string columnName,
             int size, bool isComputed, bool isPrimaryKey, TdoEntityBase owner)
         {
-            pAllowNull = allowNull;
-            pIsIdentity = isIdentity;
-            pMinValue = minValue;
-            pMaxValue = maxValue;
             pName = name;
             pColumnName = columnName;
             pSize = size;
-            pIsComputed = isComputed;
-            pIsPrimaryKey = isPrimaryKey;
             pOwner = owner;
         }
 
