@@ -54,6 +54,7 @@ public class WS_Access2 : WS_Access
         return settings;
 
     }
+    [WebMethod]
     public override OmniaTDO.OMNIA_workDataSet.TSDGetViewSettingsDataTable GetTSDViewSettings(int ConfigurationID)
     {
         return base.GetTSDViewSettings(ConfigurationID);

@@ -80,9 +80,10 @@ namespace Omnia.Tests
         /// <summary>Whether the client's end of the connection is a socket of this process (Linux).</summary>
         static bool FromThisProcess(TcpClient client)
         {
-            string port = ":" + ((IPEndPoint)client.Client.RemoteEndPoint).Port.ToString("X4");
+            string from = ":" + ((IPEndPoint)client.Client.RemoteEndPoint).Port.ToString("X4");
+            string to = ":" + ((IPEndPoint)client.Client.LocalEndPoint).Port.ToString("X4");
             var sockets = File.ReadAllLines("/proc/net/tcp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                .Where(f => f[1].EndsWith(port)).Select(f => "socket:[" + f[9] + "]").ToList();
+                .Where(f => f[1].EndsWith(from) && f[2].EndsWith(to)).Select(f => "socket:[" + f[9] + "]").ToList();
             var link = new byte[64];
             return Directory.GetFiles("/proc/self/fd").Any(fd =>
                 sockets.Contains(Encoding.ASCII.GetString(link, 0, Math.Max(0, (int)readlink(fd, link, (IntPtr)link.Length)))));
