@@ -80,5 +80,69 @@ namespace Omnia.Tests
             Assert.True(detector.IsControllerIDNull());
             Assert.ThrowsAny<Exception>(() => detector.ControllerID);
         }
+
+        static T Row<T>(DataTable table, params object[] namesAndValues) where T : DataRow
+        {
+            var row = table.NewRow();
+            for (int i = 0; i < namesAndValues.Length; i += 2) row[(string)namesAndValues[i]] = namesAndValues[i + 1];
+            table.Rows.Add(row);
+            return (T)row;
+        }
+
+        [Fact]
+        public void DetectorHelperBuildsCodesFromTheControllersTable()
+        {
+            var helper = new DetectorHelper();
+            var controllers = new WS_TopologySet.ControllersDataTable();
+            Row<DataRow>(controllers, "ControllerID", 5, "ExternalCode", "TLC5");
+            Row<DataRow>(controllers, "ControllerID", 6);
+            typeof(DetectorHelper).GetField("_controllers", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(helper, controllers);
+
+            var events = new WS_StatusSet.VD_SystemEventsDataTable();
+            Assert.Equal("D-1", helper.GetDetectorExternalCode(Row<WS_StatusSet.VD_SystemEventsRow>(events, "ExternalCode", "D-1", "ControllerID", 5)));
+            Assert.Equal("TLC5 - 3", helper.GetDetectorExternalCode(Row<WS_StatusSet.VD_SystemEventsRow>(events, "ControllerID", 5, "ProgressID", 3)));
+            Assert.Equal("6", helper.GetDetectorExternalCode(Row<WS_StatusSet.VD_SystemEventsRow>(events, "ControllerID", 6)));
+            Assert.Equal("42 - 1", helper.GetDetectorExternalCode(Row<WS_StatusSet.VD_SystemEventsRow>(events, "ControllerID", 42, "ProgressID", 1)));
+            Assert.Equal("TLC5 2", helper.GetDetectorExternalCode(Row<WS_TopologySet.DetectorsRow>(new WS_TopologySet().Detectors, "DetectorID", 20, "ControllerID", 5, "ProgressID", 2)));
+        }
+
+        [Fact]
+        public void StatusServiceTurnsEventRowsIntoTheirEventTypes()
+        {
+            var events = new WS_StatusSet.VD_SystemEventsDataTable();
+            var time = new DateTime(2024, 5, 6, 7, 8, 9);
+            Row<DataRow>(events, "EventType", 1, "ControllerID", 5, "EventTime", time, "StatusID", 2, "StatusDescription", "Flashing", "PlanID", 4, "SourceID", 1);
+            Row<DataRow>(events, "EventType", 2, "ControllerID", 5, "ErrorNumber", 17, "ErrorInfo1", 3, "AlarmCount", 2);
+            Row<DataRow>(events, "EventType", 8, "DeviceType", "RSU", "ControllerID", 5, "RoadsideUnitID", 9, "ScheduledExecTime", time);
+            Row<DataRow>(events, "EventType", 3, "RoadsideUnitID", 9, "StatusID", 1);
+            var result = (ObjectEvent[])typeof(WS_Status2).GetMethod("GetObjectEvents", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new WS_Status2(), new object[] { events });
+
+            var status = Assert.IsType<ControllerStatus>(result[0]);
+            Assert.Equal(new object[] { 5, time, 2, "Flashing", 4, 1 },
+                new object[] { status._iElementID, status._dtEventTime, status._iStatusID, status._strEventDescription, status._iPlanID, status._iStatusSourceID });
+            var alarm = Assert.IsType<ControllerAlarms>(result[1]);
+            Assert.Equal(new object[] { 17, (byte)3, (byte)255, 2 }, new object[] { alarm._iControllerErrorNumber, alarm._iErrorInfo1, alarm._iErrorInfo2, alarm._iAlarmCount });
+            var request = Assert.IsType<SpecialRequest>(result[2]);
+            Assert.Equal(new object[] { 9, true, time }, new object[] { request._iElementID, request._bScheduled, request._dtExecution });
+            Assert.Equal(9, Assert.IsType<RoadsideUnitStatus>(result[3])._iElementID);
+        }
+    }
+
+    /// <summary>The services that fill the typed DataSets, through the web host: each runs up to its table adapter's SqlClient call.</summary>
+    [Collection("web host")]
+    public class TypedDataSetServiceTests
+    {
+        [Fact]
+        public void ServicesFillTheirSetsThroughTheTableAdapters()
+        {
+            foreach (var call in new[] { "WS_Topology2.asmx/GetControllerObjectList2?ControllerID=5", "WS_Status2.asmx/SystemEvents?timeWindow=120",
+                "WS_TrafficData2.asmx/GetGroupSessions2?vControllerIds=5" })
+            {
+                var answer = WebHostFixture.Get(WebHostFixture.Services + call);
+                Assert.Contains("SqlException", answer.Body);
+                Assert.Contains("TableAdapterBase.Fill", answer.Body);
+            }
+        }
     }
 }

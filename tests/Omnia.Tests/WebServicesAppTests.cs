@@ -40,7 +40,7 @@ namespace Omnia.Tests
                 if (proxyNs.ContainsKey(name)) Assert.Equal(proxyNs[name], ns);
                 foreach (var m in type.GetMethods())
                 {
-                    var wm = m.GetCustomAttribute<WebMethodAttribute>();
+                    var wm = m.GetCustomAttribute<WebMethodAttribute>(false); // an override without its own [WebMethod] is no web method
                     if (wm == null) continue;
                     var op = string.IsNullOrEmpty(wm.MessageName) ? m.Name : wm.MessageName;
                     Assert.True(wsdl.Body.Contains("soapAction=\"" + ns + op + "\""), name + " lacks " + op);
