@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using Ext.Net;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Status;
 using System.Web.Services;

@@ -4,7 +4,6 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Ext.Net;
 using System.Text;
 using System.Web.Services;
 using System.Data.SqlClient;

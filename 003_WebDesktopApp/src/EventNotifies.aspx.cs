@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using WebDesktopApp.PTVEventsServices;
-using Ext.Net;
 using WebDesktopApp.WS_Status;
 using System.Web.Services;
 using WebDesktopApp.WS_Access;

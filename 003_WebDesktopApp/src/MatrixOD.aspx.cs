@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using Ext.Net;
 
 public partial class MatrixOD : OMNIAPage
 {

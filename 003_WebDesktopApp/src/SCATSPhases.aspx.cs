@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.Web;
-using Ext.Net;
 using log4net;
 
 public partial class SCATSPhases : OMNIAPage

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq.Expressions;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Ext.Net;
 
 public partial class SimulationResults : OMNIAPage
 {
