@@ -77,6 +77,18 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void MapConvertersProjectWgs84OntoTheMapAndBack()
+        {
+            Assert.False(Global.IsMapSystemLoaded());
+            Global.SwitchMapServer((int)OmniaMapType.WM);
+            double[] map = Global.GetCoordinateConverter().MathTransform.Transform(new[] { 10.0, 45.0 });
+            Assert.Equal(1113194.91, map[0], 2);
+            double[] back = Global.GetCoordinateUnConverter().MathTransform.Transform(map);
+            Assert.Equal(10.0, back[0], 6);
+            Assert.Equal(45.0, back[1], 6);
+        }
+
+        [Fact]
         public void LayoutRendersTheVisibleRegionsInTheViewportOfItsExtVersion()
         {
             var layout = new Layout();
