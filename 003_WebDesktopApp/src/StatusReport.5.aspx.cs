@@ -11,8 +11,6 @@ using System.Linq.Dynamic.Core;
 
 public partial class StatusReport : OMNIAPage
 {
-    private const int MAXROWS = 50000;
-
     /// <summary>
     /// Valorizza i dati di un device
     /// </summary>
