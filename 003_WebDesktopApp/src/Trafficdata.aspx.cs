@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Web.SessionState;
 using System.Web;
 using System.Web.Configuration;
-using Siemens.Elvovia.TC.OMNIA.PageClasses;
 using System.Configuration;
 using System.Collections.Generic;
 
