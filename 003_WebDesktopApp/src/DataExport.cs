@@ -554,9 +554,7 @@ public class DataExport
             for (int j = 0; j < dtSource.Rows.Count; j++)
             {
                 DataRow dr = table.NewRow();
-                // Taken from the first source row only, so every output row gets the same "name
-                // (x)" text in field index 3.
-                string fullName = dtSource.Rows[0].ItemArray[2].ToString() + " (" + dtSource.Rows[0].ItemArray[3].ToString() + ")";
+                string fullName = dtSource.Rows[j].ItemArray[2].ToString() + " (" + dtSource.Rows[j].ItemArray[3].ToString() + ")";
                 for (int i = 0; i < myField.Length; i++)
                 {
                     if (dtSource.Columns[myField[i]] != null)

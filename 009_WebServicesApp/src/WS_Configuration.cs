@@ -656,6 +656,12 @@ public partial class WS_Configuration : System.Web.Services.WebService {
         return returnParam;
     }
 
+    [WebMethod(Description = "Logo file (in WebData/UI) put at the top of exported reports; empty for none")]
+    public string IncludeLogoInReports()
+    {
+        return GetParameterValueFromSystemParameters("IncludeLogoInReports", "");
+    }
+
     [WebMethod(Description = "get Subsystems")]
     public DataTable GetSubsystems() {
       
