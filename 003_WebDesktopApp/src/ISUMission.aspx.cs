@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.Web;
-using Ext.Net;
 
 public partial class ISUMission : OMNIAPage
 {

@@ -336,7 +336,7 @@ using WebDesktopApp.WS_Configuration;
 
 
             // Trovo tutti i controllers associati all'intersezione
-            List<string> allControllers = OmniaTopology.GetControllersFromIntersectionRoadsideUnit(intersectionId);
+            List<string> allControllers = OmniaTopology.GetControllersFromIntersectionRoadsideUnit(intersectionId).ToList();
             foreach (string controller in allControllers)
             {
                 // Per ogni controller effettuo la query per avere la lista degli oggetti subordinati

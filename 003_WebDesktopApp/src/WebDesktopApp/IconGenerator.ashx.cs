@@ -4,7 +4,6 @@ using System.Web;
 using System.Drawing;
 using System.IO;
 using System.Drawing.Imaging;
-using ProjNet.Converters;
 
 namespace WebDesktopApp
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Configuration;
 using System.Xml;
 using System.Xml.Linq;
-using RalviDex.Utils;
 
 namespace WebDesktopApp
 {
@@ -31,7 +30,7 @@ namespace WebDesktopApp
 					TreeGridNode trafficControlNode = new TreeGridNode(i++, "trafficcontrol", HttpContext.GetGlobalResourceObject("MenuResources", "TrafficControl", new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString(), "icon-area-omnia");
 					trafficControlNode.AddAttribute("editable_visible", "no");
 					trafficControlNode.AddAttribute("labelvisible_visible", "no");
-					if (MapAccess.UserCanViewObject(dtblResults._iUserID, "controller"))
+					if (myWS_Configuration.UserCanViewObject(dtblResults._iUserID, "controller"))
 					{
 						TreeGridNode controllersNode = new TreeGridNode(i++, "controllers", HttpContext.GetGlobalResourceObject("MenuResources", "Controllers", new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString(), "icon-intersection");
 						controllersNode.AddAttribute("editable_visible", omniaUserRights.UserCanEdit("MAPVIEW") ? "yes" : "no");
@@ -39,7 +38,7 @@ namespace WebDesktopApp
 						controllersNode.AddAttribute("properties", "yes");
 						trafficControlNode.AddChildNode(controllersNode);
 					}
-					if (MapAccess.UserCanViewObject(dtblResults._iUserID, "roadsideunit"))
+					if (myWS_Configuration.UserCanViewObject(dtblResults._iUserID, "roadsideunit"))
 					{
 						TreeGridNode roadsideUnitsNode = new TreeGridNode(i++, "roadsideunits", HttpContext.GetGlobalResourceObject("MenuResources", "RoadsideUnitsLabel", new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString(), "icon-roadsideunit");
 						roadsideUnitsNode.AddAttribute("editable_visible", "no");
@@ -54,7 +53,7 @@ namespace WebDesktopApp
                     roadsNode.AddAttribute("properties", "no");
 					trafficControlNode.AddChildNode(roadsNode);
 
-					if (MapAccess.UserCanViewObject(dtblResults._iUserID, "detectionunit"))
+					if (myWS_Configuration.UserCanViewObject(dtblResults._iUserID, "detectionunit"))
 					{
 						TreeGridNode detectionUnitsNode = new TreeGridNode(i++, "detectionunits", HttpContext.GetGlobalResourceObject("MenuResources", "SRLabelDetectionUnits", new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString(), "icon-detection-unit");
 						detectionUnitsNode.AddAttribute("editable_visible", "no");
@@ -243,7 +242,7 @@ namespace WebDesktopApp
 					trafficControlNode.AddAttribute("editable_visible", "no");
 					trafficControlNode.AddAttribute("labelvisible_visible", "no");
 					
-                    if (selChildNodes.Contains("controllers") && MapAccess.UserCanViewObject(dtblResults._iUserID, "controller"))
+                    if (selChildNodes.Contains("controllers") && myWS_Configuration.UserCanViewObject(dtblResults._iUserID, "controller"))
 					{
 						TreeGridNode controllersNode = new TreeGridNode(i++, "controllers", HttpContext.GetGlobalResourceObject("MenuResources", "Controllers", new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString(), "icon-intersection");
 						controllersNode.AddAttribute("editable_visible", omniaUserRights.UserCanEdit("MAPVIEW") ? "yes" : "no");
@@ -251,7 +250,7 @@ namespace WebDesktopApp
 						controllersNode.AddAttribute("properties", "yes");
 						trafficControlNode.AddChildNode(controllersNode);
 					}
-					if (selChildNodes.Contains("roadsideunits") && MapAccess.UserCanViewObject(dtblResults._iUserID, "roadsideunit"))
+					if (selChildNodes.Contains("roadsideunits") && myWS_Configuration.UserCanViewObject(dtblResults._iUserID, "roadsideunit"))
 					{
 						TreeGridNode roadsideUnitsNode = new TreeGridNode(i++, "roadsideunits", HttpContext.GetGlobalResourceObject("MenuResources", "RoadsideUnitsLabel", new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString(), "icon-roadsideunit");
 						roadsideUnitsNode.AddAttribute("editable_visible", "no");
@@ -267,7 +266,7 @@ namespace WebDesktopApp
 						roadsNode.AddAttribute("properties", "no");
 						trafficControlNode.AddChildNode(roadsNode);
 					}
-					if (selChildNodes.Contains("detectionunits") && MapAccess.UserCanViewObject(dtblResults._iUserID, "detectionunit"))
+					if (selChildNodes.Contains("detectionunits") && myWS_Configuration.UserCanViewObject(dtblResults._iUserID, "detectionunit"))
 					{
 						TreeGridNode detectionUnitsNode = new TreeGridNode(i++, "detectionunits", HttpContext.GetGlobalResourceObject("MenuResources", "SRLabelDetectionUnits", new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString(), "icon-detection-unit");
 						detectionUnitsNode.AddAttribute("editable_visible", "no");
@@ -647,7 +646,7 @@ namespace WebDesktopApp
             {
                 WebDesktopApp.WS_Gartatro.WS_Gartatro oWS_Gartatro = new WebDesktopApp.WS_Gartatro.WS_Gartatro();
                 int days = oWS_Gartatro.GetDaysPlannedInterval();
-                string strResponse = Newtonsoft.Json.JsonConvert.SerializeObject(new aq<string, string>(days.ToString(), oWS_Gartatro.GetTypeFilterEvents()));
+                string strResponse = Newtonsoft.Json.JsonConvert.SerializeObject(new Tuple<string, string>(days.ToString(), oWS_Gartatro.GetTypeFilterEvents()));
 
                 context.Response.ContentType = "application/json";
                 context.Response.Write(strResponse);

@@ -1,14 +1,11 @@
 using System.Collections;
 using System.Web;
-using WebDesktopApp.PlatformApi;
-using PlatformLogger;
 using WebDesktopApp.WS_Gartatro;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using System.Net.Http;
-using WebDesktopApp.Provider;
 using System.Linq.Dynamic.Core;
 
 namespace WebDesktopApp

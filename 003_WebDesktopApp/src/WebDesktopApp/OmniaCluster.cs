@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.SessionState;
 
 using WebDesktopApp.WS_Gartatro;
-using PlatformLogger;
 
 using System.Data;
 using System.Net.Security;

@@ -2,10 +2,8 @@ using System;
 using System.Net;
 using System.Web;
 using System.Web.SessionState;
-using PlatformLogger;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using WebDesktopApp.PlatformApi;
 
 namespace WebDesktopApp
 {

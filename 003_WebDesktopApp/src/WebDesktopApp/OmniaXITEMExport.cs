@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Xml;
 using WebDesktopApp.WS_Diagnostic;
-using PlatformLogger;
 using System.Data.SqlClient;
 using System.Data;
 using System.Globalization;

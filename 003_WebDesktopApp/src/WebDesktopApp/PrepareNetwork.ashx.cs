@@ -1,4 +1,3 @@
-using HmiCore;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

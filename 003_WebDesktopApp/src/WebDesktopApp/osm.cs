@@ -4,7 +4,6 @@ using System.Web;
 using System.IO;
 using System.Drawing;
 using System.Net;
-using PlatformLogger;
 
 namespace WebDesktopApp
 {
