@@ -2,6 +2,7 @@
 // Test helper, not part of the application: WebHostFixture copies it into 003's web root while the
 // web tests run and deletes it afterwards. It puts what a login leaves in the session (the user,
 // his culture and his rights) without SQL Server: GET TestSession.ashx?functions=A,B&user=op
+// (&mapserver=N also chooses the map server, as the desktop does at login)
 using System.Data;
 using System.Web;
 using System.Web.SessionState;
@@ -31,6 +32,7 @@ public class TestSession : IHttpHandler, IRequiresSessionState
         userRights.StoreRightsInSession(context.Session);
         context.Session["currentUser"] = user;
         context.Session["Culture"] = "en-US";
+        if (context.Request["mapserver"] != null) WebDesktopApp.Global.SwitchMapServer(int.Parse(context.Request["mapserver"]));
         context.Response.ContentType = "text/plain";
         context.Response.Write("session of " + user._strUsername);
     }
