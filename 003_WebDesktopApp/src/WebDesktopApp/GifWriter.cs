@@ -9,7 +9,8 @@ namespace WebDesktopApp
   /// <summary>
   /// Writes an animated GIF (GIF89a) to a stream, one frame at a time (MapClusterIconGenerator.MakeGIF).
   /// Each frame is encoded by System.Drawing as a single GIF and copied in with its own colour table
-  /// and a delay. repeat below 0 writes no loop block; 0 loops for ever. Dispose writes the trailer.
+  /// and a delay. repeat below 0 writes no loop block; 0 loops for ever. The stream holds a whole GIF
+  /// after each frame: the trailer is written after it and overwritten by the next frame.
   /// </summary>
   public class GifWriter : IDisposable
   {
@@ -38,6 +39,10 @@ namespace WebDesktopApp
       {
         WriteHeader(image.Width, image.Height);
         _headerWritten = true;
+      }
+      else
+      {
+        _output.Position -= 1;
       }
 
       int pos = 13;
@@ -78,12 +83,11 @@ namespace WebDesktopApp
       }
       int end = SkipSubBlocks(gif, start + 1);
       _output.Write(gif, start, end - start);
+      _output.WriteByte(0x3B);
     }
 
     public void Dispose()
     {
-      if (_headerWritten)
-        _output.WriteByte(0x3B);
       _output.Flush();
     }
 

@@ -1,0 +1,135 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace Omnia.Tests
+{
+    /// <summary>
+    /// The 003 maps and GIS chunk: its pages, the west-panel context actions and the tile
+    /// forwarding through the running host; the animated cluster icon in-process.
+    /// </summary>
+    [Collection("web host")]
+    public class MapsTests
+    {
+        static (int Status, string Body) Get(string path, CookieContainer cookies = null)
+        {
+            return WebHostFixture.Get(WebHostFixture.Desktop + path, cookies);
+        }
+
+        static CookieContainer MapSession()
+        {
+            var cookies = new CookieContainer();
+            Assert.Equal(200, Get("TestSession.ashx?functions=MAPVIEW_ACCESS&mapserver=3", cookies).Status);
+            return cookies;
+        }
+
+        [Fact]
+        public void MapPagesAnswerAndRegisterTheirClientState()
+        {
+            Assert.Equal(302, Get("MapView.aspx").Status);
+            Assert.Contains("GetControllerIntersectionDescription", Get("TopologyProxy.asmx?WSDL").Body);
+
+            var cookies = MapSession();
+            var page = Get("ISUMission.aspx", cookies);
+            Assert.Equal(200, page.Status);
+            Assert.Contains("var sEventCode = null;", page.Body);
+            Assert.Contains("fileId=ISUMission.js", page.Body);
+            Assert.Contains(@"var sEventCode = 'E\u00271';", Get("ISUMission.aspx?eventCode=E'1", cookies).Body);
+        }
+
+        [Fact]
+        public void WestPanelActionsFollowTheObjectTypeAndPageContext()
+        {
+            Assert.Equal(401, Get("WestPanelExtendedHandler.ashx?action=getactions").Status);
+            var cookies = MapSession();
+            const string site = "WestPanelExtendedHandler.ashx?action=getactions&objecttypeid=1&objectareatypeid=10&objectareaid=2";
+
+            var map = Get(site + "&context=map&objectid=5", cookies).Body;
+            Assert.Contains("\"handlerName\":\"SaveArea\",\"iconCls\":\"save-icon\",\"objectId\":5", map);
+            Assert.Contains("\"handlerName\":\"GoToArea\"", map);
+            Assert.Contains("\"handlerName\":\"FilterVehiclesByArea\"", map);
+
+            Assert.DoesNotContain("SaveArea", Get(site + "&context=map&objectid=0", cookies).Body);
+            Assert.StartsWith("[{\"actionName\":null,\"handlerName\":\"locateAndZoom\"", Get(site + "&context=cor_show&objectid=5", cookies).Body);
+            Assert.Equal("[]", Get("WestPanelExtendedHandler.ashx?action=getactions&objecttypeid=undefined&objectareaid=2", cookies).Body);
+        }
+
+        [Fact]
+        public void TmsTilesAreFetchedFromTheTileServerOnceThenServedFromTheCache()
+        {
+            int port;
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            byte[] tile;
+            using (var bmp = new Bitmap(16, 16))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Png);
+                tile = ms.ToArray();
+            }
+            string asked = null;
+            var server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            server.Start();
+            var serving = Task.Run(() =>
+            {
+                var c = server.GetContext();
+                asked = c.Request.Url.AbsolutePath;
+                c.Response.ContentType = "image/png";
+                c.Response.OutputStream.Write(tile, 0, tile.Length);
+                c.Response.Close();
+            });
+
+            string cached = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp", "tiles", "7");
+            try
+            {
+                string url = "Map/tms.ashx?tms=" + Uri.EscapeDataString("http://127.0.0.1:" + port + "/osm/") + "&image=7/3/5.png";
+                var first = Get(url);
+                Assert.Equal(200, first.Status);
+                Assert.True(serving.Wait(10000));
+                Assert.Equal("/osm/7/3/5.png", asked);
+                Assert.True(File.Exists(Path.Combine(cached, "3", "5.png")));
+
+                server.Stop();
+                var second = Get(url);
+                Assert.Equal(200, second.Status);
+                Assert.Equal("PNG", second.Body.Substring(1, 3));
+            }
+            finally
+            {
+                if (server.IsListening) server.Stop();
+                if (Directory.Exists(cached)) Directory.Delete(cached, true);
+            }
+        }
+
+        [Fact]
+        public void ClusterIconBlinksAsAnAnimatedGif()
+        {
+            byte[] gif;
+            using (var icon = new Bitmap(20, 20))
+                gif = new WebDesktopApp.MapClusterIconGenerator().MakeGIF(icon);
+            Assert.Equal("GIF89a", System.Text.Encoding.ASCII.GetString(gif, 0, 6));
+            Assert.Equal(20, gif[6]);
+
+            // walk the blocks to the trailer: one graphic control (delay) block a frame
+            int frames = 0, pos = 13;
+            while (gif[pos] != 0x3B)
+            {
+                if (gif[pos] == 0x21) { if (gif[pos + 1] == 0xF9) frames++; pos += 2; }
+                else { int packed = gif[pos + 9]; pos += 11 + ((packed & 0x80) != 0 ? 3 << ((packed & 7) + 1) : 0); }
+                while (gif[pos] != 0) pos += gif[pos] + 1;
+                pos++;
+            }
+            Assert.Equal(9, frames);
+            Assert.Equal(gif.Length - 1, pos);
+        }
+    }
+}
