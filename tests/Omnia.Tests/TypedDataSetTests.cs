@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using WebServicesApp.Classes;
 using Xunit;
@@ -12,46 +12,6 @@ namespace Omnia.Tests
 {
     public class TypedDataSetTests
     {
-        /// <summary>Runs an adapter method up to SqlClient (no SQL Server here) and returns the command it ran.</summary>
-        static SqlCommand Ran(TableAdapterBase adapter, System.Action call)
-        {
-            Assert.Throws<SqlException>(call);
-            return (SqlCommand)typeof(TableAdapterBase).GetProperty("Command", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(adapter);
-        }
-
-        [Fact]
-        public void AdaptersRunTheirQueryOnOmniaDbWithEveryValueAsAParameter()
-        {
-            var controllers = new Topology.ControllersTableAdapter();
-            var cmd = Ran(controllers, () => controllers.FillSingleTlc(new WS_TopologySet().Controllers, 5));
-            Assert.Equal("SELECT * FROM dbo.Controllers WHERE ControllerID = @ControllerID", cmd.CommandText);
-            Assert.Equal(5, cmd.Parameters["@ControllerID"].Value);
-            Assert.Contains("OMNIA_work", cmd.Connection.ConnectionString);
-
-            var mapGuide = new Topology.MapGuideRoadsideUnitsTableAdapter();
-            cmd = Ran(mapGuide, () => mapGuide.Fill(new WS_TopologySet().MapGuideRoadsideUnits, 7));
-            Assert.Equal(CommandType.StoredProcedure, cmd.CommandType);
-            Assert.Equal("MapGuideGetRoadsideUnit", cmd.CommandText);
-            Assert.Equal(7, cmd.Parameters["@RoadsideUnitID"].Value);
-
-            // Lists left null filter nothing: they go as DBNull, never spliced into the text.
-            var events = new Status.VD_SystemEventsTableAdapter();
-            cmd = Ran(events, () => events.FillByParameters(new WS_StatusSet.VD_SystemEventsDataTable(), DateTime.Now, 120, null, null, null, null, "1,2'", false));
-            Assert.Equal(DBNull.Value, cmd.Parameters["@ControllerList"].Value);
-            Assert.Equal("1,2'", cmd.Parameters["@EventIDList"].Value);
-            Assert.DoesNotContain("1,2", cmd.CommandText);
-
-            var statusQueries = new Status.QueriesTableAdapter();
-            cmd = Ran(statusQueries, () => statusQueries.GetControllerFromIntersection(3));
-            Assert.Equal(CommandType.StoredProcedure, cmd.CommandType);
-            Assert.Equal(3, cmd.Parameters["@intersectionId"].Value);
-
-            var accessQueries = new Access.QueriesTableAdapter();
-            cmd = Ran(accessQueries, () => accessQueries.GetLastLoginByUserId(4));
-            Assert.Equal("SELECT MAX(WebAccessTime) FROM dbo.UserWebAccess WHERE UserID = @UserID", cmd.CommandText);
-            Assert.Equal(4, cmd.Parameters["@UserID"].Value);
-        }
-
         [Fact]
         public void TopologyRelationsLinkRowsFilledInAnyOrder()
         {
@@ -129,19 +89,57 @@ namespace Omnia.Tests
         }
     }
 
-    /// <summary>The services that fill the typed DataSets, through the web host: each runs up to its table adapter's SqlClient call.</summary>
+    /// <summary>
+    /// The table adapters, and the services that fill the typed DataSets through them over the web host, with
+    /// TdsRecorder standing in for the SQL Server of the OmniaDb connection (port 1433: one test at a time).
+    /// </summary>
     [Collection("web host")]
     public class TypedDataSetServiceTests
     {
         [Fact]
-        public void ServicesFillTheirSetsThroughTheTableAdapters()
+        public void AdaptersSendTheirQueryWithEveryValueAsAParameter()
         {
-            foreach (var call in new[] { "WS_Topology2.asmx/GetControllerObjectList2?ControllerID=5", "WS_Status2.asmx/SystemEvents?timeWindow=120",
-                "WS_TrafficData2.asmx/GetGroupSessions2?vControllerIds=5" })
+            using (var sql = new TdsRecorder(1433))
             {
-                var answer = WebHostFixture.Get(WebHostFixture.Services + call);
-                Assert.Contains("SqlException", answer.Body);
-                Assert.Contains("TableAdapterBase.Fill", answer.Body);
+                new Topology.ControllersTableAdapter().FillSingleTlc(new WS_TopologySet().Controllers, 5);
+                var call = sql.Next();
+                Assert.Equal("SELECT * FROM dbo.Controllers WHERE ControllerID = @ControllerID", call.Text);
+                Assert.Equal("int 5", call.Parameter("@ControllerID"));
+
+                new Topology.MapGuideRoadsideUnitsTableAdapter().Fill(new WS_TopologySet().MapGuideRoadsideUnits, 7);
+                call = sql.Next();
+                Assert.Equal("MapGuideGetRoadsideUnit", call.Procedure);
+                Assert.Equal("int 7", call.Parameter("@RoadsideUnitID"));
+
+                // No row gives DBNull, which the callers test for.
+                Assert.Equal(DBNull.Value, new Access.QueriesTableAdapter().GetLastLoginByUserId(4));
+                call = sql.Next();
+                Assert.Equal("SELECT MAX(WebAccessTime) FROM dbo.UserWebAccess WHERE UserID = @UserID", call.Text);
+                Assert.Equal("int 4", call.Parameter("@UserID"));
+            }
+        }
+
+        [Fact]
+        public void ServicesReturnWhatTheyFilledThroughTheAdapters()
+        {
+            using (var sql = new TdsRecorder(1433))
+            {
+                var answer = WebHostFixture.Get(WebHostFixture.Services + "WS_Topology2.asmx/GetControllerObjectList2?ControllerID=5");
+                Assert.Equal(200, answer.Status);
+                Assert.Contains("<xs:schema id=\"WS_TopologySet\" targetNamespace=\"http://tempuri.org/WS_TopologySet.xsd\"", answer.Body);
+                var calls = Enumerable.Range(0, 10).Select(i => sql.Next()).ToList();
+                Assert.Equal("SELECT * FROM dbo.ControllerTypes", calls[0].Text);
+                Assert.Equal("SELECT * FROM dbo.Controllers WHERE ControllerID = @ControllerID", calls[3].Text);
+                Assert.All(calls.Skip(3), c => Assert.Equal("int 5", c.Parameter("@ControllerID")));
+
+                // Lists go as parameters, never into the text; the ones left null as NULL.
+                answer = WebHostFixture.Get(WebHostFixture.Services + "WS_Status2.asmx/SystemEvents?timeWindow=120");
+                Assert.Contains("<ArrayOfObjectEvent", answer.Body);
+                var call = sql.Next();
+                Assert.StartsWith("SELECT * FROM dbo.VD_SystemEvents", call.Text);
+                Assert.Equal("int 120", call.Parameter("@TimeWindow"));
+                Assert.Equal("nvarchar 1,2,3,4,5,6,8", call.Parameter("@EventIDList"));
+                Assert.Equal("nvarchar NULL", call.Parameter("@ControllerList"));
             }
         }
     }

@@ -13,9 +13,6 @@ namespace WebServicesApp.Classes
     /// </summary>
     public abstract class TableAdapterBase : Component
     {
-        /// <summary>The command of the last query run.</summary>
-        protected SqlCommand Command { get; private set; }
-
         /// <summary>Adds the query's rows to the table (it is not cleared first).</summary>
         protected int Fill(DataTable dataTable, string query, params SqlParameter[] parameters)
         {
@@ -41,15 +38,15 @@ namespace WebServicesApp.Classes
             return new SqlParameter(name, value ?? DBNull.Value);
         }
 
-        private SqlCommand NewCommand(string query, SqlParameter[] parameters)
+        private static SqlCommand NewCommand(string query, SqlParameter[] parameters)
         {
-            Command = new SqlCommand(query, new SqlConnection(ConfigurationManager.ConnectionStrings["OmniaDb"].ConnectionString));
+            SqlCommand command = new SqlCommand(query, new SqlConnection(ConfigurationManager.ConnectionStrings["OmniaDb"].ConnectionString));
             if (query.IndexOf(' ') < 0)
             {
-                Command.CommandType = CommandType.StoredProcedure;
+                command.CommandType = CommandType.StoredProcedure;
             }
-            Command.Parameters.AddRange(parameters);
-            return Command;
+            command.Parameters.AddRange(parameters);
+            return command;
         }
     }
 }
