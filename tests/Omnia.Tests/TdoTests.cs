@@ -117,6 +117,24 @@ namespace Omnia.Tests
             sql = standIn.Sql;
         }
 
+        /// <summary>
+        /// Calls the web method until its command reaches the recorder, and returns the command:
+        /// the host fails a call without connecting for a while after a failed connection (its
+        /// pool's wait after earlier tests) and while it restarts the application.
+        /// </summary>
+        TdsRecorder.Request Call(string service, string method, string arguments, out string reply)
+        {
+            TdsRecorder.Request request = null;
+            reply = null;
+            for (int i = 0; i < 90 && request == null; i++)
+            {
+                reply = Soap(service, method, arguments);
+                sql.Requests.TryTake(out request, 1000);
+            }
+            Assert.True(request != null, method + " sent no command");
+            return request;
+        }
+
         static string Soap(string service, string method, string arguments)
         {
             string ns = Regex.Match(WebHostFixture.Get(WebHostFixture.Services + service + "?WSDL").Body, "targetNamespace=\"([^\"]+)\"").Groups[1].Value;
@@ -136,8 +154,8 @@ namespace Omnia.Tests
         [Fact]
         public void DiagnosticServiceReadsStatusThroughOmniaTdo()
         {
-            string reply = Soap("WS_Diagnostic.asmx", "GetControllerStatusView", "<ControllerID>5</ControllerID><strDataSetTableName>x</strDataSetTableName>");
-            var call = sql.Next();
+            string reply;
+            var call = Call("WS_Diagnostic.asmx", "GetControllerStatusView", "<ControllerID>5</ControllerID><strDataSetTableName>x</strDataSetTableName>", out reply);
             Assert.Equal("[dbo].[GetControllerStatus]", call.Procedure);
             Assert.Equal("int 5", call.Parameter("@controllerId"));
             Assert.Equal("int 0", call.Parameter("@nMinutes"));
@@ -145,38 +163,36 @@ namespace Omnia.Tests
             Assert.Contains("<strDataSetTableName>GetControllerStatus</strDataSetTableName>", reply);
             Assert.Contains("OMNIA_workDataSet", reply);
 
-            reply = Soap("WS_Diagnostic.asmx", "GetDetectorStatusView", "<DetectorID>0</DetectorID><strDataSetTableName>x</strDataSetTableName>");
-            Assert.Equal("SELECT * FROM [dbo].[VD_DetectorsStatus]", sql.Next().Text);
+            call = Call("WS_Diagnostic.asmx", "GetDetectorStatusView", "<DetectorID>0</DetectorID><strDataSetTableName>x</strDataSetTableName>", out reply);
+            Assert.Equal("SELECT * FROM [dbo].[VD_DetectorsStatus]", call.Text);
             Assert.Contains("<strDataSetTableName>VD_DetectorsStatus</strDataSetTableName>", reply);
         }
 
         [Fact]
         public void TopologyAndAccessServicesReturnTheTablesOmniaTdoFills()
         {
-            string reply = Soap("WS_Topology.asmx", "GetControllerPlanList", "<controllerId>8</controllerId><bReturnNotDescribed>true</bReturnNotDescribed>");
-            var call = sql.Next();
+            string reply;
+            var call = Call("WS_Topology.asmx", "GetControllerPlanList", "<controllerId>8</controllerId><bReturnNotDescribed>true</bReturnNotDescribed>", out reply);
             Assert.Equal("[dbo].[GetControllerPlanList]", call.Procedure);
             Assert.Equal("int 8", call.Parameter("@controllerId"));
             Assert.Equal("bit True", call.Parameter("@bReturnNotDescribed"));
             Assert.Contains("<GetControllerPlanListResult>", reply);
 
-            reply = Soap("WS_Access.asmx", "GetUserList", "");
-            Assert.Equal("SELECT * FROM [dbo].[Users]", sql.Next().Text);
+            Assert.Equal("SELECT * FROM [dbo].[Users]", Call("WS_Access.asmx", "GetUserList", "", out reply).Text);
             Assert.Contains("<GetUserListResult>", reply);
         }
 
         [Fact]
         public void TrafficDataServiceReadsThroughJalneTia()
         {
-            string reply = Soap("WS_TrafficData.asmx", "GetDetectorParameter", "<detectorID>12</detectorID><strDataSetTableName>x</strDataSetTableName>");
-            var call = sql.Next();
+            string reply;
+            var call = Call("WS_TrafficData.asmx", "GetDetectorParameter", "<detectorID>12</detectorID><strDataSetTableName>x</strDataSetTableName>", out reply);
             Assert.Equal("SELECT * FROM [dbo].[TM_DetectorParameters] WHERE [DetectorID] = @w0", call.Text);
             Assert.Equal("int 12", call.Parameter("@w0"));
             Assert.Contains("<strDataSetTableName>TM_DetectorParameters</strDataSetTableName>", reply);
 
-            reply = Soap("WS_TrafficData.asmx", "GetDetectorTrafficMeasures",
-                "<detectorID>7</detectorID><dataType>2</dataType><start>2024-05-01T08:00:00</start><stop>2024-05-01T09:30:00</stop><strDataSetTableName>x</strDataSetTableName>");
-            call = sql.Next();
+            call = Call("WS_TrafficData.asmx", "GetDetectorTrafficMeasures",
+                "<detectorID>7</detectorID><dataType>2</dataType><start>2024-05-01T08:00:00</start><stop>2024-05-01T09:30:00</stop><strDataSetTableName>x</strDataSetTableName>", out reply);
             Assert.Equal("[dbo].[GetDetectorTrafficData]", call.Procedure);
             Assert.Equal("int 7", call.Parameter("@trafficDataProviderId"));
             Assert.Equal("datetime 2024-05-01 09:30", call.Parameter("@stopTime"));
