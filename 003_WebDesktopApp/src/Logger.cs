@@ -14,6 +14,11 @@ public static class Logger
         _log.Debug(message);
     }
 
+    public static void Debug(Exception ex)
+    {
+        _log.Debug(ex.Message, ex);
+    }
+
     public static void Info(string message)
     {
         _log.Info(message);
@@ -22,6 +27,11 @@ public static class Logger
     public static void Warning(string message)
     {
         _log.Warn(message);
+    }
+
+    public static void Warning(Exception ex)
+    {
+        _log.Warn(ex.Message, ex);
     }
 
     public static void Error(string message)
