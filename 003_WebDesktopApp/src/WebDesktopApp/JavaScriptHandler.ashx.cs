@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Web;
-using System.Web.SessionState;
 
 namespace WebDesktopApp
 {
@@ -10,9 +9,9 @@ namespace WebDesktopApp
     /// sends Scripts/EventOverview.js ("../" reaches the application root, e.g. the Ext JS
     /// desktop scripts). The file must pass Util.CheckViolation (a script or resource extension,
     /// inside the application); a file that does not exist is a 404. Pages load these scripts
-    /// before the user logs in too, so no session user is needed. Cached only with cache=1.
+    /// before the user logs in too, so no session is needed. Cached only with cache=1.
     /// </summary>
-    public class JavaScriptHandler : IHttpHandler, IReadOnlySessionState
+    public class JavaScriptHandler : IHttpHandler
     {
         public bool IsReusable
         {
