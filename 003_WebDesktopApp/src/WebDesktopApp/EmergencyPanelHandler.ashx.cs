@@ -7,7 +7,6 @@ using System.Linq;
 using System.Web;
 using System.Data;
 using WebDesktopApp.Langs;
-using Braroro.Elvovia.TC.Libs.ServiceModel;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 
 namespace WebDesktopApp

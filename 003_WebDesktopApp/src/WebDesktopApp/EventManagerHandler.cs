@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using Braroro.Elvovia.TC.Libs.RalviDex;
 using TrafficEventManagerClient;
 using CommonLibrary;
 using ProjNet.CoordinateSystems;

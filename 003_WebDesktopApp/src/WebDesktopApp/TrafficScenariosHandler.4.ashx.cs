@@ -6,7 +6,6 @@ using System.Web.SessionState;
 using System.Xml.Serialization;
 using WebDesktopApp.WS_Gartatro;
 using WindowsAppViaSvg;
-using XmlDataProvider = OmniaBaseLibrary.Core.Data.Providers.XmlDataProvider;
 
 namespace WebDesktopApp
 {

@@ -1,7 +1,6 @@
 using System.Web;
 using Braroro.Omnia.TrafficEventService;
 using EventEngine.EventHandling;
-using Omnia.BaseLibrary;
 using BRASAREX.Shared;
 using EventsEngine.EventHandling;
 using EventsEngine.Utility;
