@@ -45,8 +45,8 @@ namespace WebDesktopApp.WS_Topology {
             base.Tables.Add(this.tableMovements);
             this.tableLamps = new LampsDataTable();
             base.Tables.Add(this.tableLamps);
-            this.Relations.Add(new System.Data.DataRelation("FK_RoadsideUnitTypes_RoadsideUnits", this.tableRoadsideUnitTypes.RoadsideUnitTypeIDColumn, this.tableRoadsideUnits.RoadsideUnitTypeIDColumn, false));
-            this.Relations.Add(new System.Data.DataRelation("FK_DetectorTypes_Detectors", this.tableDetectorTypes.DetectorTypeIDColumn, this.tableDetectors.DetectorTypeIDColumn, false));
+            this.Relations.Add(new System.Data.DataRelation("FK_RoadsideUnits_RoadsideUnitTypes", this.tableRoadsideUnitTypes.RoadsideUnitTypeIDColumn, this.tableRoadsideUnits.RoadsideUnitTypeIDColumn, false));
+            this.Relations.Add(new System.Data.DataRelation("FK_Detectors_DetectorTypes", this.tableDetectorTypes.DetectorTypeIDColumn, this.tableDetectors.DetectorTypeIDColumn, false));
         }
         
         public RoadsideUnitTypesDataTable RoadsideUnitTypes {
@@ -382,7 +382,7 @@ namespace WebDesktopApp.WS_Topology {
             
             public RoadsideUnitTypesRow RoadsideUnitTypesRow {
                 get {
-                    return ((RoadsideUnitTypesRow)(this.GetParentRow(this.Table.ParentRelations["FK_RoadsideUnitTypes_RoadsideUnits"])));
+                    return ((RoadsideUnitTypesRow)(this.GetParentRow(this.Table.ParentRelations["FK_RoadsideUnits_RoadsideUnitTypes"])));
                 }
             }
             
@@ -578,7 +578,7 @@ namespace WebDesktopApp.WS_Topology {
             
             public DetectorTypesRow DetectorTypesRow {
                 get {
-                    return ((DetectorTypesRow)(this.GetParentRow(this.Table.ParentRelations["FK_DetectorTypes_Detectors"])));
+                    return ((DetectorTypesRow)(this.GetParentRow(this.Table.ParentRelations["FK_Detectors_DetectorTypes"])));
                 }
             }
             
