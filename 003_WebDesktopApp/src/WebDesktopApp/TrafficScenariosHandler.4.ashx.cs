@@ -5,7 +5,6 @@ using System.Web.Configuration;
 using System.Web.SessionState;
 using System.Xml.Serialization;
 using WebDesktopApp.WS_Gartatro;
-using WindowsAppViaSvg;
 
 namespace WebDesktopApp
 {
