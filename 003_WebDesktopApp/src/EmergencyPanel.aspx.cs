@@ -6,10 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Ext.Net;
-using OmniaBaseLibrary.Options;
-using OmniaBaseLibrary.Options.Enums;
-using OmniaBaseLibrary.Options.Extensions;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 
 public partial class EmergencyPanel : OMNIAPage

@@ -7,6 +7,21 @@ public partial class EmergencyReports : OMNIAPage
 {
     protected Controls_WestPanelExtended _westPanel;
 
+    /// <summary>
+    /// RequestTypeID of an emergency request: -1 an operator's notification, 25 a vehicle's
+    /// hardware request (whose details are resource keys).
+    /// </summary>
+    public enum RequestType
+    {
+        Notification = -1,
+        HardwareRequest = 25
+    }
+
+    public enum DetailsType
+    {
+        Vehicle
+    }
+
     public override string GetPageAccessFunctionCode() { return "EMERGENCY_REPORTS_ACCESS"; }
 
     protected void Page_Load(object sender, EventArgs e)

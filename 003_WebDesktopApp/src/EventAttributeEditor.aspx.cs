@@ -1,7 +1,3 @@
-using Braroro.Elvovia.Implementations.Common;
-using Braroro.Elvovia.Implementations.Common.ClientReferences;
-using Braroro.Elvovia.Implementations.Common.LogService;
-using Braroro.Elvovia.Implementations.Common.Validator;
 using System;
 using System.Configuration;
 using System.Web;

@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using WebDesktopApp.WS_Configuration;
-using SO113.Controls;
 
 public partial class EventBookmarks : OMNIAPage
 {

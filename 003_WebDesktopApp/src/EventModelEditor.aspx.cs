@@ -1,4 +1,3 @@
-using Omnia.WebDesktopApp.Help;
 using System;
 using System.Configuration;
 using System.Web;
@@ -113,7 +112,7 @@ getClassSeverity();
                         "};", false);
 
             // The client layout direction follows the session's RTL support.
-            master.RegisterClientScriptResourceInHeader(" var isRTL = " + (this.RTL.IsSupported(this.Session) ? "true" : "false") + ";", false);
+            master.RegisterClientScriptResourceInHeader(" var isRTL = " + (RTL.IsSupported(this.Session) ? "true" : "false") + ";", false);
 
             master.RegisterClientScriptResourceInHeader("Frontend/2/js/functions.js");
 

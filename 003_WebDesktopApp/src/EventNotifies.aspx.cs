@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using Ext.Net;
 using WebDesktopApp.WS_Status;
 using System.Web.Services;
 using WebDesktopApp.WS_Access;

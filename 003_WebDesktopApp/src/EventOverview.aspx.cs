@@ -1,12 +1,4 @@
-using DBLayer.DataAccessLayer;
-using DCSAdX.Map;
-using DCSAdX.Map.ComponentModel;
-using DCSAdX.Map.Controls;
-using DCSAdX.Map.Events;
-using DCSAdX.Map.Map;
 using HtmlAgilityPack;
-using Elvovia.BLL.Model;
-using Elvovia.TMA;
 using Newtonsoft.Json;
 using System;
 using System.Collections;

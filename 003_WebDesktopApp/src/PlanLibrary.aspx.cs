@@ -12,7 +12,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using WebDesktopApp.WS_Configuration;
-using ProxyLibrary;
 
 public class PlanLibrary : OMNIAPage
 {

@@ -1,5 +1,3 @@
-using Braroro.Elvovia.Implementations.Common;
-using Braroro.Elvovia.Implementations.Common.ClientReferences;
 using System;
 using System.Configuration;
 using System.Web;

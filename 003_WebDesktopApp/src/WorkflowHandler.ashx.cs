@@ -12,6 +12,7 @@ using System.Linq;
 using System.Dynamic;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using Braroro.Elvovia.TC.WorkflowManagerClient;
+using WebDesktopApp.Services;
 
 public class WorkflowHandler : OmniaBaseHandler
 {

@@ -3,16 +3,12 @@
 using System;
 using System.Web;
 using WebDesktopApp.WS_Access;
-using Telerik.Web.UI;
-using Resources;
 using System.Configuration;
 using AjaxControlToolkit;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using ExtensionMethods;
-using Resources.BraroroCollector;
 
 
 #endregion

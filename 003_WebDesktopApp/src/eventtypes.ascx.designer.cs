@@ -8,4 +8,6 @@
 //------------------------------------------------------------------------------
 
 public partial class UC_eventtypes {
+    protected global::ExtComponents.ExtPanelControl mainTabPanel;
+    protected global::ExtComponents.ExtPanelControl westPanel;
 }

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using OmniaBaseLibrary;
-using OmniaBaseLibrary.Base;
 using System.Web.SessionState;
 
 

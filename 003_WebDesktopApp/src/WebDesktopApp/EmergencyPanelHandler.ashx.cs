@@ -6,8 +6,6 @@ using System.DirectoryServices;
 using System.Linq;
 using System.Web;
 using System.Data;
-using WebDesktopApp.Langs;
-using Braroro.Elvovia.TC.Libs.ServiceModel;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 
 namespace WebDesktopApp

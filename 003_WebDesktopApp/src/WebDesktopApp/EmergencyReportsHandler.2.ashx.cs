@@ -1,4 +1,3 @@
-using EventLoggerNS;
 
 using System;
 using System.Collections.Generic;

@@ -1,16 +1,9 @@
-using BPR;
-using Lib.Bll.LocalizationManager;
-using Braroro.Elvovia.Libs.Common;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Dynamic.Core;
 using System.Web;
 using System.Web.SessionState;
-using WebDesktopApp.Definitions;
-using WebDesktopApp.RBAC;
-using WebDesktopApp.Resources;
-using Filter = WebDesktopApp.Definitions.Filter;
 
 namespace WebDesktopApp
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Web;
 using System.Web.SessionState;
-using BprRestApi.Models;
 using Newtonsoft.Json;
 using System.Collections;
 using System.Collections.Generic;
-using BprRestApi;
 using System.Web.Script.Serialization;
 using System.Globalization;
 

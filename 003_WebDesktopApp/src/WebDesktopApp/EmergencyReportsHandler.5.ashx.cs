@@ -3,11 +3,10 @@ using System.Web;
 using System.Data;
 using System.Web.SessionState;
 using System.Collections.Generic;
+using System.Linq;
 using System.DirectoryServices;
 using System.DirectoryServices.ActiveDirectory;
-using SendMail;
 using System.Security.Cryptography;
-using CrossCutting;
 using System.ServiceModel;
 
 
@@ -102,5 +101,32 @@ namespace WebDesktopApp
             return ToDataTable(queryableData);
         }
 
+        private DataTable ToDataTable(IEnumerable<dynamic> items)
+        {
+            var data = items.ToArray();
+            if (data.Count() == 0) return null;
+
+            var dt = new DataTable();
+            foreach (var d in data)
+            {
+                foreach (var key in ((IDictionary<String, Object>)d).Keys)
+                {
+                    if (!dt.Columns.Contains(key))
+                    {
+                        dt.Columns.Add(key);
+                    }
+                }
+            }
+            foreach (var d in data)
+            {
+                var dataRow = dt.NewRow();
+                foreach (var pair in (IDictionary<String, Object>)d)
+                {
+                    dataRow[pair.Key] = pair.Value ?? DBNull.Value;
+                }
+                dt.Rows.Add(dataRow);
+            }
+            return dt;
+        }
     }
 }

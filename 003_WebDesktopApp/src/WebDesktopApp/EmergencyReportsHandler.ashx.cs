@@ -212,5 +212,38 @@ namespace WebDesktopApp
             }
             return results;
         }
+
+        private class CFilter
+        {
+            [JsonProperty("operator")]
+            public string Operator { get; set; }
+            public object value { get; set; }
+            public string property { get; set; }
+            public string type { get; set; }
+        }
+
+        private class CSort
+        {
+            public string property { get; set; }
+            public string direction { get; set; }
+        }
+
+        private class CData
+        {
+            public int? Heading { get; set; }
+            public bool DoubleWayAction { get; set; }
+            public string Segment { get; set; }
+            public string Code { get; set; }
+            public string Description { get; set; }
+            public int RequestTypeID { get; set; }
+            public string RequestedBy { get; set; }
+            public string Details { get; set; }
+            public DateTime? RequestStart { get; set; }
+            public DateTime? RequestEnd { get; set; }
+            public int AuthorizedID { get; set; }
+            public DateTime? ActuationStart { get; set; }
+            public DateTime? ActuationEnd { get; set; }
+            public int EndReasonID { get; set; }
+        }
     }
 }

@@ -2118,7 +2118,7 @@ namespace WebDesktopApp
                                             switch (filterList[j].FieldContentType)
                                             {
                                                 case Filter.FieldType.Text:
-                                                    if (filterList[j].Op == Filter.OperationEnum.LIKE)
+                                                    if (filterList[j].Op == Filter.OperationEnum.CONTAINS)
                                                     {
                                                         filtro = string.Format("{0} like '*{1}*' ", filterList[j].Field, filterList[j].Value);
                                                     }
@@ -2161,7 +2161,7 @@ namespace WebDesktopApp
                                             switch (filterList[j].FieldContentType)
                                             {
                                                 case Filter.FieldType.Text:
-                                                    if (filterList[j].Op == Filter.OperationEnum.LIKE)
+                                                    if (filterList[j].Op == Filter.OperationEnum.CONTAINS)
                                                     {
                                                         filtro += string.Format(" AND {0} like '*{1}*' ", filterList[j].Field, filterList[j].Value);
                                                     }
@@ -2356,7 +2356,7 @@ namespace WebDesktopApp
                                             switch (filterList[j].FieldContentType)
                                             {
                                                 case Filter.FieldType.Text:
-                                                    if (filterList[j].Op == Filter.OperationEnum.LIKE)
+                                                    if (filterList[j].Op == Filter.OperationEnum.CONTAINS)
                                                     {
                                                         filtro = string.Format("{0} like '*{1}*' ", filterList[j].Field, filterList[j].Value);
                                                     }
@@ -2400,7 +2400,7 @@ namespace WebDesktopApp
                                             switch (filterList[j].FieldContentType)
                                             {
                                                 case Filter.FieldType.Text:
-                                                    if (filterList[j].Op == Filter.OperationEnum.LIKE)
+                                                    if (filterList[j].Op == Filter.OperationEnum.CONTAINS)
                                                     {
                                                         filtro += string.Format(" AND {0} like '*{1}*' ", filterList[j].Field, filterList[j].Value);
                                                     }

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
-using BasicProtocol.M14;
-using TrafficEventManagerGlobals;
 using log4net;
 using System;
 using System.Web;

@@ -5,7 +5,6 @@ using System.Web;
 using System.Data;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using WebDesktopApp.OmniaServices.RalviDex.Abstract;
 
 namespace WebDesktopApp
 {

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using System.Text;
 using System.Globalization;
 using System.Web.SessionState;
-using OmniaBaseLibrary.BaseClasses;
 
 namespace WebDesktopApp
 {

@@ -19,6 +19,11 @@ namespace WebDesktopApp
 {
     public abstract class OMNIAPage : Page
     {
+        public new OMNIA Master
+        {
+            get { return ((OMNIA)(base.Master)); }
+        }
+
         public enum WebPage
         {
             MapView,

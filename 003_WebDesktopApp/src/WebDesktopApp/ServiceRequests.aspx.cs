@@ -39,7 +39,7 @@ namespace WebDesktopApp
             {
                 OMNIA master = (OMNIA)this.Master;
 
-                String user = OmniaUserRights.GetRightsFromSession(Session);
+                OmniaUserRights user = OmniaUserRights.GetRightsFromSession(Session);
 
                 int uiVersion = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["UIVersion"]);
 
@@ -49,7 +49,7 @@ namespace WebDesktopApp
                 master.RegisterClientScriptResourceInHeader("JavaScriptHandler.ashx?fileId=i18nOmniaGrid.js");
                 master.RegisterClientScriptResourceInHeader("JavaScriptHandler.ashx?fileId=OmniaGrid.js");
 
-                if (CurrentUser._intFileExport == (int)Parameters.TypeFileDownload.Mail && !string.IsNullOrEmpty(CurrentUser._strEMail))
+                if (CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !string.IsNullOrEmpty(CurrentUser._strEMail))
                 {
                     master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
                 }

@@ -1,4 +1,3 @@
-using ExecutorInterface;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -11,7 +10,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Web;
-using WebAppLib;
 
 namespace WebDesktopApp
 {

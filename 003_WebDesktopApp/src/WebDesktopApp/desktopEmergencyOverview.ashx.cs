@@ -1,9 +1,5 @@
-using PlanEngine;
 using System;
 using System.Web;
-using ValidationEngine;
-using TCDataSetTableAdapters;
-using DynamicEvents;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
