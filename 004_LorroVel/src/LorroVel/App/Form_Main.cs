@@ -39,9 +39,9 @@ namespace LorroVel.App
         string _strFileConfig = ConfigurationManager.AppSettings["pathWebServices"];
         /// <summary>
         /// If the Dbase variable is not set, null concatenates as empty and the path becomes
-        /// "\map.ini", which resolves against the root of the current drive.
+        /// "\map.ini" ("/map.ini" off Windows), which resolves against the root of the current drive.
         /// </summary>
-        string _strFileMapIni = Environment.GetEnvironmentVariable("Dbase") + @"\map.ini";
+        string _strFileMapIni = Environment.GetEnvironmentVariable("Dbase") + Path.DirectorySeparatorChar + "map.ini";
         MainTask _mainTask;
 
         private System.ComponentModel.IContainer components = null;
