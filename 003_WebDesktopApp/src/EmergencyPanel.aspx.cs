@@ -6,12 +6,10 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Ext.Net;
 using OmniaBaseLibrary.Options;
 using OmniaBaseLibrary.Options.Enums;
 using OmniaBaseLibrary.Options.Extensions;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
-using UrlHelper = Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions.UrlHelper;
 
 public partial class EmergencyPanel : OMNIAPage
 {

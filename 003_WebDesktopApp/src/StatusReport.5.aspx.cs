@@ -7,13 +7,10 @@ using WebDesktopApp.Menu;
 
 using System.Linq.Dynamic.Core;
 
-using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions.Extensions;
 
 
 public partial class StatusReport : OMNIAPage
 {
-    private const int MAXROWS = 50000;
-
     /// <summary>
     /// Valorizza i dati di un device
     /// </summary>

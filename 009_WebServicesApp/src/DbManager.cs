@@ -148,7 +148,7 @@ public class DbManager
         _sComm.Parameters.Add(sp);
     }
 
-    public void AddParameter(string name, object value, ParameterDirection direction, SqlDbType type, int? size)
+    public void AddParameter(string name, object value, ParameterDirection direction, SqlDbType type, int? size = null)
     {
         SqlParameter parameter = new SqlParameter(name, value)
         {
@@ -171,6 +171,11 @@ public class DbManager
     public void AddParameter(string paramName, object paramValue)
     {
         AddParameter(paramName, paramValue, ParameterDirection.Input);
+    }
+
+    public void AddParameter(string paramName, object paramValue, SqlDbType type)
+    {
+        AddParameter(paramName, paramValue, type, null);
     }
 
     public void AddParameter(string paramName, object paramValue, SqlDbType type, int? size)

@@ -9,16 +9,16 @@ using System.Web.Services;
 using WebServicesApp.Classes;
 using WS_AccessSetTableAdapters = WebServicesApp.Classes.WS_AccessSetTableAdapters;
 using System.Linq;
+using AccessLibrary;
 using Braroro.Elvovia.TrafficEventManagerClient;
 using TrafficEventManagerClient.Dto;
 using Tdo;
 using Newtonsoft.Json;
 using System.Configuration;
-using WebServicesApp.Extensions;
 using WebServicesApp.Utility;
 using WebServicesApp.Utility.Security;
 
-[WebService(Namespace = "http://omnia.example/")]
+[WebService(Namespace = "http://omnia.elvovia.it/")]
 public class WS_Access2 : WS_Access
 {
     [WebMethod(Description = "", MessageName = "")]
@@ -54,6 +54,7 @@ public class WS_Access2 : WS_Access
         return settings;
 
     }
+    [WebMethod]
     public override OmniaTDO.OMNIA_workDataSet.TSDGetViewSettingsDataTable GetTSDViewSettings(int ConfigurationID)
     {
         return base.GetTSDViewSettings(ConfigurationID);

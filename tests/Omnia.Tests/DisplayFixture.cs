@@ -48,7 +48,7 @@ namespace Omnia.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != keep).ToArray())
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f != keep).ToArray())
                 {
                     seen.Add(f.Text);
                     f.Close();

@@ -120,7 +120,7 @@ namespace Omnia.Tests
                         foreach (string button in clicks) ((Button)form.Controls.Find(button, true)[0]).PerformClick();
                     if (!form.IsDisposed) form.Close();
                 };
-                Application.Run(form);
+                System.Windows.Forms.Application.Run(form);
                 seen.AddRange(boxes.Select(b => "box:" + b));
                 if (clicks.Contains("btnClose")) seen.Add("log:" + File.ReadLines(form.LogFileName).Reverse().Skip(1).First().Substring(24));
                 using (var key = Registry.LocalMachine.OpenSubKey(OmniaServerKey))

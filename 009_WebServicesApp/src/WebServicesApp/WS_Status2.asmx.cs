@@ -11,14 +11,10 @@ using WebServicesApp.Classes;
 using WebServicesApp.Classes.WS_StatusSetTableAdapters;
 using System.Globalization;
 
-using NebulaDataContext = WebServicesApp.Classes.WS_StatusSetTableAdapters.VD_NEBULA_EventsTableAdapter;
 
-using OmniaBaseLibrary;
 using System.Text;
 
 
-namespace WebServicesApp
-{
     public partial class WS_Status2 : WS_Status
     {
         private RoadsideUnitStatus GetEventRoadsideUnitStatus(WebServicesApp.Classes.WS_StatusSet.VD_SystemEventsRow row)
@@ -886,4 +882,3 @@ namespace WebServicesApp
 
         }
     }
-}

@@ -7,10 +7,9 @@ using System.Data.SqlClient;
 using System.Web.Services;
 using System.Xml;
 using System.Linq;
+using Classes = WebServicesApp.Classes;
 
-namespace WebServicesApp {
-	[WebService(Namespace = "http://omnia.elvovia.it/") ]
-	public class WS_Topology2 : WS_Topology
+	public partial class WS_Topology2 : WS_Topology
 	{
 
 		private DetectorHelper _dh;
@@ -676,24 +675,29 @@ namespace WebServicesApp {
 		/// <summary>
 		/// These overrides return null in this service.
 		/// </summary>
+		[WebMethod]
 		public override string[] GetControllerRoadsMovements(int ControllerID)
 		{
 			return null;
 		}
 
 
+		[WebMethod]
 		public override string[] GetControllerStations(int ControllerID)
 		{
 			return null;
 		}
+		[WebMethod]
 		public override string[] GetControllerStages(int ControllerID)
 		{
 			return null;
 		}
+		[WebMethod]
 		public override System.Xml.XmlDocument GetControllerListFilteredByArea(int areaId)
 		{
 			return null;
 		}
+		[WebMethod]
 		public override OmniaTDO.OMNIA_workDataSet.MapGuideGetRoadsideUnitDataTable
 			GetRoadsideUnit(int roadsideUnitID)
 		{
@@ -953,4 +957,3 @@ namespace WebServicesApp {
 
 		#endregion
 	}
-}
