@@ -53,7 +53,7 @@ namespace Omnia.Tests
         [InlineData("WS_Map.WS_Map", "GetMapFiltersByUserId", 1)]
         [InlineData("WS_Simulations.WS_Simulations", "GetSimulationResults", 1)]
         [InlineData("WS_PublicTransport.WS_PublicTransport", "GetVehicleLocations", 1, 1, "2024-01-01")]
-        [InlineData("WS_Access.WS_Access2", "AuthenticateUser", "user", "password", "domain", Skip = "waits for 009's WS_Access2 service")]
+        [InlineData("WS_Access.WS_Access2", "AuthenticateUser", "user", "password", "domain")]
         [InlineData("WS_Corridor.WS_Corridor", "GetCorridors", 0, 10, "", "")]
         [InlineData("WS_Topology.WS_Topology2", "GetAreas")]
         [InlineData("WS_TrafficData.WS_TrafficData2", "DM_GetParkingHouseParameter", 1)]
