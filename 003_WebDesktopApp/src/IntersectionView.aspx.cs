@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Diagnostics;
 using WebDesktopApp.WS_Topology;
 using WebDesktopApp.WS_Status;
+using ControllerStatus = WebDesktopApp.WS_Status.ControllerStatus;
 using CommonLibrary;
 using System.Web.Services;
 using Util = CommonLibrary.Util;
