@@ -8,7 +8,6 @@ using TrafficEventManagerClient;
 using CommonLibrary;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
-using ProjNet.Converters.WellKnownText;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using TrafficEventManagerClient.Dto;
