@@ -16,7 +16,7 @@ namespace WebDesktopApp
             {
                 String requestType = context.Request.QueryString["RequestType"].ToString();
 
-                string ms_processurl = "http://203.0.113.75/ms/cgi-bin/mapserv.exe?map=C%3A%5CGartatro%5CGUI%5Cmistic%5Cinc%5C..%5Cconf%5C..%5Cshpcache%5C%5C%2FS_ARC.map&FORMAT=image%2Fpng&LAYERS=theLayer&SERVICE=WMS&VERSION=1.1.1&REQUEST=GetMap&STYLES=&SRS=EPSG%3A41001&BBOX=1238571.7011634,5392451.5602735,1259880.8096566,5412020.1897065&WIDTH=1268&HEIGHT=1164";
+                string ms_processurl = System.Configuration.ConfigurationManager.AppSettings["MapServerUrl"] + "/ms/cgi-bin/mapserv.exe?map=C%3A%5CGartatro%5CGUI%5Cmistic%5Cinc%5C..%5Cconf%5C..%5Cshpcache%5C%5C%2FS_ARC.map&FORMAT=image%2Fpng&LAYERS=theLayer&SERVICE=WMS&VERSION=1.1.1&REQUEST=GetMap&STYLES=&SRS=EPSG%3A41001&BBOX=1238571.7011634,5392451.5602735,1259880.8096566,5412020.1897065&WIDTH=1268&HEIGHT=1164";
 
                 string ms_url = ms_processurl;
                 using (WebClient client = new WebClient())
