@@ -12,7 +12,6 @@ using WebDesktopApp.WS_Status;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.Utility;
-using RalviDex.Helpers;
 
 public partial class StatusReport : OMNIAPage {
     /// <summary>

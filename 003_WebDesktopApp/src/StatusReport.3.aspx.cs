@@ -13,7 +13,6 @@ using System.Resources;
 using System.Globalization;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Status;
-using WebDesktopApp.localize;
 
 
 public partial class StatusReport : OMNIAPage

@@ -1,9 +1,6 @@
 using System;
-using Omnia.App.Resources;
-using WebDesktopApp.Context;
 using System.Data;
 using System.Web.Services;
-using WebDesktopApp.Menu;
 
 using System.Linq.Dynamic.Core;
 

@@ -1,13 +1,5 @@
 using log4net;
-using Elvovia.BLL;
-using Elvovia.Common;
-using Elvovia.Data;
-using Omnia.PET.Facade;
-using Omnia.PET.Facade.Import.ExternalSystem.MXAdams;
-using Omnia.PET.Facade.Import.ExternalSystem.BRARORO;
-using Omnia.PET.Facade.Import.ExternalSystem.Sys600;
 using RalviDex;
-using RalviDex.Client;
 using System;
 using System.Collections.Generic;
 using System.Transactions;

@@ -56,6 +56,36 @@ namespace WebDesktopApp
             }
         }
 
+        private List<ExpandoObject> GetDataList(string Code, string System, string culture, ref DataTable dtData)
+        {
+            List<ExpandoObject> list = new List<ExpandoObject>();
+            foreach (DataRow dr in dtData.Rows)
+            {
+                IDictionary<string, object> item = new ExpandoObject();
+                foreach (DataColumn dc in dtData.Columns)
+                {
+                    item[dc.ColumnName] = GetValueFromDataRow(dr[dc]);
+                }
+                if (Code == "Controllers")
+                {
+                    foreach (string col in new[] { "ControllerStatusDescription", "OperativeMode", "Source" })
+                    {
+                        if (dtData.Columns.Contains(col))
+                            item[col] = Util.LocalizeString(item[col].ToString(), culture, 1);
+                    }
+                    item["ControllerAlarmStatus"] = GetControllerAlarmStatus(ToInt(dr, "ActiveAlarms"), ToInt(dr, "ActiveAckAlarms"), ToInt(dr, "ActiveManualAlarms"), ToInt(dr, "ActiveWorkOnSite"));
+                    item["ControllerBlockedAlarms"] = GetControllerBlockedAlarms(ToInt(dr, "BlockedAlarms"));
+                }
+                list.Add((ExpandoObject)item);
+            }
+            return list;
+        }
+
+        private static int ToInt(DataRow dr, string column)
+        {
+            return (dr.Table.Columns.Contains(column) && dr[column] != DBNull.Value) ? Convert.ToInt32(dr[column]) : 0;
+        }
+
         private DataTable GetData(string Code, string System, string sWhere, string sOrder, int start, int pagesize, ref int RecordCount)
         {
             

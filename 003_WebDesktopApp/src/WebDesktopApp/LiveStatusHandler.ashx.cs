@@ -1,4 +1,3 @@
-using Daldetia.IS.WebDesktopCommon;
 using System;
 using System.Collections.Generic;
 using System.Data;

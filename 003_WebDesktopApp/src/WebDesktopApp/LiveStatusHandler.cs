@@ -10,7 +10,6 @@ using System.Web.Services;
 using System.Web.Script.Serialization;
 using System.Dynamic;
 using Newtonsoft.Json;
-using WebDesktopApp.Helper;
 
 namespace WebDesktopApp
 {

@@ -8,7 +8,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using ResourcesManager;
 using WebDesktopApp.WS_Configuration;
 using PortableTrafficControllerTypes;
 

@@ -18,7 +18,7 @@ namespace WebDesktopApp.Classes
         {
             urlDiagnosticGatewayApi = _urlDiagnosticGatewayApi;
         }
-        public DataTable GetDevicesPaginated(string storedProcedureName, string caller, int StartRow, int RowsInPage, string Filter,string sortField, string direction)
+        public DataTable GetDevicesPaginated(string storedProcedureName, string caller, int StartRow, int RowsInPage, string Filter,string sortField = "", string direction = "")
         {
             GetDefaultFilter(storedProcedureName, caller, ref sortField, ref direction);
             string gridFunction = "StoredProcedureDevices/GetDataTablePaginated/" + storedProcedureName +

@@ -2351,11 +2351,11 @@ namespace WebDesktopApp.WS_Configuration {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/UpdateServiceLevel", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool UpdateServiceLevel(int serviceLevelId, string serviceLevel) {
+        public System.Data.DataTable UpdateServiceLevel(int serviceLevelId, string serviceLevel) {
             object[] results = this.Invoke("UpdateServiceLevel", new object[] {
                         serviceLevelId,
                         serviceLevel});
-            return ((bool)(results[0]));
+            return ((System.Data.DataTable)(results[0]));
         }
         
         /// <remarks/>

@@ -7,7 +7,6 @@ using System.Web;
 using System.Web.Http;
 using System.Web.Http.Results;
 using Newtonsoft.Json;
-using Omnia.WebApi.Filters;
 using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using WebDesktopApp.WS_Search;
 
