@@ -89,7 +89,7 @@ namespace WebDesktopApp.Classes
         }
 
         /// <summary>
-        /// Restricts deserialization to the types a serialized DataTable is made of.
+        /// Restricts deserialization to the types a serialized DataTable is made of (with its RemotingVersion).
         /// </summary>
         private sealed class DataTableBinder : SerializationBinder
         {
@@ -100,7 +100,7 @@ namespace WebDesktopApp.Classes
                 Type element = type.IsArray ? type.GetElementType() : type;
                 if (element.Assembly == typeof(DataTable).Assembly || element.IsPrimitive || element.IsEnum
                     || element == typeof(string) || element == typeof(decimal) || element == typeof(DateTime)
-                    || element == typeof(DateTimeOffset) || element == typeof(TimeSpan) || element == typeof(Guid)
+                    || element == typeof(DateTimeOffset) || element == typeof(TimeSpan) || element == typeof(Guid) || element == typeof(Version)
                     || element == typeof(object) || element == typeof(System.Collections.ArrayList)
                     || element == typeof(System.Collections.Hashtable) || element == typeof(System.Collections.BitArray))
                     return type;
