@@ -1,0 +1,140 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using WebDesktopApp;
+using Xunit;
+
+namespace Omnia.Tests
+{
+    /// <summary>
+    /// 003's events, emergency, logbook and workflow part: the grid filters and sorts its handlers
+    /// turn into query text or apply to their rows, and the rows the emergency export is built from.
+    /// </summary>
+    public class EventsLogbookTests
+    {
+        static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).Invoke(target, args);
+        }
+
+        [Fact]
+        public void LogbookFiltersAndSortsBecomeTheQueryTextOfTheActivityLog()
+        {
+            var logbook = new LogbookHandler();
+            Assert.Equal("[Code] < 5 AND [User].[Name] like'%O''B%' AND ([InsertTime] >= '2024-03-01' AND [InsertTime]<='2024-03-02') AND [ActionTypeID] IN (1,N'x')",
+                Call(logbook, "GetFilterConditions", "[{\"operator\":\"lt\",\"type\":\"int\",\"property\":\"Code\",\"value\":5},"
+                    + "{\"operator\":\"like\",\"type\":\"string\",\"property\":\"User.Name\",\"value\":\"O'B\"},"
+                    + "{\"operator\":\"eq\",\"type\":\"date\",\"property\":\"InsertTime\",\"value\":\"2024-03-01\"},"
+                    + "{\"operator\":\"in\",\"type\":\"list\",\"property\":\"ActionTypeID\",\"value\":[1,\"x\"]}]"));
+            var bad = Assert.Throws<TargetInvocationException>(() => Call(logbook, "GetFilterConditions", "[{\"operator\":\"; drop\",\"type\":\"int\",\"property\":\"Code\",\"value\":5}]"));
+            Assert.IsType<ArgumentException>(bad.InnerException);
+            Assert.Null(Call(logbook, "GetFilterConditions", "[{\"operator\":\"eq\",\"type\":\"bool\",\"property\":\"Code\",\"value\":1}]"));
+
+            Assert.Equal("Code DESC AND ActionTypeID ASC", Call(logbook, "GetSortConditions",
+                "[{\"property\":\"Code\",\"direction\":\"DESC\"},{\"property\":\"Code;drop\",\"direction\":\"ASC\"},{\"property\":\"ActionTypeID\",\"direction\":\"ASC\"}]"));
+        }
+
+        [Fact]
+        public void EventGridConditionsBecomeTheFiltersOfTheEventList()
+        {
+            var handler = FormatterServices.GetUninitializedObject(typeof(EventManagerHandler));
+            var filters = (IList)Call(handler, "GetFilterConditions", "[{\"operator\":\"in\",\"type\":\"list\",\"property\":\"Severity\",\"value\":[3,7,9]}],"
+                + "[{\"operator\":\"like\",\"type\":\"string\",\"property\":\"Code\",\"value\":\"A1\"},{\"operator\":\"gt\",\"type\":\"date\",\"property\":\"StartTime\",\"value\":\"2024-03-01\"},"
+                + "{\"operator\":\"eq\",\"type\":\"bool\",\"property\":\"Planned\",\"value\":true}]");
+            var f = filters.Cast<EventManagerHandler.Filter>().ToList();
+            Assert.Equal(new[] { "Severity", "Code", "StartTime" }, f.Select(x => x.Field));
+            Assert.Equal(new[] { EventManagerHandler.Filter.OperationEnum.IN, EventManagerHandler.Filter.OperationEnum.CONTAINS, EventManagerHandler.Filter.OperationEnum.AFTER }, f.Select(x => x.Op).ToArray());
+            Assert.Equal(EventManagerHandler.Filter.FieldType.Numeric, f[0].FieldContentType);
+            Assert.Equal("3,7,9", (string)f[0].Value.ToString());
+        }
+
+        [Fact]
+        public void EmergencyReportRowsAreFilteredSortedAndExportedAsTheGridAsks()
+        {
+            var handler = new EmergencyReportsHandler();
+            Type rowType = typeof(EmergencyReportsHandler).GetNestedType("CData", BindingFlags.NonPublic);
+            var rows = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(rowType));
+            foreach (var r in new[] { new { Code = "TLC12", Type = 25, Start = new DateTime(2024, 3, 1, 10, 0, 0) }, new { Code = "TLC7", Type = -1, Start = new DateTime(2024, 3, 2, 9, 0, 0) }, new { Code = "X3", Type = 25, Start = new DateTime(2024, 3, 3, 8, 0, 0) } })
+            {
+                object row = Activator.CreateInstance(rowType);
+                rowType.GetProperty("Code").SetValue(row, r.Code);
+                rowType.GetProperty("RequestTypeID").SetValue(row, r.Type);
+                rowType.GetProperty("RequestStart").SetValue(row, (DateTime?)r.Start);
+                rows.Add(row);
+            }
+            Type filterType = typeof(EmergencyReportsHandler).GetNestedType("CFilter", BindingFlags.NonPublic);
+            Type sortType = typeof(EmergencyReportsHandler).GetNestedType("CSort", BindingFlags.NonPublic);
+            var filters = Newtonsoft.Json.JsonConvert.DeserializeObject("[{\"operator\":\"like\",\"property\":\"Code\",\"value\":\"TLC\"},{\"operator\":\"in\",\"property\":\"RequestTypeID\",\"value\":\"[25,\\r\\n-1]\"},"
+                + "{\"operator\":\"gt\",\"property\":\"RequestStart\",\"value\":\"2024-02-29\"}]", filterType.MakeArrayType());
+            var sort = Newtonsoft.Json.JsonConvert.DeserializeObject("[{\"property\":\"Code\",\"direction\":\"DESC\"}]", sortType.MakeArrayType());
+            var kept = (IList)Call(handler, "SortData", Call(handler, "FilterData", rows, filters), sort);
+            Assert.Equal(new[] { "TLC7", "TLC12" }, kept.Cast<object>().Select(r => (string)rowType.GetProperty("Code").GetValue(r)));
+
+            // the export: service rows flattened, then the grid's filter as a DataView expression
+            var table = new DataTable();
+            foreach (var c in new[] { "Heading", "DoubleWayAction", "Segment", "ControllerExternalCode", "IntersectionDescription", "RequestTypeID", "UserName", "VehicleExternalCode", "Details", "RequestStart", "RequestEnd", "AuthorizedID", "ActuationStart", "ActuationEnd", "EndReasonID" })
+                table.Columns.Add(c, c == "DoubleWayAction" ? typeof(bool) : typeof(object));
+            table.Rows.Add(DBNull.Value, true, "S1", "TLC12 ", "Main St", 25, "op", "AMB-1", "EV_DETAIL", new DateTime(2024, 3, 1), DBNull.Value, 1, DBNull.Value, DBNull.Value, 2);
+            table.Rows.Add(90, false, DBNull.Value, "TLC7", "2nd Ave", 7, "op", DBNull.Value, DBNull.Value, new DateTime(2024, 3, 2), DBNull.Value, 0, DBNull.Value, DBNull.Value, 1);
+            var flat = (DataTable)Call(handler, "ManageFields", table);
+            Assert.Equal(new[] { "25", "-1" }, flat.Rows.Cast<DataRow>().Select(r => (string)r["RequestTypeID"]));
+            Assert.Equal(new[] { "AMB-1", "op" }, flat.Rows.Cast<DataRow>().Select(r => (string)r["RequestedBy"]));
+            Assert.Equal("TLC12", flat.Rows[0]["Code"]);
+            Assert.Equal(DBNull.Value, flat.Rows[0]["Heading"]);
+            var view = new DataView(flat) { RowFilter = (string)Call(handler, "GetFilterConditions", "[{\"operator\":\"like\",\"type\":\"string\",\"property\":\"Description\",\"value\":\"Ave\"}]") };
+            Assert.Equal("TLC7", view.ToTable().Rows.Cast<DataRow>().Single()["Code"]);
+            Assert.Null(Call(handler, "GetSortConditions", "[{\"property\":\"Code desc;\",\"direction\":\"ASC\"}]"));
+        }
+    }
+
+    [Collection("web host")]
+    public class EventsLogbookHostTests
+    {
+        const string Rights = "EVENT_OVERVIEW_ACCESS,EMERGENCY_REPORTS_ACCESS,LOG_LIBRARY_ACCESS,WORKFLOW_OPERATOR_ACCESS";
+
+        [Fact]
+        public void EventPagesAndHandlersKeepOutWhoHasNoUserOrRight()
+        {
+            foreach (var page in new[] { "EventOverview.aspx:EVENT_OVERVIEW_ACCESS", "EventSituationsEditor.aspx:EVENT_SITUATION_ACCESS", "WorkflowTodoListOperator.aspx:WORKFLOW_OPERATOR_ACCESS", "ServiceRequests.aspx:SERVICE_REQUESTS_ACCESS" })
+            {
+                var r = WebHostFixture.Get(WebHostFixture.Desktop + page.Split(':')[0]);
+                Assert.Equal(302, r.Status);
+                Assert.Contains("NotAllowedPage.aspx?functionCode=" + page.Split(':')[1], r.Body);
+            }
+            foreach (var handler in new[] { "AlarmsHandler.ashx", "EventModelSelectorHandler.ashx", "EventTypeSubTypeHandler.ashx", "WorkflowHandler.ashx", "ServiceRequestsHandler.ashx" })
+                Assert.Equal(401, WebHostFixture.Get(WebHostFixture.Desktop + handler).Status);
+        }
+
+        [Fact]
+        public void EventAndEmergencyJobsRunWithAUserUpToTheServices()
+        {
+            var cookies = WebHostFixture.Login(Rights.Split(','));
+            var overview = WebHostFixture.Get(WebHostFixture.Desktop + "EventOverview.aspx", cookies);
+            Assert.Equal(200, overview.Status);
+            Assert.Contains("var trafficEventRefresh = 30000;", overview.Body);
+            Assert.Contains("EventManagerHandler.ashx?request=colorseverity", overview.Body);
+
+            // no SQL Server: the status service answers no rows, which the grid shows as an empty page
+            Assert.Equal((200, "{\"rows\":[],\"success\":true,\"total\":0}"),
+                WebHostFixture.Get(WebHostFixture.Desktop + "EmergencyReportsHandler.ashx?action=get&page=1&start=0&limit=25&areaid=0&ctrlid=-1", cookies));
+            Assert.Equal((200, "{\"MacroTypes\":[]}"), WebHostFixture.Get(WebHostFixture.Desktop + "EventTypeSubTypeHandler.ashx?request=GetMacroTypes", cookies));
+            Assert.Equal((200, "\"value\""), WebHostFixture.Get(WebHostFixture.Desktop + "api/bpr/index", cookies));
+        }
+
+        [Fact]
+        public void LogViewerShowsTheErrorsTheDesktopLogged()
+        {
+            var cookies = WebHostFixture.Login(Rights.Split(','));
+            // an export without its area logs the failure and answers nothing
+            Assert.Equal((200, ""), WebHostFixture.Get(WebHostFixture.Desktop + "EmergencyReportsHandler.ashx?action=export", cookies));
+            var viewer = WebHostFixture.Get(WebHostFixture.Desktop + "LogViewer.aspx");
+            Assert.Equal(200, viewer.Status);
+            Assert.Contains("WebDesktopApp.EmergencyReportsHandler.ExportData", viewer.Body);
+        }
+    }
+}
