@@ -79,7 +79,7 @@ namespace Omnia.Tests
             var table = new DataTable();
             foreach (var c in new[] { "Heading", "DoubleWayAction", "Segment", "ControllerExternalCode", "IntersectionDescription", "RequestTypeID", "UserName", "VehicleExternalCode", "Details", "RequestStart", "RequestEnd", "AuthorizedID", "ActuationStart", "ActuationEnd", "EndReasonID" })
                 table.Columns.Add(c, c == "DoubleWayAction" ? typeof(bool) : typeof(object));
-            table.Rows.Add(DBNull.Value, true, "S1", "TLC12 ", "Main St", 25, "op", "AMB-1", "EV_DETAIL", new DateTime(2024, 3, 1), DBNull.Value, 1, DBNull.Value, DBNull.Value, 2);
+            table.Rows.Add(DBNull.Value, true, "S1", "TLC12 ", "Main St", 25, "op", "AMB-1", DBNull.Value, new DateTime(2024, 3, 1), DBNull.Value, 1, DBNull.Value, DBNull.Value, 2);
             table.Rows.Add(90, false, DBNull.Value, "TLC7", "2nd Ave", 7, "op", DBNull.Value, DBNull.Value, new DateTime(2024, 3, 2), DBNull.Value, 0, DBNull.Value, DBNull.Value, 1);
             var flat = (DataTable)Call(handler, "ManageFields", table);
             Assert.Equal(new[] { "25", "-1" }, flat.Rows.Cast<DataRow>().Select(r => (string)r["RequestTypeID"]));
