@@ -31,7 +31,7 @@ namespace Omnia.Tests
                         if (ctx.Request.Url.AbsolutePath == "/auth/token")
                         {
                             int n = Interlocked.Increment(ref tokens);
-                            body = "{\"token_type\":\"bearer\",\"access_token\":\"tk" + n + "\",\"expires_in\":1,\"refresh_expires_in\":1}";
+                            body = "{\"token_type\":\"bearer\",\"access_token\":\"tk" + n + "\",\"expires_in\":3,\"refresh_expires_in\":3}";
                         }
                         else
                         {
@@ -56,7 +56,7 @@ namespace Omnia.Tests
                 var info = client.GetEventInfoByCode("EV1");
                 client.GetEventInfoByCode("EV2");
                 Assert.Equal(1, tokens);
-                Thread.Sleep(1200); // the token lives one second
+                Thread.Sleep(3200); // the token lives three seconds
                 client.GetEventInfoByCode("EV3");
                 listener.Stop();
 

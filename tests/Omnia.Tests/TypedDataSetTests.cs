@@ -125,7 +125,7 @@ namespace Omnia.Tests
             using (var sql = new TdsRecorder(1433))
             {
                 var answer = WebHostFixture.Get(WebHostFixture.Services + "WS_Topology2.asmx/GetControllerObjectList2?ControllerID=5");
-                Assert.Equal(200, answer.Status);
+                Assert.True(answer.Status == 200, answer.Body);
                 Assert.Contains("<xs:schema id=\"WS_TopologySet\" targetNamespace=\"http://tempuri.org/WS_TopologySet.xsd\"", answer.Body);
                 var calls = Enumerable.Range(0, 10).Select(i => sql.Next()).ToList();
                 Assert.Equal("SELECT * FROM dbo.ControllerTypes", calls[0].Text);
