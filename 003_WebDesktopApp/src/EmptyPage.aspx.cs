@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Services;
 using System.Web.Http;
 using WebDesktopApp.WS_Topology;
-using WebDesktopApp.Utility.Constant;
 using System.Web.UI;
 using System.Xml.XPath;
 using System.Xml.Xsl;

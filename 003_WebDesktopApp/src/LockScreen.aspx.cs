@@ -13,10 +13,8 @@ using System.Linq;
 using System.Data;
 
 using System.Web.UI.HtmlControls;
-using WebDesktopApp.frameworks.omnia_desktop;
 using System.Web;
 using System.Web.UI;
-using WebDesktopApp.Handlers;
 using System.Web.UI.WebControls;
 using Newtonsoft.Json.Linq;
 

@@ -15,7 +15,6 @@ using System.Web.UI.HtmlControls;
 using WebDesktopApp.WS_Access;
 using WebDesktopApp.WS_Configuration;
 
-using OmniaLibraries;
 using OmniaResourcesProvider;
 
 using Newtonsoft.Json;

@@ -8,7 +8,6 @@ using System.Text;
 using System.Data;
 using System.Windows;
 using System.Web.Script.Serialization;
-using Omnia.BusinessLogic;
 using WebDesktopApp.WS_Configuration;
 using WebDesktopApp.WS_Gartatro;
 

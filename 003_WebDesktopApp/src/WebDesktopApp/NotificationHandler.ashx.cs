@@ -3,7 +3,6 @@ using System.Collections;
 using System.Web;
 using System.Web.UI;
 using Newtonsoft.Json;
-using RalviDex.Model;
 using System.Data;
 using System.Collections.Generic;
 using System.Globalization;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Omnia.BusinessLogic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -56,7 +55,7 @@ namespace WebDesktopApp
                 catch (Exception ex)
                 {
 
-                    global::BusinessProcess.Diagnostic.Logger.Error("Exception on get context request, ex: " + ex.Message);
+                    Logger.Error("Exception on get context request, ex: " + ex.Message);
                 }
             }
             context.Response.Write(resp);
@@ -81,7 +80,7 @@ namespace WebDesktopApp
 
             // Both lists come from session state. Without the link list there are no application
             // items and no Web item.
-            ArrayList data = Omnia.BusinessLogic.ExternalApplicationsObject.ReadFromSession(_context.Session).Data;
+            ArrayList data = global::ExternalApplicationsObject.ReadFromSession(_context.Session).Data;
             if (data != null)
             {
                 ExternalApplication _storedExternalApplications = ExternalApplication.ReadFromSession(_context.Session);

@@ -7,14 +7,10 @@ using System.Web;
 using System.Web.Http;
 using System.Web.SessionState;
 using WebDesktopApp.WS_Access;
-using Omnia.WebApi.Model;
-using WebDesktopApp.Model;
 using System.Data;
 using WebDesktopApp.WS_Search;
 using Omnia.Util;
 using WebDesktopApp.OmniaCommunicationService;
-using Omnia.WebApi.Model.Controller;
-using Omnia.WebApi.Filters.Attributes;
 
 namespace Omnia.WebApi.Controllers
 {
