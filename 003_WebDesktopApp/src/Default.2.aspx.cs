@@ -220,7 +220,7 @@ public partial class _Default : System.Web.UI.Page
 
             if (changed)
             {
-                Global.ShowRedirectMessage(Response, "Login.aspx", "Omnia web.config successfull Updated!!!");
+                Global.ShowRedirectMessage(Response, "Frontend/2/Default.aspx", "Omnia web.config successfull Updated!!!");
                 return;
             }
         }
@@ -362,7 +362,7 @@ public partial class _Default : System.Web.UI.Page
 
         if (CurrentUser == null)
         {
-            Response.Redirect("~\\Login.aspx");
+            Response.Redirect("~/Frontend/2/Default.aspx");
         }
         else if (!IsPostBack)
         {
@@ -693,7 +693,7 @@ public partial class _Default : System.Web.UI.Page
 
                     __tmp =
                         @"<font style=""font-size: 24px"">Coordinate system updated successfully!!</br></font>
-                    <script type=""text/javascript"">window.location='Login.aspx'</script>
+                    <script type=""text/javascript"">window.location='Frontend/2/Default.aspx'</script>
                 ";
 
 
@@ -784,7 +784,7 @@ public partial class _Default : System.Web.UI.Page
 
             __tmp =
                 @"<font style=""font-size: 24px"">System updated successfully!!</br></font>
-                    <script type=""text/javascript"">window.location='Login.aspx'</script>
+                    <script type=""text/javascript"">window.location='Frontend/2/Default.aspx'</script>
                 ";
 
 

@@ -21,6 +21,9 @@ namespace OmniaResourcesProvider
 
         public override IResourceProvider CreateGlobalResourceProvider(string classKey)
         {
+            // Mono's HttpContext asks for a class key as the name of its generated class ("Resources.X").
+            if (classKey.StartsWith("Resources."))
+                classKey = classKey.Substring("Resources.".Length);
             return new SQLiteResourceProvider(classKey);
         }
 
