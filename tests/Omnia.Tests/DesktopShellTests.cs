@@ -1,0 +1,137 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using WebDesktopApp;
+using Xunit;
+
+namespace Omnia.Tests
+{
+    /// <summary>
+    /// The desktop shell of 003 (login, break and logout, desktop, users, settings, notifications,
+    /// uploads, the UI/LogUser/Values API) through the host: each job runs up to its SOAP call to
+    /// 009 and on to SQL Server (009's exceptionLog.txt names the query), or in full.
+    /// </summary>
+    [Collection("web host")]
+    public class DesktopShellHostTests
+    {
+        const string Desktop = WebHostFixture.Desktop;
+        static readonly string ServicesLog = Path.Combine(WebHostFixture.Top, "009_WebServicesApp", "Log", "exceptionLog.txt");
+
+        /// <summary>What 009 logged while the action ran.</summary>
+        static string Logged(Action action)
+        {
+            long start = File.Exists(ServicesLog) ? new FileInfo(ServicesLog).Length : 0;
+            action();
+            using (var stream = new FileStream(ServicesLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                stream.Seek(start, SeekOrigin.Begin);
+                return new StreamReader(stream).ReadToEnd().ToUpperInvariant();
+            }
+        }
+
+        static (int Status, string Body) Post(string url, string contentType, byte[] body, CookieContainer cookies = null)
+        {
+            var req = (HttpWebRequest)WebRequest.Create(url);
+            req.Method = "POST";
+            req.ContentType = contentType;
+            req.AllowAutoRedirect = false;
+            req.CookieContainer = cookies;
+            using (var s = req.GetRequestStream()) s.Write(body, 0, body.Length);
+            HttpWebResponse resp;
+            try { resp = (HttpWebResponse)req.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { resp = (HttpWebResponse)e.Response; }
+            using (resp)
+                return ((int)resp.StatusCode, new StreamReader(resp.GetResponseStream()).ReadToEnd());
+        }
+
+        [Fact]
+        public void LoginRunsThroughTheAccessServiceAndTheDesktopChecksItsServicesFirst()
+        {
+            Assert.Contains("can not connect to the database server", WebHostFixture.Get(Desktop + "Default.aspx").Body);
+
+            // The login form asks 009 for the breaks of the session and the authentication servers.
+            Assert.Contains("FROM SYSTEMPARAMETERS WHERE SECTION", Logged(() => WebHostFixture.Get(Desktop + "Frontend/2/Default.aspx")));
+
+            // A local login: AuthenticateUser, then the failed access is registered.
+            string login = Logged(() => Post(Desktop + "Frontend/2/Default.aspx", "application/x-www-form-urlencoded",
+                Encoding.ASCII.GetBytes("__VIEWSTATE=&txtUsername=admin&txtPassword=secret")));
+            Assert.Contains("GETUSERID", login);
+            Assert.Contains("REGISTERUSERWEBACCESS", login);
+        }
+
+        [Fact]
+        public void BreakShowsTheLockScreenOfTheUserAndLogoutEmptiesTheSession()
+        {
+            var session = WebHostFixture.Login();
+            (int Status, string Body) lockScreen = (0, null);
+            Assert.Contains("INSERT INTO  USERWEBACCESSBREAKS", Logged(() => lockScreen = WebHostFixture.Get(Desktop + "Frontend/2/LockScreen.aspx?action=goOnBreak", session)));
+            Assert.Equal(200, lockScreen.Status);
+            Assert.Matches("id=\"loggedUser\".*operator", lockScreen.Body);
+            Assert.Contains(">Password</label>", lockScreen.Body);  // the resource provider's text
+
+            Assert.Equal(200, WebHostFixture.Get(Desktop + "ToolbarHandler.ashx", session).Status);
+            WebHostFixture.Get(Desktop + "Frontend/2/Default.aspx?action=logout", session);
+            Assert.Equal(401, WebHostFixture.Get(Desktop + "ToolbarHandler.ashx", session).Status);
+        }
+
+        [Fact]
+        public void HandlersAndControllersWantASessionUser()
+        {
+            Assert.Equal(401, WebHostFixture.Get(Desktop + "UI_HANDLER.ashx").Status);
+            Assert.NotEqual(200, WebHostFixture.Get(Desktop + "api/values/get").Status);
+
+            var session = WebHostFixture.Login();
+            Assert.Equal("OK", WebHostFixture.Get(Desktop + "RealTime.ashx?action=checkUserIsStillActive", session).Body);
+            Assert.Equal("[\"value1\",\"value2\"]", WebHostFixture.Get(Desktop + "api/values/get", session).Body);
+            Assert.Contains("INNER JOIN USERVIEWS UV", Logged(() =>
+                Assert.Equal("[]", WebHostFixture.Get(Desktop + "api/ui/getuserviewconfigs", session).Body)));
+        }
+
+        [Fact]
+        public void SettingsAndNotificationPagesOpenOnTheMasterWithTheirScripts()
+        {
+            var session = WebHostFixture.Login("LOGBOOK_ACCESS", "SYSTEMOVERVIEW_ACCESS");
+            Assert.Contains("fileId=ActiveUsers.js", WebHostFixture.Get(Desktop + "ActiveUsers.aspx", session).Body);
+            Assert.Contains("fileId=NotificationTemplateConfigurator.js", WebHostFixture.Get(Desktop + "NotificationTemplateConfigurator.aspx", session).Body);
+            Assert.Equal("{\"Count\":0,\"list\":null}", WebHostFixture.Get(Desktop + "NotificationTemplateConfiguratorHandler.ashx?request=getTemplateList", session).Body);
+        }
+
+        [Fact]
+        public void UploadSavesTheAttachmentInTheAttachmentsFolder()
+        {
+            string boundary = "----w13";
+            byte[] body = Encoding.ASCII.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"plan.png\"\r\nContent-Type: image/png\r\n\r\nPNG\r\n--" + boundary + "--\r\n");
+            var answer = Post(Desktop + "Upload.aspx", "multipart/form-data; boundary=" + boundary, body);
+            Assert.Contains("\"success\":true", answer.Body);
+            string name = answer.Body.Split(new[] { "\"File\":\"" }, StringSplitOptions.None)[1].Split('"')[0];
+            Assert.StartsWith("plan ", name);
+            string saved = Path.Combine("/tmp", name);
+            Assert.Equal("PNG", File.ReadAllText(saved));
+            File.Delete(saved);
+        }
+    }
+
+    /// <summary>The notification list's filter building (the WHERE text WS_LogManager gets).</summary>
+    public class NotificationFilterTests
+    {
+        static string Filter(string json)
+        {
+            var method = typeof(NotificationHandler).GetMethod("GetFilterConditions", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (string)method.Invoke(new NotificationHandler(), new object[] { json });
+        }
+
+        [Fact]
+        public void FiltersBecomeConditionsAndUnsafeOperatorsAreDropped()
+        {
+            Assert.Equal("O.ExternalCode = 5 AND E.EventDescription LIKE'%O''Brien%' AND E.EventDate>='2024-03-02'",
+                Filter("[{property:'ObjectCode',operator:'eq',type:'int',value:5}," +
+                       "{property:'EventDescription',operator:'LIKE',type:'string',value:\"O'Brien\"}," +
+                       "{property:'ObjectCode',operator:'= 1; DROP',type:'int',value:1}," +
+                       "{property:'ObjectCode',operator:'eq',type:'int',value:'1 OR 1=1'}," +
+                       "{property:'EventDate',operator:'gt',type:'date',value:'2024-03-01'}]"));
+            Assert.Null(Filter("[{property:'EventDate',operator:'<=',type:'date',value:'2024-03-01'},{property:'Group',operator:'!<>',type:'string',value:'x'}]"));
+        }
+    }
+}
