@@ -19,6 +19,11 @@ public static class Logger
         _log.Debug(ex.Message, ex);
     }
 
+    public static void Debug(object message)
+    {
+        _log.Debug(message);
+    }
+
     public static void Info(string message)
     {
         _log.Info(message);

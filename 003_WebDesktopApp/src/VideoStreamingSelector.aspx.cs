@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using WebDesktopApp.WS_Configuration;
 
-using Resources;
 
 public partial class VideoStreamingSelector : OMNIAPage
 {

@@ -14,7 +14,7 @@ using log4net;
 
 namespace WebDesktopApp
 {
-    public class GenetecStorageHandler : WebDesktopApp.OmniaBaseHandler
+    public class GenetecStorageHandler : OmniaBaseHandler
     {
         private HttpContext _context;
 

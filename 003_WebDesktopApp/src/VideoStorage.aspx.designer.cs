@@ -1,0 +1,4 @@
+public partial class VideoStorage
+{
+	protected global::Controls_WestPanelExtended _westPanel;
+}

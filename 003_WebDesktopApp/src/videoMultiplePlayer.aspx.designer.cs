@@ -1,0 +1,4 @@
+public partial class MultiVideoPlayer
+{
+	protected global::Controls_WestPanelExtended _westPanel;
+}
