@@ -333,6 +333,16 @@ public partial class WS_Status2 : WS_Status
         return dbManager.ExecuteQuery("DVGetDownloadsListFromUser");
     }
 
+    [WebMethod(Description = "Downloads viewer - Get the download of the user with this file name")]
+    public DataTable CheckValidDownload(int userID, string fileName)
+    {
+        DbManager dbManager = new DbManager();
+        dbManager.CommandType = System.Data.CommandType.Text;
+        dbManager.AddParameter("@userID", userID);
+        dbManager.AddParameter("@fileName", fileName);
+        return dbManager.ExecuteQuery("SELECT DownloadID FROM UI_Downloads WHERE UserID = @userID AND Filename = @fileName");
+    }
+
     [WebMethod(Description = "Downloads viewer - Create download for incident report word template")]
     public bool createDownloadExportWord(string fileName, string description)
     {
