@@ -143,7 +143,7 @@ namespace Omnia.Tests
         public void VideoControllersAskTheCentralAndSendNothingWithoutACamera()
         {
             var cookies = WebHostFixture.Login("VIDEO_STORAGE_ACCESS");
-            var central = Listen("http://127.0.0.1:8087/cgi-bin/", 1, "jsonpCallback('{\"aivu\":{\"recs\":[]}}')");
+            var central = Listen("http://127.0.0.1:8088/cgi-bin/", 1, "jsonpCallback('{\"aivu\":{\"recs\":[]}}')");
             var r = Post("api/videostorage/index", "{\"datefrom\":\"2024-01-02 10:00\",\"dateto\":\"2024-01-02 11:00\",\"period\":15,\"start\":0,\"limit\":10,\"cameraid\":-1}", cookies);
             Assert.Equal("{\"data\":[],\"total\":0}", r.Body);
             Assert.True(central.Wait(30000));
