@@ -1,11 +1,8 @@
 namespace Braroro.Elvovia.TrafficEventManagerClient
 {
-    public class InstanceCreationResultDto
+    /// <summary>The events engine's result of an instance creation, with the code of the event.</summary>
+    public class InstanceCreationResultDto : EventsEngineClient.InstanceCreationResultDto
     {
-        public decimal? InstanceId { get; set; }
-
         public string EventCode { get; set; }
-
-        public bool IsSuccess { get; set; }
     }
 }
