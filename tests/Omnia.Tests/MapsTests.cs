@@ -55,7 +55,7 @@ namespace Omnia.Tests
             Assert.Contains("\"handlerName\":\"FilterVehiclesByArea\"", map);
 
             Assert.DoesNotContain("SaveArea", Get(site + "&context=map&objectid=0", cookies).Body);
-            Assert.StartsWith("[{\"actionName\":null,\"handlerName\":\"locateAndZoom\"", Get(site + "&context=cor_show&objectid=5", cookies).Body);
+            Assert.StartsWith("[{\"actionName\":\"Locate and zoom\",\"handlerName\":\"locateAndZoom\"", Get(site + "&context=cor_show&objectid=5", cookies).Body);
             Assert.Equal("[]", Get("WestPanelExtendedHandler.ashx?action=getactions&objecttypeid=undefined&objectareaid=2", cookies).Body);
         }
 
