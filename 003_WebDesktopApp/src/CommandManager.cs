@@ -11,7 +11,6 @@ using WebDesktopApp.OmniaCommunicationService;
 using WebDesktopApp.WS_Topology;
 using WebDesktopApp.WS_Status;
 
-using Resources;
 
 public class CommandManager
 {

@@ -419,7 +419,7 @@ public class IntersectionMap : OMNIAPage
 
 		var wsAccess = new WS_Access.WS_Access2();
 		var userSettings = wsAccess.GetUserJunctionViewSettings(UserID, intersectionId);
-		var svgIntf = new CSvgInterface();
+		var svgIntf = new SvgLibrary.CSvgInterface();
 		if (userSettings.Rows.Count > 0)
 		{
 			svgIntf._strInitialJunctionViewbox = ((WS_Access.OMNIA_workDataSet.GetUserJunctionViewSettingsRow)userSettings.Rows[0]).junctionViewBox;

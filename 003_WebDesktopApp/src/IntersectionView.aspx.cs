@@ -17,7 +17,7 @@ using WebDesktopApp.WS_Topology;
 using WebDesktopApp.WS_Status;
 using CommonLibrary;
 using System.Web.Services;
-using Util = CommonLibrary.Util;
+using ControllerStatus = WebDesktopApp.WS_Status.ControllerStatus;
 
 public partial class IntersectionView : OMNIAPage
 {

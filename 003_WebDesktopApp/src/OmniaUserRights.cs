@@ -21,6 +21,7 @@ public class OmniaUserRights
 		AREA = 1,
 		ROADSIDE_UNIT = 2,
 		CONTROLLER = 3,
+		INTERSECTION = 4,
 		EVENT = 18
 	}
 

@@ -1092,13 +1092,13 @@ public partial class Controls_SVGGroupStatusDiagram : System.Web.UI.UserControl
 
 	private void ExportOrSendFile(string fileName, string fileConPath, string format)
 	{
-		WS_Access.User currUser = (WS_Access.User)HttpContext.Current.Session["currentUser"];
+		WebDesktopApp.WS_Access.User currUser = (WebDesktopApp.WS_Access.User)HttpContext.Current.Session["currentUser"];
 
 		// Export mode 2 with a non-empty address e-mails the file and records "1" or "0" in
 		// Session["SendMailOK"]. Otherwise the file is streamed back as an attachment.
 		if (currUser._intFileExport == 2 && (currUser._strEMail != null && currUser._strEMail != ""))
 		{
-            OmniaCommunicationService.ServerWSContractsClient client = new OmniaCommunicationService.ServerWSContractsClient();
+            WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient client = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
 			byte[] fileBytes = File.ReadAllBytes(fileConPath);
 
 			try
@@ -1215,7 +1215,7 @@ public partial class Controls_SVGGroupStatusDiagram : System.Web.UI.UserControl
 
         if (controllerID != -1)
         {
-            var wscli = new WS_TrafficData.WS_TrafficData2();
+            var wscli = new WebDesktopApp.WS_TrafficData.WS_TrafficData2();
             DataTable dRes = wscli.GetControllerCycleStages(controllerID);
 
             if (dRes != null && dRes.Rows.Count > 0)

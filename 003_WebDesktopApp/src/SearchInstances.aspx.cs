@@ -84,7 +84,7 @@ public partial class SearchInstances : OMNIAPage
     public static RSList GetRS(int PageNumber, int MaximumRows, string SortField, string Direction, object[][] filters, string sFrom, string sTo, string sArea)
     {
         RSList result = new RSList();
-        WS_Search.WS_Search search = new WS_Search.WS_Search();
+        WebDesktopApp.WS_Search.WS_Search search = new WebDesktopApp.WS_Search.WS_Search();
         // A non-numeric area makes int.Parse throw before any search runs.
         int areaID = int.Parse(sArea);
         DateTime _dtFrom;

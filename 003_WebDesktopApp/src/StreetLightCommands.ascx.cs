@@ -9,7 +9,6 @@ using System.Xml;
 using System.Web.Services;
 
 
-using Omnia.Portal.RalviDex;
 using WebDesktopApp.WS_Configuration;
 
 /// <summary>

@@ -207,6 +207,11 @@ namespace WebDesktopApp
             return LogUserAction(actionType, functionCode, actionName, null, -1, null);
         }
 
+        public static bool LogUserAction(string actionType, string functionCode, string actionName, string objectType, int objectId)
+        {
+            return LogUserAction(actionType, functionCode, actionName, objectType, objectId, null);
+        }
+
         public static bool LogUserAction(string actionType, string functionCode, string actionName, string objectType, int objectId, Dictionary<string, object> parameters)
         {
             User oCurrentUser = (User)HttpContext.Current.Session["currentUser"];
