@@ -18,7 +18,6 @@ using WebDesktopApp.WS_Status;
 using ControllerStatus = WebDesktopApp.WS_Status.ControllerStatus;
 using CommonLibrary;
 using System.Web.Services;
-using ControllerStatus = WebDesktopApp.WS_Status.ControllerStatus;
 
 public partial class IntersectionView : OMNIAPage
 {
