@@ -1,0 +1,3 @@
+<%@ Page Language="C#" MasterPageFile="~/OMNIA.master" AutoEventWireup="true" Inherits="CommandsOverview" %>
+<asp:Content ID="MainContent" ContentPlaceHolderID="MainContent" runat="server">
+</asp:Content>

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Controls_StreetLightCommands" %>
+<asp:Label ID="_lblStreetLightID" runat="server" />
