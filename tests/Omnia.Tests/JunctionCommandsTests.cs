@@ -1,0 +1,169 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using System.Xml.Linq;
+using WebDesktopApp;
+using Xunit;
+
+namespace Omnia.Tests
+{
+    /// <summary>
+    /// The 003 junction view, command, scheduler and diagram chunk: its pages and handlers through
+    /// the running host, CommandManager's TCP command against a listener standing for the
+    /// communication server, and the rules its jobs rest on in-process.
+    /// </summary>
+    [Collection("web host")]
+    public class JunctionCommandsTests
+    {
+        static (int Status, string Body) Get(string path, CookieContainer cookies = null)
+        {
+            return WebHostFixture.Get(WebHostFixture.Desktop + path, cookies);
+        }
+
+        [Fact]
+        public void JunctionEditingPagesRunOnTheirQueryAndTheBackgroundFolder()
+        {
+            Assert.Equal(302, Get("IntersectionMapSelection.aspx").Status);
+            var cookies = WebHostFixture.Login("JUNCTIONVIEW_ACCESS", "JUNCTIONVIEW_EDIT");
+
+            // no background stored (no SQL Server): the editor starts from SvgBackgrounds/blank.svg
+            var background = Get("MgFunctions/ChangeIntersectionBackground.aspx?intersectionId=1", cookies);
+            Assert.Equal(200, background.Status);
+            Assert.Contains(">[None]</option>", background.Body);
+            Assert.Contains("(1000.00 1000.00)", background.Body);
+
+            var move = Get("MgFunctions/MoveIntersectionObject.aspx?ObjectId=lamp_1&type=lamp&Description=L1&width=10&height=12&iurl=x.svg", cookies);
+            Assert.Equal(200, move.Status);
+            Assert.Contains("<span id=\"lbInfo\">L1</span>", move.Body);
+            Assert.Contains("e.max=2400;", move.Body);
+            Assert.Contains("id=\"tbRotator\"", move.Body);
+            Assert.Contains("value=\"10.00\"", move.Body);
+
+            Assert.Contains("_selectedFieldId = '_selectedId';", Get("SelectIntersections.aspx", cookies).Body);
+        }
+
+        [Fact]
+        public void CommandPanelsRunUpToTheServices()
+        {
+            Assert.Equal(401, Get("ForceStatusHandler.ashx?request=getForceOfflineReasons").Status);
+            var cookies = WebHostFixture.Login("COMMANDPANEL_ACCESS", "COMMANDPANEL");
+
+            Assert.Equal("[]", Get("ForceStatusHandler.ashx?request=getForceOfflineReasons", cookies).Body);
+
+            var scats = Get("MgFunctions/ScatsCommandPanel.aspx?controllers=5", cookies);
+            Assert.Equal(200, scats.Status);
+            Assert.Contains("var controllerId = 5;", scats.Body);
+            Assert.Contains("var ControllerObjectsArray = [  ];var isSingleController = false;", scats.Body);
+            Assert.Equal(302, Get("MgFunctions/ScatsCommandPanel.aspx?controllers=5:6", cookies).Status);
+
+            // the roadside unit's description is read through 009 from SQL Server, which is absent
+            var rsu = Get("MgFunctions/UserCommandsPanel.aspx?ID=p1&roadsideunits=4", cookies);
+            Assert.Equal(500, rsu.Status);
+            Assert.Contains("SqlException", rsu.Body);
+        }
+
+        [Fact]
+        public void CommandManagerSendsTheRequestToTheCommunicationServer()
+        {
+            // the host reads both settings from 003's web.config; here they are set as it names them
+            var webConfig = XDocument.Load(Path.Combine(WebHostFixture.Top, "003_WebDesktopApp", "web.config"));
+            var settings = (ApplicationSettingsBase)typeof(CommandManager).Assembly
+                .GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["WebDesktopApp_WS_Status_WS_Status2"] = WebHostFixture.Services + "WS_Status2.asmx";
+            string port = webConfig.Descendants("add").First(a => (string)a.Attribute("key") == "serverTcpPort").Attribute("value").Value;
+            // a SOAP proxy puts Mono's web configuration in place first, which would not hold this test's setting
+            new WebDesktopApp.WS_Status.WS_Status2().Dispose();
+            ConfigurationManager.AppSettings.Set("serverTcpPort", port);
+
+            // nothing listens: the connection error is the command's error
+            var manager = new CommandManager();
+            Assert.False(manager.SendControllerRestartCommand(1, 5, "note", false, DateTime.Now));
+            Assert.False(string.IsNullOrEmpty(manager.LastErrorDescr));
+
+            var listener = new TcpListener(IPAddress.Loopback, int.Parse(port));
+            listener.Start();
+            try
+            {
+                var server = Task.Run(() =>
+                {
+                    using (var client = listener.AcceptTcpClient())
+                    {
+                        var header = new byte[18];
+                        int read = 0;
+                        while (read < header.Length) read += client.GetStream().Read(header, read, header.Length - read);
+                        client.GetStream().Write(new byte[20], 0, 20);
+                        return Tuple.Create(header, ((IPEndPoint)client.Client.RemoteEndPoint).Port);
+                    }
+                });
+                // the request id is 0: 009 stores no request without SQL Server
+                var sender = new CommandManager();
+                Assert.True(sender.SendControllerRestartCommand(1, 5, "note", false, DateTime.Now), sender.LastErrorDescr);
+                var sent = server.Result.Item1;
+                int sourcePort = server.Result.Item2;
+                Assert.Equal(new byte[] { 4, 127, 0, 0, 1 }, new[] { sent[0], sent[1], sent[2], sent[3], sent[4] });
+                Assert.Equal(sourcePort, sent[5] + (sent[6] << 8));
+                Assert.Equal(18, sent[7]);
+                Assert.Equal(new byte[4], new[] { sent[8], sent[9], sent[10], sent[11] });
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void SchedulerAndDiagramPagesAndHandlersAnswer()
+        {
+            var cookies = WebHostFixture.Login("TIMESPACEDIAGRAM_EDIT", "SIGNALGROUPDIAGRAM_ACCESS", "MAPVIEW_ACCESS", "COMMANDSCHEDULER_ACCESS");
+
+            Assert.Equal("[]", Get("Scheduler.ashx?action=request&logId=1&tlcId=5", cookies).Body);
+            Assert.Equal("{\"list\":[{\"ConfigurationType\":0,\"ConfigurationTypeDescription\":\"PRIVATE\"},{\"ConfigurationType\":1,\"ConfigurationTypeDescription\":\"PUBLIC\"}],\"Count\":2}",
+                Get("TSDSelector.ashx?objType=conftypedata", cookies).Body);
+
+            var editor = Get("TSDEditor.aspx?configId=7", cookies).Body;
+            Assert.Contains("configurationId:7,", editor);
+            Assert.Contains("var MAX_GROUPS = 30;", editor);
+            Assert.Contains("var showBtnLogSearch=false;var controllers='5';", Get("Runner.aspx?showLogSearch=0&controllers=5", cookies).Body);
+            Assert.Contains(@"var sRoadCode = 'O\u00271';", Get("SCATSPhases.aspx?roadCode=O'1", cookies).Body);
+            Assert.Equal(200, Get("CommandsScheduler.aspx", cookies).Status);
+        }
+
+        [Fact]
+        public void TimeSpaceSelectorFiltersMatchJsonNumbersAndTextIgnoringCase()
+        {
+            var data = new TSDSelectorHandler.NData { Description = "Main Corridor", Creator = "Anna", ConfigurationType = 1 };
+            // Json.NET hands the list values of a filter over as long
+            Assert.True(new TSDSelectorHandler.Filter { Field = TSDSelectorHandler.Filter.FieldEnum.VISIBILITY, Value = 1L }.match(data));
+            Assert.False(new TSDSelectorHandler.Filter { Field = TSDSelectorHandler.Filter.FieldEnum.VISIBILITY, Value = -1L }.match(data));
+            Assert.True(new TSDSelectorHandler.Filter { Field = TSDSelectorHandler.Filter.FieldEnum.DESCRIPTION, Value = "corridor" }.match(data));
+            Assert.False(new TSDSelectorHandler.Filter { Field = TSDSelectorHandler.Filter.FieldEnum.CREATOR, Op = TSDSelectorHandler.Filter.OperationEnum.EQUALS, Value = "ann" }.match(data));
+        }
+
+        [Fact]
+        public void DiagramStylesKeepOnlyItemsWhoseImagesExist()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "w15styles" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(root);
+            File.WriteAllText(root + "Img\\" + "mid.png", "");
+            File.WriteAllText(root + "Img\\" + "top.png", "");
+            File.WriteAllText(root + "styles.xml",
+                "<styles><item type='1' status='2' top-image='top.png' middle-image='mid.png' bottom-image='none.png' top-and-bottom-mode='fixed' middle-mode='repeat' middle-onchange-image='x.png'/>" +
+                "<item type='3' status='0' top-image='' middle-image='gone.png' bottom-image='' top-and-bottom-mode='' middle-mode='' middle-onchange-image=''/></styles>");
+            try
+            {
+                var manager = new WebDesktopApp.Classes.DiagramManager();
+                Assert.Equal("{type:1,status:2,topImageSrc:'top.png',middleImageSrc:'mid.png',bottomImageSrc:'',topAndBottomMode:'fixed',middleMode:'repeat',middleOnchangeImageSrc:'x.png',topImage: null,middleImage: null,bottomImage: null,middleOnchangeImage: null}",
+                    manager.LoadStyles(root + "styles.xml", root));
+                Assert.Equal("", manager.LoadStyles(root + "missing.xml", root));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
