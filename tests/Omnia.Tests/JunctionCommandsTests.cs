@@ -130,6 +130,8 @@ namespace Omnia.Tests
             Assert.Contains("var showBtnLogSearch=false;var controllers='5';", Get("Runner.aspx?showLogSearch=0&controllers=5", cookies).Body);
             Assert.Contains(@"var sRoadCode = 'O\u00271';", Get("SCATSPhases.aspx?roadCode=O'1", cookies).Body);
             Assert.Equal(200, Get("CommandsScheduler.aspx", cookies).Status);
+            Assert.Contains("{xtype:'button',text:\"Plan 1\",iconCls:\"icon-calendar\",pressed:true,cls:\"SchedulerPaned\"}", Get("ScheduleList.aspx", cookies).Body);
+            Assert.Contains("var _controllerID = 7;", Get("SGD.aspx?controllerId=007", cookies).Body);
         }
 
         [Fact]
