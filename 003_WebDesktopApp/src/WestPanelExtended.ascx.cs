@@ -5,6 +5,7 @@ using System.Configuration;
 using System.IO;
 using System.Text;
 using OmniaBaseLibrary;
+using OmniaResourcesProvider;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections;

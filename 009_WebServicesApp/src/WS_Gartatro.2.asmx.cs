@@ -5,6 +5,8 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Data;
 using AccessLibrary;
+using OmniaTDO;
+using TrafficEventManagerClient;
 using System.Globalization;
 
 public partial class WS_Gartatro : System.Web.Services.WebService

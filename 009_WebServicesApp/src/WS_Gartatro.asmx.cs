@@ -2,6 +2,7 @@ using System;
 using System.Web.Services;
 using AccessLibrary;
 using System.Data;
+using OmniaBaseLibrary;
 using System.Collections.Generic;
 using System.Text;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using OmniaBaseLibrary;
 using System.Web.Services;
 
 /// <summary>

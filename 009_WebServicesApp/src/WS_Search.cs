@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Xml;
 using System.ComponentModel;
+using OmniaBaseLibrary;
 using System.Web.Services;
 using System.Data.SqlClient;
 using System.Configuration;

@@ -10,6 +10,7 @@ using System.Web.Services;
 using CommonLibrary;
 using System.Data.Sql;
 using System.Data.SqlTypes;
+using OmniaBaseLibrary;
 
 
     public class SimulationResultsDtoItem

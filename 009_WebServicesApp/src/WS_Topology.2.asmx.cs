@@ -7,6 +7,7 @@ using System.Web.Script.Serialization;
 using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Data.SqlClient;
+using Tdo;
 
 
 using CommonLibrary;
@@ -16,10 +17,12 @@ using AccessLibrary;
 using System.Net.Mail;
 using System.Net.Security;
 using System.Data.Common;
+using OmniaBaseLibrary;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 
 using System.Xml.Serialization;
+using OmniaTDO;
 
 
 public class WS_ObjectDetails

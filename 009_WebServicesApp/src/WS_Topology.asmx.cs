@@ -12,6 +12,7 @@ using System.Globalization;
 using System.Configuration;
 using OmniaTDO;
 using WebServicesApp.Classes;
+using TrafficEventManagerClient;
 using System.Xml;
 
 [WebService(Namespace = "http://omnia.elvovia.it/")]

@@ -1,6 +1,8 @@
+using OmniaTDO;
 using System.Linq;
 using System.Web.Services;
 using System.Web;
+using Tdo;
 using System.Data;
 
 public partial class WS_Topology2 : WS_Topology

@@ -1,7 +1,9 @@
+using OmniaTDO;
 using System;
 using System.Linq;
 using System.Web.Services;
 using System.Web;
+using Tdo;
 using System.Data;
 
 public partial class WS_Topology2 : WS_Topology

@@ -2,10 +2,12 @@ using System.Web;
 using System.Web.Services;
 using System.Data.SqlClient;
 using System.Xml.Schema;
+using OmniaTDO;
 
 
 using System.Data;
 using System.Configuration;
+using OmniaBaseLibrary;
 
 using CommonLibrary;
 using System.Text;

@@ -1,5 +1,7 @@
+using OmniaTDO;
 using System.Web.Services;
 using System.Web;
+using Tdo;
 using System.Data;
 
 public partial class WS_Topology2 : WS_Topology

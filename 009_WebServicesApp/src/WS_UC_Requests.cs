@@ -6,6 +6,7 @@ using System.Web.Services;
 using System.Data;
 using System.Linq;
 using System.Data.SqlTypes;
+using Tdo;
 using System.ServiceModel;
 using System.Security.Policy;
 using WebServicesApp.Utility;

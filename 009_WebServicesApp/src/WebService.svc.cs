@@ -17,6 +17,7 @@ using System.Linq;
 using CommonLibrary;
 using System.Globalization;
 using Newtonsoft.Json.Linq;
+using TrafficEventManagerClient;
 using System.Data.Common;
 using System.Collections;
 using WebServicesApp.Classes;

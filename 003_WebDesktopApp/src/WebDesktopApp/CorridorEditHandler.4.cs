@@ -11,6 +11,7 @@ using System.Web.Configuration;
 using Newtonsoft.Json;
 using log4net;
 using Newtonsoft.Json.Linq;
+using OmniaResourcesProvider;
 using Newtonsoft.Json.Serialization;
 using static WebDesktopApp.CorridorEditHandler;
 using HtmlAgilityPack;

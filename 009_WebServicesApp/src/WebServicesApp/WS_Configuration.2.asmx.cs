@@ -19,6 +19,9 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 
 using System.Xml.Linq;
+using Tdo;
+using TrafficEventManagerClient;
+using OmniaTDO;
 
     public partial class WS_Configuration : System.Web.Services.WebService
     {

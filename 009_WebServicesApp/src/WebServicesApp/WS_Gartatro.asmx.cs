@@ -9,6 +9,7 @@ using System.Globalization;
 using System.Threading;
 using System.Security.Cryptography;
 using System.Xml.XPath;
+using Tdo;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 using Newtonsoft.Json;

@@ -9,6 +9,7 @@ using System.Linq;
 using DataRowExtensions = System.Data.DataRowExtensions;
 using WebServicesApp.Utility.Security;
 using TrafficEventManagerClient.Dto;
+using JalneTia;
 using System.Configuration;
 using System.Collections.Generic;
 using TrafficEventManagerClient;

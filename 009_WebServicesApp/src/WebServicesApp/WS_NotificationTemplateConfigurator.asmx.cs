@@ -10,6 +10,7 @@ using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Web;
 using System.Web.Services;
+using TrafficEventManagerClient;
 using WebServicesApp.Classes;
 
 namespace WebServicesApp

@@ -10,6 +10,7 @@ using System.Linq;
 using WebServicesApp.Classes;
 using WebServicesApp.Classes.WS_StatusSetTableAdapters;
 using System.Globalization;
+using OmniaBaseLibrary;
 
 
 using System.Text;
