@@ -149,9 +149,11 @@ namespace Omnia.Tests
         public void DiagramStylesKeepOnlyItemsWhoseImagesExist()
         {
             string root = Path.Combine(Path.GetTempPath(), "w15styles" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(root);
-            File.WriteAllText(root + "Img\\" + "mid.png", "");
-            File.WriteAllText(root + "Img\\" + "top.png", "");
+            Directory.CreateDirectory(root + "Img");
+            // the code's own path (with a backslash): the file itself where MONO_IOMAP maps it, as
+            // under host/start and .ci/run, else a file of that name
+            foreach (var image in new[] { "mid.png", "top.png" })
+                File.WriteAllText(root + "Img\\" + image, "");
             File.WriteAllText(root + "styles.xml",
                 "<styles><item type='1' status='2' top-image='top.png' middle-image='mid.png' bottom-image='none.png' top-and-bottom-mode='fixed' middle-mode='repeat' middle-onchange-image='x.png'/>" +
                 "<item type='3' status='0' top-image='' middle-image='gone.png' bottom-image='' top-and-bottom-mode='' middle-mode='' middle-onchange-image=''/></styles>");
