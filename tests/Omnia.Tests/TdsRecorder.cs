@@ -7,7 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
-using System.Threading.Tasks;
+using System.Threading;
 
 namespace Omnia.Tests
 {
@@ -45,7 +45,7 @@ namespace Omnia.Tests
             this.otherProcessesOnly = otherProcessesOnly;
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
-            Task.Run(() =>
+            Start(() =>
             {
                 try
                 {
@@ -54,11 +54,17 @@ namespace Omnia.Tests
                         var client = listener.AcceptTcpClient();
                         if (otherProcessesOnly && FromThisProcess(client)) { client.Close(); continue; }
                         lock (clients) clients.Add(client);
-                        Task.Run(() => Serve(client.GetStream()));
+                        Start(() => Serve(client.GetStream()));
                     }
                 }
                 catch (Exception) { }
             });
+        }
+
+        /// <summary>On a thread of its own: pool threads may all be busy with other tests for longer than a login may take.</summary>
+        static void Start(ThreadStart work)
+        {
+            new Thread(work) { IsBackground = true }.Start();
         }
 
         public Request Next()
