@@ -19,6 +19,7 @@ namespace WebDesktopApp.WS_Access {
         
         public OMNIA_workDataSet() {
             this.DataSetName = "OMNIA_workDataSet";
+            this.Namespace = "http://tempuri.org/OMNIA_workDataSet.xsd";
             this.tableGetUserJunctionViewSettings = new GetUserJunctionViewSettingsDataTable();
             base.Tables.Add(this.tableGetUserJunctionViewSettings);
             this.tableMapGuideGetUserViews = new MapGuideGetUserViewsDataTable();
@@ -103,7 +104,7 @@ namespace WebDesktopApp.WS_Access {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -167,7 +168,7 @@ namespace WebDesktopApp.WS_Access {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -213,7 +214,7 @@ namespace WebDesktopApp.WS_Access {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }

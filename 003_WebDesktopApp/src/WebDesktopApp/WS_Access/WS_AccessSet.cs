@@ -17,6 +17,7 @@ namespace WebDesktopApp.WS_Access {
         
         public WS_AccessSet() {
             this.DataSetName = "WS_AccessSet";
+            this.Namespace = "http://tempuri.org/WS_AccessSet.xsd";
             this.tableTSDViewSettings = new TSDViewSettingsDataTable();
             base.Tables.Add(this.tableTSDViewSettings);
             this.tableSoftwareModulesStatus = new SoftwareModulesStatusDataTable();
@@ -137,7 +138,7 @@ namespace WebDesktopApp.WS_Access {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -245,7 +246,7 @@ namespace WebDesktopApp.WS_Access {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }

@@ -13,6 +13,7 @@ namespace WebDesktopApp.WS_Diagnostic {
         
         public OMNIA_workDataSet() {
             this.DataSetName = "OMNIA_workDataSet";
+            this.Namespace = "http://tempuri.org/OMNIA_workDataSet.xsd";
         }
         
         protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {

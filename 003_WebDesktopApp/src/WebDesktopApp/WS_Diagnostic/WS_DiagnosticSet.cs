@@ -13,6 +13,7 @@ namespace WebDesktopApp.WS_Diagnostic {
         
         public WS_DiagnosticSet() {
             this.DataSetName = "WS_DiagnosticSet";
+            this.Namespace = "http://tempuri.org/WS_DiagnosticSet.xsd";
         }
         
         protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {

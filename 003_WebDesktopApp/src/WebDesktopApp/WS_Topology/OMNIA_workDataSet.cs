@@ -25,6 +25,7 @@ namespace WebDesktopApp.WS_Topology {
         
         public OMNIA_workDataSet() {
             this.DataSetName = "OMNIA_workDataSet";
+            this.Namespace = "http://tempuri.org/OMNIA_workDataSet.xsd";
             this.tableControllerStatusList = new ControllerStatusListDataTable();
             base.Tables.Add(this.tableControllerStatusList);
             this.tableGetControllerPlanList = new GetControllerPlanListDataTable();
@@ -111,7 +112,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -157,7 +158,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -236,7 +237,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -309,7 +310,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -355,7 +356,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -401,7 +402,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }

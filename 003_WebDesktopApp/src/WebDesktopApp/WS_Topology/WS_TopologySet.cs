@@ -29,6 +29,7 @@ namespace WebDesktopApp.WS_Topology {
         
         public WS_TopologySet() {
             this.DataSetName = "WS_TopologySet";
+            this.Namespace = "http://tempuri.org/WS_TopologySet.xsd";
             this.tableRoadsideUnitTypes = new RoadsideUnitTypesDataTable();
             base.Tables.Add(this.tableRoadsideUnitTypes);
             this.tableDetectorTypes = new DetectorTypesDataTable();
@@ -155,7 +156,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -241,7 +242,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -338,7 +339,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -498,7 +499,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -643,7 +644,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -762,7 +763,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -901,7 +902,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -1020,7 +1021,7 @@ namespace WebDesktopApp.WS_Topology {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }

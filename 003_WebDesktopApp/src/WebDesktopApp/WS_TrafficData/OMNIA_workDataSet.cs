@@ -17,6 +17,7 @@ namespace WebDesktopApp.WS_TrafficData {
         
         public OMNIA_workDataSet() {
             this.DataSetName = "OMNIA_workDataSet";
+            this.Namespace = "http://tempuri.org/OMNIA_workDataSet.xsd";
             this.tableTM_DetectorParameters = new TM_DetectorParametersDataTable();
             base.Tables.Add(this.tableTM_DetectorParameters);
             this.tableTM_StationParameters = new TM_StationParametersDataTable();
@@ -82,7 +83,7 @@ namespace WebDesktopApp.WS_TrafficData {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
@@ -148,7 +149,7 @@ namespace WebDesktopApp.WS_TrafficData {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }

@@ -15,6 +15,7 @@ namespace WebDesktopApp.WS_TrafficData {
         
         public WS_TrafficDataSet() {
             this.DataSetName = "WS_TrafficDataSet";
+            this.Namespace = "http://tempuri.org/WS_TrafficDataSet.xsd";
             this.tableGroupSessions = new GroupSessionsDataTable();
             base.Tables.Add(this.tableGroupSessions);
         }
@@ -61,7 +62,7 @@ namespace WebDesktopApp.WS_TrafficData {
             }
             
             protected override void ReadXmlSerializable(System.Xml.XmlReader reader) {
-                System.Data.DataTable table = new System.Data.DataTable();
+                System.Data.DataTable table = new System.Data.DataTable(this.TableName);
                 ((System.Xml.Serialization.IXmlSerializable)(table)).ReadXml(reader);
                 this.Merge(table, false, System.Data.MissingSchemaAction.Add);
             }
