@@ -14,7 +14,7 @@ namespace Omnia.Tests
     /// <summary>
     /// Stands in for SQL Server on a local port as far as SqlClient needs to send its commands:
     /// answers the TDS pre-login and login, records each request (a stored procedure call, an
-    /// sp_executesql call or a SQL batch) and answers it with an empty result. With
+    /// sp_executesql call or a SQL batch) and answers it with an empty result set. With
     /// otherProcessesOnly it drops the logins of its own process, whose other tests expect no
     /// SQL Server on that port.
     /// </summary>
@@ -137,6 +137,7 @@ namespace Omnia.Tests
                     }
                     Requests.Add(request);
                     var reply = new MemoryStream();
+                    EmptyResult(reply);
                     Done(reply, (byte)(type == 1 ? 0xFD : 0xFE));
                     Write(s, reply.ToArray());
                 }
@@ -173,6 +174,15 @@ namespace Omnia.Tests
                 case "smalldatetime": return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));
                 default: return b;
             }
+        }
+
+        /// <summary>An empty result set of one int column, as a query that finds no row returns.</summary>
+        static void EmptyResult(MemoryStream m)
+        {
+            var name = Encoding.Unicode.GetBytes("Recorded");
+            m.WriteByte(0x81); WriteShort(m, 1); // COLMETADATA, one column
+            m.Write(new byte[] { 0, 0, 0, 0, 0x09, 0, 0x26, 4, (byte)(name.Length / 2) }, 0, 9); // user type, nullable, INTN(4), name
+            m.Write(name, 0, name.Length);
         }
 
         static void Done(MemoryStream m, byte token)
