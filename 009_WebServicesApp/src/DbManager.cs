@@ -229,10 +229,10 @@ public class DbManager
         if (_sc.State == ConnectionState.Open)
             _sc.Close();
 
-        if (bOk && ds.Tables.Count > 0)
+        if (bOk)
         {
-            // Only the first result set is returned; the method returns null on failure or when
-            // the command returns no result set, so callers must check for null.
+            // Only the first result set is returned; the method returns null on failure, so
+            // callers must check for null.
             dt = ds.Tables[0];
         }
 
@@ -267,7 +267,7 @@ public class DbManager
         if (_sc.State == ConnectionState.Open)
             _sc.Close();
 
-        if (bOk && ds.Tables.Count > 0)
+        if (bOk)
         {
             dt = ds.Tables[0];
         }
@@ -303,7 +303,7 @@ public class DbManager
         if (_sc.State == ConnectionState.Open)
             _sc.Close();
 
-        if (bOk && ds.Tables.Count > 0)
+        if (bOk)
         {
             dt = ds.Tables[0];
         }
