@@ -112,7 +112,7 @@ namespace Omnia.Tests
                 Assert.Equal("SELECT EventStatusExtColumnID, ColumnName, ParameterTypeID FROM EventStatusExtColumns", Sent(sql)[0].Text);
 
                 // the event types control (eventtypes.ascx) has no page of its own
-                Assert.Null(Proxy<Config.WS_Configuration>().GetEvents());
+                Assert.Empty(Proxy<Config.WS_Configuration>().GetEvents().Rows);
                 Assert.Equal("SELECT EventTypeID, Description, DefaultEventMenu, DefaultVisibility, UserID FROM EventTypes", Sent(sql).Single().Text);
             }
         }
@@ -153,7 +153,7 @@ namespace Omnia.Tests
 
                 // the map popup asks for the vehicles only after WS_Diagnostic2's engaged vehicles
                 var config = Proxy<Config.WS_Configuration>();
-                Assert.Null(config.MPGetVehiclesList());
+                Assert.Empty(config.MPGetVehiclesList().Rows);
                 Assert.Equal("SELECT VehicleID, GUID, ExternalCode, Description FROM Vehicles WHERE Visible = 1 AND Deleted = 0", Sent(sql).Single().Text);
 
                 // names spliced into the query must be plain identifiers
@@ -186,7 +186,7 @@ namespace Omnia.Tests
             using (var sql = new TdsRecorder(1433))
             {
                 int yetToSend;
-                Assert.Null(Proxy<Config.WS_EventsStatus>().GetImpGen(true, 7, false, out yetToSend));
+                Assert.Empty(Proxy<Config.WS_EventsStatus>().GetImpGen(true, 7, false, out yetToSend).Rows);
                 Assert.Equal(0, yetToSend);
                 var call = Sent(sql).Single();
                 Assert.Equal("GetImpGen", call.Procedure);
