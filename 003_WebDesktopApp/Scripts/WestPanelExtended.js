@@ -1,0 +1,1 @@
+// Placeholder: stands for the west panel's client script for ExtJS 3 (Controls/WestPanelExtended.ascx), a browser script that the first commit does not hold.
