@@ -167,7 +167,7 @@ namespace Omnia.Tests
             switch (type)
             {
                 case "int": return BitConverter.ToInt32(b, 0);
-                case "float": return BitConverter.ToDouble(b, 0);
+                case "float": return size == 4 ? (object)BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
                 case "bit": return b[0] != 0;
                 case "datetime": return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(BitConverter.ToUInt32(b, 4) * 10 / 3.0);
                 case "smalldatetime": return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));

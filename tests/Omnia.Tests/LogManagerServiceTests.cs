@@ -1,0 +1,119 @@
+using System;
+using System.Globalization;
+using Xunit;
+
+namespace Omnia.Tests
+{
+    /// <summary>
+    /// 009's WS_LogManager and the WS_Status2 and WS_Gartatro operations that 003 calls, through the
+    /// web host: each reaches SqlClient (TdsRecorder on SQL Server's port), and 003 reads the empty
+    /// answer.
+    /// </summary>
+    [Collection("web host")]
+    public class LogManagerServiceTests
+    {
+        /// <summary>The first command the recorder gets whose procedure is, or whose text holds, sent.</summary>
+        static TdsRecorder.Request Sent(TdsRecorder sql, string sent)
+        {
+            while (true)
+            {
+                var call = sql.Next();
+                if (call.Procedure == sent || (call.Text ?? "").Contains(sent)) return call;
+            }
+        }
+
+        [Fact]
+        public void ServerTimeMarksTheSessionUserActive()
+        {
+            var user = WebHostFixture.Login();
+            using (var sql = new TdsRecorder(1433))
+            {
+                var answer = WebHostFixture.Get(WebHostFixture.Desktop + "ServerTimeHandler.ashx?client_ip=10.0.0.7", user);
+                var call = Sent(sql, "Update UserWebAccess Set LastUpdateTime = @LastUpdateTime");
+                Assert.Equal("int 1", call.Parameter("@UserID"));
+                Assert.Equal("nvarchar 10.0.0.7", call.Parameter("@ClientIP"));
+                Assert.Equal(200, answer.Status);
+                DateTime.ParseExact(answer.Body, "s", CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>
+        /// GETs the URL until the recorder gets its command: a pooled GartatroDb connection of the host
+        /// to an earlier recorder fails once (a retry's extra argument passes the handlers' caches).
+        /// </summary>
+        static TdsRecorder.Request Sent(TdsRecorder sql, string sent, string url, System.Net.CookieContainer user, out (int Status, string Body) answer)
+        {
+            for (int i = 0; ; i++)
+            {
+                answer = WebHostFixture.Get(WebHostFixture.Desktop + url + (i == 0 ? "" : "&retry=" + i), user);
+                TdsRecorder.Request call;
+                while (sql.Requests.TryTake(out call, 1000))
+                    if (call.Procedure == sent || (call.Text ?? "").Contains(sent)) return call;
+                Assert.True(i < 2, url + " sent no " + sent);
+            }
+        }
+
+        [Theory]
+        [InlineData("ActiveUsersHandler.ashx?request=data&start=0&limit=10", "from UserWebAccess WA", null, "{\"list\":[],\"Count\":0}")]
+        [InlineData("NotificationHandler.ashx?objType=controller&page=1&start=0&limit=25", "GetNSNotifications", "@ObjectName nvarchar Controller", "")]
+        [InlineData("Scheduler.ashx?action=request&logId=12", "from D_Logs where LogID = @LogID", "@LogID int 12", "{\"log\":\"\",\"item\":\"\",\"tlcid\":-1}")]
+        [InlineData("LiveStatusHandler.ashx?action=tabs&contextcode=X", "GetTabsStatus", "@Module nvarchar LiveStatus", "")]
+        [InlineData("HistoricalStatusHandler.ashx?action=tabs", "GetTabsStatus", "@Module nvarchar HistoricalStatus", "[]")]
+        [InlineData("AlarmsHandler.ashx?request=getobjectids&objectType=vms&objectId=4", "GetObjectIds", "@objectType nvarchar variablemessagesign", "[null,null]")]
+        [InlineData("MapViewHandler.ashx?target=objoverview&objtype=camera&x1=9.1&y1=45.4&x2=9.3&y2=45.5&start=0&limit=25", "MSGetDataBySystem", "@x2 float 9.3", "{\"rows\":[],\"success\":true,\"total\":0}")]
+        [InlineData("MapViewHandler.ashx?target=objoverview&objtype=arcs&x1=9.1&y1=45.4&x2=9.3&y2=45.5&page=1&start=0&limit=25", "SET @coords = '9.1 45.4, 9.3 45.4, 9.3 45.5, 9.1 45.5, 9.1 45.4'", null, "")]
+        [InlineData("MapViewHandler.ashx?target=layer&layerid=centroids&scenid=3&scid=480&daytypeid=2&enddate=2024-05-06", "LEFT JOIN S_TrfS_TrafficDemand_UI X", "@StepCodeIDEnd int 540", null)]
+        [InlineData("MapClusterIconGenerator.ashx?clustertype=centroids&groups=BYUwNmQ&id=3&scid=480&daytypeid=2&count=2&enddate=2024-05-06", "SELECT ID_ZONE_ORG, ID_ZONE_DST, flow FROM", "@DayTypeID int 2", null)]
+        public void HandlerSendsItsQueryAndReadsTheEmptyAnswer(string url, string sent, string parameter, string body)
+        {
+            // the map layers need the map server that a login chooses
+            var user = new System.Net.CookieContainer();
+            Assert.Equal(200, WebHostFixture.Get(WebHostFixture.Desktop + "TestSession.ashx?functions=MAPVIEW_ACCESS&mapserver=3", user).Status);
+            using (var sql = new TdsRecorder(1433))
+            {
+                (int Status, string Body) answer;
+                var call = Sent(sql, sent, url, user, out answer);
+                if (parameter != null)
+                    Assert.Equal(parameter.Substring(parameter.IndexOf(' ') + 1), call.Parameter(parameter.Substring(0, parameter.IndexOf(' '))));
+                Assert.True(answer.Status == 200, answer.Body);
+                if (body != null) Assert.Equal(body, answer.Body);
+            }
+        }
+
+        [Fact]
+        public void LogManagerPageOperationsSendEveryValueAsAParameter()
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(WebDesktopApp.WS_LogManager.WS_LogManager).Assembly
+                .GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["WebDesktopApp_WS_LogManager_WS_LogManager"] = WebHostFixture.Services + "WS_LogManager.asmx";
+            var ws = new WebDesktopApp.WS_LogManager.WS_LogManager();
+            using (var sql = new TdsRecorder(1433))
+            {
+                Assert.Equal(0, ws.AddLog(3, "Night"));
+                var call = Sent(sql, "insert into D_Logs (LogID, ControllerID, LogNumber, Description)");
+                Assert.Equal("int 3", call.Parameter("@ControllerID"));
+                Assert.Equal("nvarchar Night", call.Parameter("@Description"));
+
+                ws.UpdateLog(7, null, true, false, true, false, 60, new[] { "1", "3-5" }, new[] { "2" });
+                call = Sent(sql, "update D_Logs set Description = @Description");
+                Assert.Contains("insert into D_LogIO (LogID, IsInput, DisplayValue) values (@LogID, 1, @I1)", call.Text);
+                Assert.Contains("values (@LogID, 0, @O0)", call.Text);
+                Assert.Equal(new[] { "nvarchar NULL", "bit True", "int 60", "nvarchar 3-5", "nvarchar 2" },
+                    new[] { call.Parameter("@Description"), call.Parameter("@LogInputs"), call.Parameter("@SamplingPeriod"), call.Parameter("@I1"), call.Parameter("@O0") });
+
+                ws.DeleteLog(7);
+                Assert.Equal("int 7", Sent(sql, "delete from D_LogIO where LogID = @LogID").Parameter("@LogID"));
+                Assert.Null(ws.GetLogs(3));
+                Assert.Equal("int 3", Sent(sql, "from D_Logs where ControllerID = @ControllerID").Parameter("@ControllerID"));
+                Assert.Null(ws.DisplayLogIO(7, 0));
+                Assert.Equal("int 0", Sent(sql, "select DisplayValue from D_LogIO").Parameter("@IsInput"));
+                Assert.Null(ws.GetLog(7));
+                Assert.Equal("int 7", Sent(sql, "for xml path('')) as I").Parameter("@LogID"));
+                Assert.Null(ws.GetNotificationCount("Controller", "O.ExternalCode LIKE '%1%'", "2024-05-01", ""));
+                call = Sent(sql, "GetNSNotificationCount");
+                Assert.Equal("nvarchar O.ExternalCode LIKE '%1%'", call.Parameter("@FilterConditions"));
+                Assert.Equal("nvarchar 2024-05-01", call.Parameter("@From"));
+            }
+        }
+    }
+}
