@@ -55,15 +55,15 @@ namespace Omnia.Tests
 
         [Theory]
         [InlineData("ActiveUsersHandler.ashx?request=data&start=0&limit=10", "from UserWebAccess WA", null, "{\"list\":[],\"Count\":0}")]
-        [InlineData("NotificationHandler.ashx?objType=controller&page=1&start=0&limit=25", "GetNSNotifications", "@ObjectName nvarchar Controller", "")]
+        [InlineData("NotificationHandler.ashx?objType=controller&page=1&start=0&limit=25", "GetNSNotificationCount", "@ObjectName nvarchar Controller", "{\"list\":[],\"Count\":0}")]
         [InlineData("Scheduler.ashx?action=request&logId=12", "from D_Logs where LogID = @LogID", "@LogID int 12", "{\"log\":\"\",\"item\":\"\",\"tlcid\":-1}")]
-        [InlineData("LiveStatusHandler.ashx?action=tabs&contextcode=X", "GetTabsStatus", "@Module nvarchar LiveStatus", "")]
-        [InlineData("HistoricalStatusHandler.ashx?action=tabs", "GetTabsStatus", "@Module nvarchar HistoricalStatus", "[]")]
+        [InlineData("LiveStatusHandler.ashx?action=tabs&contextcode=X", "GetTabsStatus", "@Module nvarchar LiveStatus", "{\"list\":[],\"Count\":0}")]
+        [InlineData("HistoricalStatusHandler.ashx?action=tabs", "GetTabsStatus", "@Module nvarchar HistoricalStatus", "{\"list\":[],\"Count\":0}")]
         [InlineData("AlarmsHandler.ashx?request=getobjectids&objectType=vms&objectId=4", "GetObjectIds", "@objectType nvarchar variablemessagesign", "[null,null]")]
         [InlineData("MapViewHandler.ashx?target=objoverview&objtype=camera&x1=9.1&y1=45.4&x2=9.3&y2=45.5&start=0&limit=25", "MSGetDataBySystem", "@x2 float 9.3", "{\"rows\":[],\"success\":true,\"total\":0}")]
-        [InlineData("MapViewHandler.ashx?target=objoverview&objtype=arcs&x1=9.1&y1=45.4&x2=9.3&y2=45.5&page=1&start=0&limit=25", "SET @coords = '9.1 45.4, 9.3 45.4, 9.3 45.5, 9.1 45.5, 9.1 45.4'", null, "")]
+        [InlineData("MapViewHandler.ashx?target=objoverview&objtype=arcs&x1=9.1&y1=45.4&x2=9.3&y2=45.5&page=1&start=0&limit=25", "SET @coords = '9.1 45.4, 9.3 45.4, 9.3 45.5, 9.1 45.5, 9.1 45.4'", null, "{\"list\":[],\"Count\":0}")]
         [InlineData("MapViewHandler.ashx?target=layer&layerid=centroids&scenid=3&scid=480&daytypeid=2&enddate=2024-05-06", "LEFT JOIN S_TrfS_TrafficDemand_UI X", "@StepCodeIDEnd int 540", null)]
-        [InlineData("MapClusterIconGenerator.ashx?clustertype=centroids&groups=BYUwNmQ&id=3&scid=480&daytypeid=2&count=2&enddate=2024-05-06", "SELECT ID_ZONE_ORG, ID_ZONE_DST, flow FROM", "@DayTypeID int 2", null)]
+        [InlineData("MapClusterIconGenerator.ashx?clustertype=centroids&groups=BYUwNmQ&id={0}&scid=480&daytypeid=2&count=2&enddate=2024-05-06", "SELECT ID_ZONE_ORG, ID_ZONE_DST, flow FROM", "@DayTypeID int 2", null)]
         public void HandlerSendsItsQueryAndReadsTheEmptyAnswer(string url, string sent, string parameter, string body)
         {
             // the map layers need the map server that a login chooses
@@ -72,7 +72,8 @@ namespace Omnia.Tests
             using (var sql = new TdsRecorder(1433))
             {
                 (int Status, string Body) answer;
-                var call = Sent(sql, sent, url, user, out answer);
+                // {0}: a scenario of this run, which the host has not cached yet
+                var call = Sent(sql, sent, string.Format(url, DateTime.Now.Ticks % 1000000), user, out answer);
                 if (parameter != null)
                     Assert.Equal(parameter.Substring(parameter.IndexOf(' ') + 1), call.Parameter(parameter.Substring(0, parameter.IndexOf(' '))));
                 Assert.True(answer.Status == 200, answer.Body);
@@ -103,13 +104,13 @@ namespace Omnia.Tests
 
                 ws.DeleteLog(7);
                 Assert.Equal("int 7", Sent(sql, "delete from D_LogIO where LogID = @LogID").Parameter("@LogID"));
-                Assert.Null(ws.GetLogs(3));
+                Assert.Empty(ws.GetLogs(3).Rows);
                 Assert.Equal("int 3", Sent(sql, "from D_Logs where ControllerID = @ControllerID").Parameter("@ControllerID"));
-                Assert.Null(ws.DisplayLogIO(7, 0));
+                Assert.Empty(ws.DisplayLogIO(7, 0).Rows);
                 Assert.Equal("int 0", Sent(sql, "select DisplayValue from D_LogIO").Parameter("@IsInput"));
-                Assert.Null(ws.GetLog(7));
+                Assert.Empty(ws.GetLog(7).Rows);
                 Assert.Equal("int 7", Sent(sql, "for xml path('')) as I").Parameter("@LogID"));
-                Assert.Null(ws.GetNotificationCount("Controller", "O.ExternalCode LIKE '%1%'", "2024-05-01", ""));
+                Assert.Empty(ws.GetNotificationCount("Controller", "O.ExternalCode LIKE '%1%'", "2024-05-01", "").Rows);
                 call = Sent(sql, "GetNSNotificationCount");
                 Assert.Equal("nvarchar O.ExternalCode LIKE '%1%'", call.Parameter("@FilterConditions"));
                 Assert.Equal("nvarchar 2024-05-01", call.Parameter("@From"));
