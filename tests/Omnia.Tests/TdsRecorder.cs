@@ -160,6 +160,12 @@ namespace Omnia.Tests
                 int n = r.ReadUInt16();
                 return n == 0xFFFF ? null : new string(r.ReadChars(n / 2));
             }
+            if (t == 0x63) // ntext: the statement of sp_executesql over 4000 characters
+            {
+                type = "ntext"; r.ReadInt32(); r.ReadBytes(5);
+                int n = r.ReadInt32();
+                return n == -1 ? null : new string(r.ReadChars(n / 2));
+            }
             r.ReadByte(); // max length
             int size = r.ReadByte();
             type = t == 0x26 ? "int" : t == 0x6D ? "float" : t == 0x68 ? "bit" : t == 0x6F ? (size == 4 ? "smalldatetime" : "datetime") : "0x" + t.ToString("X2");
