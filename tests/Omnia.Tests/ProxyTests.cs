@@ -60,7 +60,7 @@ namespace Omnia.Tests
         [InlineData("WS_Search.WS_Search", "SOGetVmsStatusList")]
         [InlineData("WS_Notification.WS_Notification", "GetNotifications", 1)]
         [InlineData("WS_UC_Requests.WS_UC_Requests", "GetUserFullname", 1)]
-        [InlineData("WS_Diagnostic.WS_Diagnostic2", "GetControllerRequests", 1, Skip = "waits for a WS_Diagnostic2 service in 009")]
+        [InlineData("WS_Diagnostic.WS_Diagnostic2", "GetControllerRequests")]
         [InlineData("WS_LogManager.WS_LogManager", "GetLogs", 1, Skip = "waits for a WS_LogManager service in 009")]
         [InlineData("WS_Configuration.WS_EventsStatus", "GetImpGen", true, 1, false, 0)]
         public void ProxyCallRunsInTheService(string proxyType, string method, params object[] args)
