@@ -33,6 +33,12 @@ namespace Omnia.Tests
             }
         }
 
+        /// <summary>
+        /// The recorder now open on each fixed port: a connection that the host keeps in its pool from an
+        /// earlier recorder goes on to it, as a pooled connection to SQL Server would (closed when none is open).
+        /// </summary>
+        static readonly ConcurrentDictionary<int, TdsRecorder> onPort = new ConcurrentDictionary<int, TdsRecorder>();
+        readonly int fixedPort;
         readonly TcpListener listener;
         readonly bool otherProcessesOnly;
         readonly List<TcpClient> clients = new List<TcpClient>();
@@ -43,8 +49,10 @@ namespace Omnia.Tests
         public TdsRecorder(int port = 0, bool otherProcessesOnly = false)
         {
             this.otherProcessesOnly = otherProcessesOnly;
+            fixedPort = port;
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
+            if (port != 0) onPort[port] = this;
             Start(() =>
             {
                 try
@@ -54,7 +62,7 @@ namespace Omnia.Tests
                         var client = listener.AcceptTcpClient();
                         if (otherProcessesOnly && FromThisProcess(client)) { client.Close(); continue; }
                         lock (clients) clients.Add(client);
-                        Start(() => Serve(client.GetStream()));
+                        Start(() => Serve(client));
                     }
                 }
                 catch (Exception) { }
@@ -77,7 +85,8 @@ namespace Omnia.Tests
         public void Dispose()
         {
             listener.Stop();
-            lock (clients) clients.ForEach(c => c.Close());
+            if (fixedPort != 0) ((ICollection<KeyValuePair<int, TdsRecorder>>)onPort).Remove(new KeyValuePair<int, TdsRecorder>(fixedPort, this));
+            else lock (clients) clients.ForEach(c => c.Close());
         }
 
         [DllImport("libc")]
@@ -95,10 +104,11 @@ namespace Omnia.Tests
                 sockets.Contains(Encoding.ASCII.GetString(link, 0, Math.Max(0, (int)readlink(fd, link, (IntPtr)link.Length)))));
         }
 
-        void Serve(Stream s)
+        void Serve(TcpClient client)
         {
             try
             {
+                var s = client.GetStream();
                 Read(s); // PRELOGIN
                 var v = new byte[] { 0x00, 0, 11, 0, 6, 0x01, 0, 17, 0, 1, 0xFF, 15, 0, 0x07, 0xD0, 0, 0, 2 /* ENCRYPT_NOT_SUP */ };
                 Write(s, v);
@@ -135,7 +145,13 @@ namespace Omnia.Tests
                             else if (pname != "") request.Parameters.Add(Tuple.Create(pname, ptype, value));
                         }
                     }
-                    Requests.Add(request);
+                    TdsRecorder to = this;
+                    if (fixedPort != 0 && (!onPort.TryGetValue(fixedPort, out to) || (to.otherProcessesOnly && FromThisProcess(client))))
+                    {
+                        client.Close();
+                        return;
+                    }
+                    to.Requests.Add(request);
                     var reply = new MemoryStream();
                     EmptyResult(reply);
                     Done(reply, (byte)(type == 1 ? 0xFD : 0xFE));
