@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -21,13 +20,6 @@ namespace Omnia.Tests
     public class Diagnostic2ServiceTests
     {
         static readonly string D = WebHostFixture.Desktop;
-
-        static Diag.WS_Diagnostic2 Proxy()
-        {
-            var settings = (ApplicationSettingsBase)typeof(Diag.WS_Diagnostic2).Assembly.GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["WebDesktopApp_WS_Diagnostic_WS_Diagnostic2"] = WebHostFixture.Services + "WS_Diagnostic2.asmx";
-            return new Diag.WS_Diagnostic2();
-        }
 
         static (int Status, string Body) Post(string path, string json, CookieContainer cookies)
         {
@@ -104,7 +96,7 @@ namespace Omnia.Tests
                 Assert.Equal("int 2", hide.Parameter("@GroupId"));
 
                 // the page asks only with the sign-in token that a real login leaves in the session
-                Assert.Empty(Proxy().GetRequestsByGroupId("2").Rows);
+                Assert.Empty(WebHostFixture.Proxy<Diag.WS_Diagnostic2>().GetRequestsByGroupId("2").Rows);
                 Assert.Equal("SELECT RequestID, GroupId FROM Requests WHERE GroupId = @GroupId", Sent(sql).Single().Text);
             }
         }
@@ -121,7 +113,7 @@ namespace Omnia.Tests
             using (var sql = new TdsRecorder(1433))
             {
                 var call = typeof(Diag.WS_Diagnostic2).GetMethod(method);
-                var alarms = (DataTable)call.Invoke(Proxy(), new object[] { 7, new DateTime(2024, 5, 6, 7, 0, 0), null });
+                var alarms = (DataTable)call.Invoke(WebHostFixture.Proxy<Diag.WS_Diagnostic2>(), new object[] { 7, new DateTime(2024, 5, 6, 7, 0, 0), null });
                 Assert.Empty(alarms.Rows);
                 var query = Sent(sql).Single();
                 Assert.Contains(sqlPart, query.Text);
@@ -142,7 +134,7 @@ namespace Omnia.Tests
         {
             using (var sql = new TdsRecorder(1433))
             {
-                var status = (DataTable)typeof(Diag.WS_Diagnostic2).GetMethod(method).Invoke(Proxy(), args);
+                var status = (DataTable)typeof(Diag.WS_Diagnostic2).GetMethod(method).Invoke(WebHostFixture.Proxy<Diag.WS_Diagnostic2>(), args);
                 Assert.Empty(status.Rows);
                 var query = Sent(sql).Single();
                 Assert.Contains(sqlPart, query.Text);
@@ -153,7 +145,7 @@ namespace Omnia.Tests
         [Fact]
         public void StatusPanelsReadTheCurrentStatusAndTheStatusList()
         {
-            var proxy = Proxy();
+            var proxy = WebHostFixture.Proxy<Diag.WS_Diagnostic2>();
             using (var sql = new TdsRecorder(1433))
             {
                 // the intersection panel reads the controller's row of the status overview

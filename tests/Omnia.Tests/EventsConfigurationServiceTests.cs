@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web.Services.Protocols;
 using Xunit;
 using Config = WebDesktopApp.WS_Configuration;
 
@@ -22,14 +20,6 @@ namespace Omnia.Tests
     public class EventsConfigurationServiceTests
     {
         static readonly string D = WebHostFixture.Desktop;
-
-        /// <summary>A proxy of 003's WS_Configuration folder, at the URL 003's web.config gives it.</summary>
-        static T Proxy<T>() where T : SoapHttpClientProtocol, new()
-        {
-            var settings = (ApplicationSettingsBase)typeof(T).Assembly.GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["WebDesktopApp_WS_Configuration_" + typeof(T).Name] = WebHostFixture.Services + typeof(T).Name + ".asmx";
-            return new T();
-        }
 
         static (int Status, string Body) Post(string path, string json, CookieContainer cookies)
         {
@@ -92,7 +82,7 @@ namespace Omnia.Tests
                     new[] { "@EventID", "@EventStatusID", "@ActivateVms", "@DispatchTpd" }.Select(status.Parameter));
 
                 // addevent takes only a type of the list, which is empty here: the proxy adds the operator's event
-                Assert.Equal(0, Proxy<Config.WS_Configuration>().AddEvent(45.5, 9.25, "Queue", "QUEUE", 11, 4, new DateTime(2024, 5, 6, 7, 8, 0), 2, 1, ""));
+                Assert.Equal(0, WebHostFixture.Proxy<Config.WS_Configuration>().AddEvent(45.5, 9.25, "Queue", "QUEUE", 11, 4, new DateTime(2024, 5, 6, 7, 8, 0), 2, 1, ""));
                 var add = Sent(sql).Single();
                 Assert.Contains("(SELECT EventSourceID FROM EventSourceList WHERE Name = 'OPERATOR')", add.Text);
                 Assert.Equal(new[] { "nvarchar QUEUE", "int 11", "int 4", "datetime 2024-05-06 07:08" },
@@ -112,7 +102,7 @@ namespace Omnia.Tests
                 Assert.Equal("SELECT EventStatusExtColumnID, ColumnName, ParameterTypeID FROM EventStatusExtColumns", Sent(sql)[0].Text);
 
                 // the event types control (eventtypes.ascx) has no page of its own
-                Assert.Empty(Proxy<Config.WS_Configuration>().GetEvents().Rows);
+                Assert.Empty(WebHostFixture.Proxy<Config.WS_Configuration>().GetEvents().Rows);
                 Assert.Equal("SELECT EventTypeID, Description, DefaultEventMenu, DefaultVisibility, UserID FROM EventTypes", Sent(sql).Single().Text);
             }
         }
@@ -152,7 +142,7 @@ namespace Omnia.Tests
                 Assert.Equal("SELECT HotListID, Name, Description, Version, LastUpdate FROM HotLists", Sent(sql).Single().Text);
 
                 // the map popup asks for the vehicles only after WS_Diagnostic2's engaged vehicles
-                var config = Proxy<Config.WS_Configuration>();
+                var config = WebHostFixture.Proxy<Config.WS_Configuration>();
                 Assert.Empty(config.MPGetVehiclesList().Rows);
                 Assert.Equal("SELECT VehicleID, GUID, ExternalCode, Description FROM Vehicles WHERE Visible = 1 AND Deleted = 0", Sent(sql).Single().Text);
 
@@ -173,7 +163,7 @@ namespace Omnia.Tests
                 Assert.Equal("SELECT ParamValue FROM SystemParameters WHERE ParamName IN ('NORMEVIAServer', 'NORMEVIAUsername', 'NORMEVIAPassword', 'NORMEVIAToken') ORDER BY ParamName ASC",
                     Sent(sql).Single().Text);
 
-                Proxy<Config.WS_Configuration>().GetNORMEVIASaveToken("t0k3n");
+                WebHostFixture.Proxy<Config.WS_Configuration>().GetNORMEVIASaveToken("t0k3n");
                 var save = Sent(sql).Single();
                 Assert.Equal("UPDATE SystemParameters SET ParamValue = @token WHERE ParamName = 'NORMEVIAToken'", save.Text);
                 Assert.Equal("nvarchar t0k3n", save.Parameter("@token"));
@@ -186,7 +176,7 @@ namespace Omnia.Tests
             using (var sql = new TdsRecorder(1433))
             {
                 int yetToSend;
-                Assert.Empty(Proxy<Config.WS_EventsStatus>().GetImpGen(true, 7, false, out yetToSend).Rows);
+                Assert.Empty(WebHostFixture.Proxy<Config.WS_EventsStatus>().GetImpGen(true, 7, false, out yetToSend).Rows);
                 Assert.Equal(0, yetToSend);
                 var call = Sent(sql).Single();
                 Assert.Equal("GetImpGen", call.Procedure);

@@ -71,12 +71,9 @@ namespace Omnia.Tests
         {
             // the host reads both settings from 003's web.config; here they are set as it names them
             var webConfig = XDocument.Load(Path.Combine(WebHostFixture.Top, "003_WebDesktopApp", "web.config"));
-            var settings = (ApplicationSettingsBase)typeof(CommandManager).Assembly
-                .GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["WebDesktopApp_WS_Status_WS_Status2"] = WebHostFixture.Services + "WS_Status2.asmx";
             string port = webConfig.Descendants("add").First(a => (string)a.Attribute("key") == "serverTcpPort").Attribute("value").Value;
             // a SOAP proxy puts Mono's web configuration in place first, which would not hold this test's setting
-            new WebDesktopApp.WS_Status.WS_Status2().Dispose();
+            WebHostFixture.Proxy<WebDesktopApp.WS_Status.WS_Status2>().Dispose();
             ConfigurationManager.AppSettings.Set("serverTcpPort", port);
 
             // nothing listens: the connection error is the command's error

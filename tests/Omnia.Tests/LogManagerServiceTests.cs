@@ -84,10 +84,7 @@ namespace Omnia.Tests
         [Fact]
         public void LogManagerPageOperationsSendEveryValueAsAParameter()
         {
-            var settings = (System.Configuration.ApplicationSettingsBase)typeof(WebDesktopApp.WS_LogManager.WS_LogManager).Assembly
-                .GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["WebDesktopApp_WS_LogManager_WS_LogManager"] = WebHostFixture.Services + "WS_LogManager.asmx";
-            var ws = new WebDesktopApp.WS_LogManager.WS_LogManager();
+            var ws = WebHostFixture.Proxy<WebDesktopApp.WS_LogManager.WS_LogManager>();
             using (var sql = new TdsRecorder(1433))
             {
                 Assert.Equal(0, ws.AddLog(3, "Night"));

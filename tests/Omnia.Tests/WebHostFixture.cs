@@ -1,7 +1,9 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Web.Services.Protocols;
 using Xunit;
 
 namespace Omnia.Tests
@@ -25,6 +27,17 @@ namespace Omnia.Tests
                 while (!File.Exists(Path.Combine(dir.FullName, "Omnia.slnx"))) dir = dir.Parent;
                 return dir.FullName;
             }
+        }
+
+        /// <summary>
+        /// A 003 proxy at the service's URL, set as 003's web.config sets it (Mono's settings provider reads
+        /// only the test program's config).
+        /// </summary>
+        public static T Proxy<T>() where T : SoapHttpClientProtocol, new()
+        {
+            var settings = (ApplicationSettingsBase)typeof(T).Assembly.GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings[typeof(T).Namespace.Replace('.', '_') + "_" + typeof(T).Name] = Services + typeof(T).Name + ".asmx";
+            return new T();
         }
 
         public WebHostFixture()
