@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using SqlServer;
 using Xunit;
 using Diag = WebDesktopApp.WS_Diagnostic;
 

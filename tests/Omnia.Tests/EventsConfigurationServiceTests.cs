@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using SqlServer;
 using Xunit;
 using Config = WebDesktopApp.WS_Configuration;
 

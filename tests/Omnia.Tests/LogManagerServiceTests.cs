@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using SqlServer;
 using Xunit;
 
 namespace Omnia.Tests

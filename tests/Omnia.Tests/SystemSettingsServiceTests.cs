@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
+using SqlServer;
 using Xunit;
 
 namespace Omnia.Tests

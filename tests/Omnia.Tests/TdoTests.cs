@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using JalneTia;
+using SqlServer;
 using Tdo.Common.TdoSqlExpressionDom;
 using Xunit;
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using SqlServer;
 using WebServicesApp.Classes;
 using Xunit;
 using Topology = WebServicesApp.Classes.WS_TopologySetTableAdapters;

@@ -1,3 +1,4 @@
+// Stand-in for SQL Server (an empty database), run by host/start through Program.cs and used by the tests.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -9,12 +10,12 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 
-namespace Omnia.Tests
+namespace SqlServer
 {
     /// <summary>
     /// Stands in for SQL Server on a local port as far as SqlClient needs to send its commands:
     /// answers the TDS pre-login and login, records each request (a stored procedure call, an
-    /// sp_executesql call or a SQL batch) and answers it with an empty result set. With
+    /// sp_executesql or prepared statement call, or a SQL batch) and answers it with an empty result set. With
     /// otherProcessesOnly it drops the logins of its own process, whose other tests expect no
     /// SQL Server on that port.
     /// </summary>
@@ -22,8 +23,8 @@ namespace Omnia.Tests
     {
         public sealed class Request
         {
-            public string Procedure;   // "[dbo].[X]", "sp_executesql", or null for a batch
-            public string Text;        // the statement of sp_executesql or of a batch
+            public string Procedure;   // "[dbo].[X]", "sp_executesql", "sp_prepexec"..., or null for a batch
+            public string Text;        // the statement of sp_executesql, sp_prepexec or of a batch
             public List<Tuple<string, string, object>> Parameters = new List<Tuple<string, string, object>>();
 
             public string Parameter(string name)
@@ -132,18 +133,24 @@ namespace Omnia.Tests
                         request.Text = new string(r.ReadChars((data.Length - (int)r.BaseStream.Position) / 2));
                     else
                     {
-                        int n = r.ReadUInt16();
-                        if (n == 0xFFFF) { r.ReadUInt16(); request.Procedure = "sp_executesql"; }
+                        int n = r.ReadUInt16(), id = 0;
+                        if (n == 0xFFFF) request.Procedure = procedures[(id = r.ReadUInt16()) - 1];
                         else request.Procedure = new string(r.ReadChars(n));
                         r.ReadUInt16();
-                        while (r.BaseStream.Position < data.Length)
+                        var unnamed = new List<object>(); // sp_executesql: statement, declarations; sp_prepexec: handle, declarations, statement
+                        try
                         {
-                            string pname = new string(r.ReadChars(r.ReadByte()));
-                            r.ReadByte();
-                            string ptype; object value = ReadValue(r, out ptype);
-                            if (pname == "" && request.Text == null) request.Text = (string)value;
-                            else if (pname != "") request.Parameters.Add(Tuple.Create(pname, ptype, value));
+                            while (r.BaseStream.Position < data.Length)
+                            {
+                                string pname = new string(r.ReadChars(r.ReadByte()));
+                                r.ReadByte();
+                                string ptype; object value = ReadValue(r, out ptype);
+                                if (pname == "") unnamed.Add(value);
+                                else request.Parameters.Add(Tuple.Create(pname, ptype, value));
+                            }
                         }
+                        catch (Exception) { } // a type it does not read: the request is answered all the same
+                        if (id == 10 || id == 11 || id == 13) request.Text = unnamed.ElementAtOrDefault(id == 10 ? 0 : 2) as string;
                     }
                     TdsRecorder to = this;
                     if (fixedPort != 0 && (!onPort.TryGetValue(fixedPort, out to) || (to.otherProcessesOnly && FromThisProcess(client))))
@@ -158,8 +165,13 @@ namespace Omnia.Tests
                     Write(s, reply.ToArray());
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { client.Close(); }
         }
+
+        /// <summary>The procedures that SqlClient calls by id (1 to 15).</summary>
+        static readonly string[] procedures = { "sp_cursor", "sp_cursoropen", "sp_cursorprepare", "sp_cursorexecute", "sp_cursorprepexec",
+            "sp_cursorunprepare", "sp_cursorfetch", "sp_cursoroption", "sp_cursorclose", "sp_executesql", "sp_prepare", "sp_execute",
+            "sp_prepexec", "sp_prepexecrpc", "sp_unprepare" };
 
         static object ReadValue(BinaryReader r, out string type)
         {
