@@ -814,7 +814,7 @@ public partial class _Default : System.Web.UI.Page
         var section = (System.Web.Configuration.HttpRuntimeSection)
             configuration.GetSection("system.web/httpRuntime");
         var systemWebServerGroup = configuration.GetSection("system.webServer");
-        var systemWebServer = XDocument.Parse(systemWebServerGroup.SectionInformation.GetRawXml());
+        var systemWebServer = XDocument.Parse(systemWebServerGroup.SectionInformation.GetRawXml() ?? XDocument.Load(configuration.FilePath).Root.Element("system.webServer").ToString()); // Mono's GetRawXml() gives null
         var requestLimits = systemWebServer.Root.Element("security")
                                                 .Element("requestFiltering")
                                                 .Element("requestLimits");
