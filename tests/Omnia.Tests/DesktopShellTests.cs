@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
+using SqlServer;
 using WebDesktopApp;
 using Xunit;
 
@@ -47,18 +50,47 @@ namespace Omnia.Tests
         }
 
         [Fact]
-        public void LoginRunsThroughTheAccessServiceAndTheDesktopChecksItsServicesFirst()
+        public void TheStartPageSendsToTheLoginFormWhereAWrongOrEmptyLoginIsRefused()
         {
-            Assert.Contains("can not connect to the database server", WebHostFixture.Get(Desktop + "Default.aspx").Body);
+            using (var sql = new TdsRecorder(1433))
+            {
+                // On an empty database the desktop's settings are in web.config already: on to the login form.
+                var start = WebHostFixture.Get(Desktop);
+                Assert.Equal(302, start.Status);
+                Assert.Contains("/Frontend/2/Default.aspx", start.Body);
 
-            // The login form asks 009 for the breaks of the session and the authentication servers.
-            Assert.Contains("FROM SYSTEMPARAMETERS WHERE SECTION", Logged(() => WebHostFixture.Get(Desktop + "Frontend/2/Default.aspx")));
+                var form = WebHostFixture.Get(Desktop + "Frontend/2/Default.aspx");
+                Assert.Equal(200, form.Status);
+                Assert.Contains("name=\"txtPassword\"", form.Body);
+                Assert.Contains("<option selected=\"selected\" value=\"en\">", form.Body);
 
-            // A local login: AuthenticateUser, then the failed access is registered.
-            string login = Logged(() => Post(Desktop + "Frontend/2/Default.aspx", "application/x-www-form-urlencoded",
-                Encoding.ASCII.GetBytes("__VIEWSTATE=&txtUsername=admin&txtPassword=secret")));
-            Assert.Contains("GETUSERID", login);
-            Assert.Contains("REGISTERUSERWEBACCESS", login);
+                // A local login, posted with the form's hidden fields: AuthenticateUser finds no user, then the failed access is registered.
+                string hidden = string.Concat(Regex.Matches(form.Body, "name=\"(__\\w+)\" id=\"\\1\" value=\"([^\"]*)\"").Cast<Match>()
+                    .Select(m => m.Groups[1].Value + "=" + Uri.EscapeDataString(m.Groups[2].Value) + "&"));
+                foreach (string login in new[] { "txtUsername=operator1&txtPassword=wrong-pass", "txtUsername=&txtPassword=" })
+                {
+                    while (sql.Requests.TryTake(out _)) { }
+                    var answer = Post(Desktop + "Frontend/2/Default.aspx", "application/x-www-form-urlencoded", Encoding.ASCII.GetBytes(hidden + login));
+                    Assert.Contains("Wrong user name or password", answer.Body);
+                    var sent = sql.Requests.ToArray();
+                    Assert.Contains(sent, r => r.Procedure == "GetUserID");
+                    Assert.Contains(sent, r => r.Procedure == "RegisterUserWebAccess");
+                    Assert.Contains(sent, r => r.Text != null && r.Text.Contains("insert into LB_UserActions"));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheDesktopOfASessionUserReadsHisRolesThroughAPreparedStatement()
+        {
+            using (var sql = new TdsRecorder(1433))
+            {
+                var desktop = WebHostFixture.Get(Desktop + "Frontend/2/Default.aspx", WebHostFixture.Login());
+                Assert.Equal(200, desktop.Status);
+                Assert.Contains("isLogged = true;", desktop.Body);
+                var roles = sql.Requests.ToArray().First(r => r.Procedure == "sp_prepexec" && r.Text.Contains("WHERE UserID = @UserID and Description = 'Viewer'"));
+                Assert.Equal("int 1", roles.Parameter("@UserID"));
+            }
         }
 
         [Fact]

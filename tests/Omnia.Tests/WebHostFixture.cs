@@ -43,8 +43,9 @@ namespace Omnia.Tests
         public WebHostFixture()
         {
             File.Copy(Path.Combine(Top, "tests", "Omnia.Tests", "web", "TestSession.ashx"), testSession, true);
-            if (Answers(Services) && Answers(Desktop)) return;
-            Run(Path.Combine(Top, "host", "start"));
+            // the tests put their own recorders (TdsRecorder) on SQL Server's port: a host with its stand-in there is restarted without it
+            if (Answers(Services) && Answers(Desktop) && !File.Exists(Path.Combine(Top, ".host", "stubs_SqlServer.pid"))) return;
+            Run(Path.Combine(Top, "host", "start"), "--no-sqlserver");
             started = true;
         }
 
@@ -54,9 +55,9 @@ namespace Omnia.Tests
             if (started) Run(Path.Combine(Top, "host", "stop"));
         }
 
-        static void Run(string script)
+        static void Run(string script, string arguments = "")
         {
-            var p = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false });
+            var p = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\" " + arguments) { UseShellExecute = false });
             p.WaitForExit(180000);
         }
 
