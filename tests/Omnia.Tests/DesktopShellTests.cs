@@ -81,15 +81,24 @@ namespace Omnia.Tests
         }
 
         [Fact]
-        public void TheDesktopOfASessionUserReadsHisRolesThroughAPreparedStatement()
+        public void TheDesktopOfASessionUserReadsHisRolesThroughAPreparedStatementAndHisRootPageKeepsWebConfig()
         {
+            string webConfig = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp", "web.config");
+            byte[] before = File.ReadAllBytes(webConfig);
             using (var sql = new TdsRecorder(1433))
             {
-                var desktop = WebHostFixture.Get(Desktop + "Frontend/2/Default.aspx", WebHostFixture.Login());
+                var session = WebHostFixture.Login();
+                var desktop = WebHostFixture.Get(Desktop + "Frontend/2/Default.aspx", session);
                 Assert.Equal(200, desktop.Status);
                 Assert.Contains("isLogged = true;", desktop.Body);
                 var roles = sql.Requests.ToArray().First(r => r.Procedure == "sp_prepexec" && r.Text.Contains("WHERE UserID = @UserID and Description = 'Viewer'"));
                 Assert.Equal("int 1", roles.Parameter("@UserID"));
+
+                // The desktop chose the WM map server: the root page's coordinate-system step finds its setting and saves nothing.
+                WebHostFixture.Get(Desktop, session);
+                byte[] after = File.ReadAllBytes(webConfig);
+                if (!after.SequenceEqual(before)) File.WriteAllBytes(webConfig, before);
+                Assert.Equal(before, after);
             }
         }
 
