@@ -48,9 +48,8 @@ namespace AccessLibrary
         {
 
             System.Xml.XmlDocument xmlDoc = new XmlDocument();
-            // Any failure (bad XML, a missing element, a non-numeric ID) is swallowed; fields
-            // assigned before the failure keep their parsed values and the rest stay at type
-            // defaults (null strings, 0, false, null roles).
+            // Any failure (bad XML, a missing element, a non-numeric ID) is passed on to the
+            // caller, so no partly initialized user is returned.
             try
             {
                 xmlDoc.LoadXml(strXml);
@@ -83,7 +82,9 @@ namespace AccessLibrary
                 _intFileExport = Int32.Parse(xmlDoc.SelectSingleNode("//User/_intFileExport").InnerText);
             }
             catch
-            { }
+            {
+                throw;
+            }
         }
 		
 		protected User()
@@ -109,7 +110,7 @@ namespace AccessLibrary
 				+"<_strEMail>" + EscapeXml(this._strEMail) + "</_strEMail>"
 				+"<_intFileExport>" + this._intFileExport.ToString().Trim() + "</_intFileExport>"
 				+"<_vUserRoles>";
-			// Throws if _vUserRoles is null, as after a failed parse.
+			// Throws if _vUserRoles is null.
 			foreach(string role in this._vUserRoles)
 			{
 				strXml += "<role>" + EscapeXml(role) + "</role>";
