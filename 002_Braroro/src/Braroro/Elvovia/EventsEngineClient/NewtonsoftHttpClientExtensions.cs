@@ -21,7 +21,7 @@ namespace Braroro.Elvovia.EventsEngineClient
                 var uri = baseUri;
 
                 if (parameters != null && parameters.Any())
-                    uri = baseUri + "?" + string.Join("&", parameters.Select(kvp => kvp.Key + "=" + kvp.Value));
+                    uri = baseUri + "?" + string.Join("&", parameters.Select(kvp => System.Uri.EscapeDataString(kvp.Key) + "=" + System.Uri.EscapeDataString(kvp.Value ?? string.Empty)));
 
                 // Bypass Self-Certificate SslException - allow HTTPS client connect to the desired URL, using self-signed certificate
                 if (bypassCertificateValidation)
@@ -54,7 +54,7 @@ namespace Braroro.Elvovia.EventsEngineClient
                 var uri = baseUri;
 
                 if (parameters != null && parameters.Any())
-                    uri = baseUri + "?" + string.Join("&", parameters.Select(kvp => kvp.Key + "=" + kvp.Value));
+                    uri = baseUri + "?" + string.Join("&", parameters.Select(kvp => System.Uri.EscapeDataString(kvp.Key) + "=" + System.Uri.EscapeDataString(kvp.Value ?? string.Empty)));
 
                 // Bypass Self-Certificate SslException - allow HTTPS client connect to the desired URL, using self-signed certificate
                 if (bypassCertificateValidation)
