@@ -93,7 +93,7 @@ public partial class EventSituationsEditor : OMNIAPage
 					master.RegisterClientScriptResourceInHeader(string.Format("var mapGuideTileUrl = '{0}';", sMapguideTileURL), false);
 				}
 				else
-					master.RegisterClientScriptResourceInHeader("var mapGuideTileUrl = '';");
+					master.RegisterClientScriptResourceInHeader("var mapGuideTileUrl = '';", false);
 			}//mapGuide
 
 
@@ -349,6 +349,7 @@ public partial class EventSituationsEditor : OMNIAPage
 
 								string paramsObject = "[";
 								int passTen = 1;
+								if (_params != null)
 								foreach (System.Xml.XmlNode childNode in _params.ChildNodes)
 								{
 									string nodeName = childNode.Name;
