@@ -354,7 +354,7 @@ public class AssetMonitorHandler : OmniaBaseHandler
 						</div>
 					</td>
 				</tr>
-			", propName, properties.Value.Type == JTokenType.Null ? " " : properties.Value);
+			", propName, properties.Value.Type == JTokenType.Null ? " " : HttpUtility.HtmlEncode(Convert.ToString(properties.Value)));
             html.Append(htmlDetail);
         }
 
@@ -468,5 +468,5 @@ public class AssetMonitorHandler : OmniaBaseHandler
             new System.Net.Security.RemoteCertificateValidationCallback(
                 (s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None);
     }
-    public bool IsReusable => true;
+    public bool IsReusable => false;
 }
