@@ -75,9 +75,11 @@ namespace Braroro.Omnia.Common.ImageMaker
         public void DrawImage( string imgpath, Rectangle rect )
         {
             if ( File.Exists(imgpath) ){
-                Image img = Image.FromFile(imgpath);
-                if ( img!=null)
-                    graphics.DrawImage( img, rect);
+                using ( Image img = Image.FromFile(imgpath) )
+                {
+                    if ( img!=null)
+                        graphics.DrawImage( img, rect);
+                }
             }
         }
 
