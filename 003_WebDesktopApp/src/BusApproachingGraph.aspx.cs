@@ -41,8 +41,8 @@ public partial class BusApproachingGraph : OMNIAPage
             string strVehicleId = Request.QueryString["vehicleid"].ToString();
             string strControllerId = Request.QueryString["controllerid"].ToString();
             string strLocationTime = Request.QueryString["locationtime"].ToString();
-            page.RegisterClientScriptResourceInHeader("var vehicleId = " + strVehicleId + ";", false);
-            page.RegisterClientScriptResourceInHeader("var controllerId = " + strControllerId + ";", false);
+            page.RegisterClientScriptResourceInHeader("var vehicleId = " + int.Parse(strVehicleId) + ";", false);
+            page.RegisterClientScriptResourceInHeader("var controllerId = " + int.Parse(strControllerId) + ";", false);
             page.RegisterClientScriptResourceInHeader("var sLocationTime = '" + HttpUtility.JavaScriptStringEncode(strLocationTime) + "';", false);
         }
     }
