@@ -291,7 +291,7 @@ public class CommandManager
                 string externalCode = string.Empty;
                 if (dt.Rows[i]["ExternalCode"] != System.DBNull.Value)
                 {
-                    externalCode = dt.Rows[i]["ExternalCode"].ToString();
+                    externalCode = HttpUtility.JavaScriptStringEncode(dt.Rows[i]["ExternalCode"].ToString());
                 }
 
                 //Description
@@ -305,7 +305,7 @@ public class CommandManager
                 string typedescr = string.Empty;
                 if (dt.Rows[i]["TYPEDESCR"] != System.DBNull.Value)
                 {
-                    typedescr = dt.Rows[i]["TYPEDESCR"].ToString();
+                    typedescr = HttpUtility.JavaScriptStringEncode(dt.Rows[i]["TYPEDESCR"].ToString());
                 }
 
                 //ControllerId
@@ -479,7 +479,8 @@ public class CommandManager
                         {
                             return _msgErrorParam;
                         }
-                        if (Convert.ToInt32(_paramValue) < 1 || Convert.ToInt32(_paramValue) > 255)
+                        int _routeValue;
+                        if (!int.TryParse(_paramValue, out _routeValue) || _routeValue < 1 || _routeValue > 255)
                         {
                             return _msgErrorRoute;
                         }
@@ -492,7 +493,8 @@ public class CommandManager
                         {
                             return _msgErrorParam;
                         }
-                        if (Convert.ToInt32(_paramValue) < 1 || Convert.ToInt32(_paramValue) > 255)
+                        int _inputValue;
+                        if (!int.TryParse(_paramValue, out _inputValue) || _inputValue < 1 || _inputValue > 255)
                         {
                             return _msgErrorInput;
                         }
