@@ -400,6 +400,7 @@ public partial class CommandsOverview : OMNIAPage
     [WebMethod]
     public static bool SetCORequest(int RequestId)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCanAccess("COMMANDOVERVIEW")) return false;
         WebDesktopApp.WS_Diagnostic.WS_Diagnostic2 ws = new WebDesktopApp.WS_Diagnostic.WS_Diagnostic2();
         return ws.SetRequestVisibility(RequestId);
     }
@@ -407,6 +408,7 @@ public partial class CommandsOverview : OMNIAPage
     [WebMethod]
     public static bool SetCORequestByGroup(int GroupId)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCanAccess("COMMANDOVERVIEW")) return false;
         WebDesktopApp.WS_Diagnostic.WS_Diagnostic2 ws = new WebDesktopApp.WS_Diagnostic.WS_Diagnostic2();
         return ws.SetRequestVisibilityByGroup(GroupId);
     }
