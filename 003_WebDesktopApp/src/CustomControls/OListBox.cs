@@ -22,9 +22,9 @@ namespace CustomControls {
                     if ( item.Attributes.Count > 0 )
                         item.Attributes.Render( writer );
 
-                    writer.WriteAttribute( "value", item.Value.ToString() );
+                    writer.WriteAttribute( "value", item.Value.ToString(), true );
                     writer.Write( '>' );
-                    writer.Write( item.Text );
+                    writer.WriteEncodedText( item.Text );
                     writer.WriteEndTag( "option" );
                     writer.WriteLine();
                 }
