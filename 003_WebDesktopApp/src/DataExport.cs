@@ -491,6 +491,10 @@ public class DataExport
             using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(stringImage)))
             {
                 image = ParseFrames(Image.FromStream(ms));
+                if (image.Length == 1)
+                {
+                    image[0] = new Bitmap(image[0]);
+                }
             }
         }
         catch (Exception)
@@ -1253,13 +1257,14 @@ public class DataExport
                         int newWidth = 200; ;
 
                         int row1 = firstRowData + 1;
+                        int snapshotOrdinal = _dtMyDataTable.Columns[_SNAPSHOT].Ordinal;
                         foreach (DataRow dr in _dtMyDataTable.Rows)
                         {
-                            if (dr.ItemArray[indexNoDataImage].ToString() == string.Empty)
+                            if (dr.ItemArray[snapshotOrdinal].ToString() == string.Empty)
                             {
                                 // Empty snapshot cells get the no-data picture string. For the Dms
                                 // pages noDataImage stays empty, so those cells stay empty.
-                                dr[indexNoDataImage] = noDataImage;
+                                dr[snapshotOrdinal] = noDataImage;
                             }
 
                             int newHeight = 0;
