@@ -93,13 +93,13 @@ public partial class Omnia2_frameworks_omnia_desktop_Default :System.Web.UI.Page
                     this.BuildLogin(true, "SessionUI Expired");
                 }
 
-                if (IsLogged)
+                else if (IsLogged)
                 {
                     BuildDesktop(CurrentUser);
                 }
                 else if (action == "goOnBreak" && _currentUser != null)
                 {
-                    BuildLogin(false, "");
+                    BuildLockScreenPage(_currentUser._strUsername, false, "");
                 }
                 else if (isLogout)
                 {
