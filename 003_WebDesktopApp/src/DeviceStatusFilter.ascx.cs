@@ -259,7 +259,8 @@ public partial class Controls_DeviceStatusFilter : System.Web.UI.UserControl
     }
     protected void btnRefresh_Click(object sender, EventArgs e)
     {
-        FilterUpdated(sender, e);
+        if (FilterUpdated != null)
+            FilterUpdated(sender, e);
     }
 
     public StatusReportFilter GetFilter()
@@ -295,8 +296,7 @@ public partial class Controls_DeviceStatusFilter : System.Web.UI.UserControl
     /// </summary>
     public void SetPager()
     {
-        if (PageCount <= 0)
-            _phPages.Visible = false;
+        _phPages.Visible = PageCount > 0;
 
         _phPages.Controls.Clear();
         for (int i = 0; i < PageCount; i++)
