@@ -155,7 +155,7 @@ public partial class DownloadsViewer : OMNIAPage
 
                 }
 
-                var filePath = HttpContext.Current.Server.MapPath("~/Downloads/") + downloadFileName + ".mp4";
+                var filePath = HttpContext.Current.Server.MapPath("~/Downloads/") + Path.GetFileName(downloadFileName + ".mp4");
                 if (File.Exists(filePath))
                 {
                     File.Delete(filePath);
@@ -171,8 +171,8 @@ public partial class DownloadsViewer : OMNIAPage
         {
             try
             {
-                var filePath = HttpContext.Current.Server.MapPath("~/Downloads/") + downloadid;
-                var filePath2 = HttpContext.Current.Server.MapPath("~/Downloads/") + downloadFileName;
+                var filePath = HttpContext.Current.Server.MapPath("~/Downloads/") + Path.GetFileName(downloadid);
+                var filePath2 = HttpContext.Current.Server.MapPath("~/Downloads/") + Path.GetFileName(downloadFileName);
 
                 if (File.Exists(filePath))
                 {
