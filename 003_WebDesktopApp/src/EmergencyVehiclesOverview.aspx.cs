@@ -74,7 +74,7 @@ public partial class EmergencyVehiclesOverview : OMNIAPage
         }
     }
 
-    [WebMethod]
+    [WebMethod(EnableSession = true)]
     public static string GetSendMailOK()
     {
         if (HttpContext.Current.Session["SendMailOK"] != null && !HttpContext.Current.Session["SendMailOK"].ToString().Equals(""))
