@@ -174,7 +174,7 @@ public class EventConfigurator : OMNIAPage
         // With no rows, both tabs default to true.
         if (enableEventTabs != null && enableEventTabs.Rows.Count > 0)
         {
-            master.RegisterClientScriptResourceInHeader("\r\n\t\t\t\t\t\tvar TAB_ATTRIBUTE_ENABLED = " + enableEventTabs.Rows[0]["ParamValue"] + ";\r\n\t\t\t\t\t\tvar TAB_PARAMETER_ENABLED = " + enableEventTabs.Rows[1]["ParamValue"] + ";\r\n\t\t\t\t", false);
+            master.RegisterClientScriptResourceInHeader("\r\n\t\t\t\t\t\tvar TAB_ATTRIBUTE_ENABLED = " + enableEventTabs.Rows[0]["ParamValue"] + ";\r\n\t\t\t\t\t\tvar TAB_PARAMETER_ENABLED = " + (enableEventTabs.Rows.Count > 1 ? enableEventTabs.Rows[1]["ParamValue"] : "true") + ";\r\n\t\t\t\t", false);
         }
         else
         {
@@ -254,7 +254,7 @@ public class EventConfigurator : OMNIAPage
                 master.RegisterClientScriptResourceInHeader(string.Format("var mapGuideTileUrl = '{0}';", (object)str2), false);
             }
             else
-                master.RegisterClientScriptResourceInHeader("var mapGuideTileUrl = '';");
+                master.RegisterClientScriptResourceInHeader("var mapGuideTileUrl = '';", false);
         }
         if (this.mapServerType == 3)
         {
