@@ -68,22 +68,22 @@ public partial class EventOverview : OMNIAPage
             if (Request.QueryString["object"] != null && Request.QueryString["id"] != null)
             {
                 double centerX;
-                // TryParse uses the server culture, but the output uses the invariant culture so
-                // JavaScript always gets a dot decimal. For example, "12,5" under an Italian
-                // culture parses to 12.5 and is written as 12.5.
-                bool success = double.TryParse(Request.QueryString["centerX"], out centerX);
+                // TryParse tries the invariant culture first and then the server culture, and the
+                // output uses the invariant culture so JavaScript always gets a dot decimal. For
+                // example, "12,5" under an Italian culture parses to 12.5 and is written as 12.5.
+                bool success = double.TryParse(Request.QueryString["centerX"], NumberStyles.Float, CultureInfo.InvariantCulture, out centerX) || double.TryParse(Request.QueryString["centerX"], out centerX);
                 if (success == true)
                 {
                     sb.Append("var centerX = " + centerX.ToString(CultureInfo.InvariantCulture) + ";");
                 }
                 double centerY;
-                success = double.TryParse(Request.QueryString["centerY"], out centerY);
+                success = double.TryParse(Request.QueryString["centerY"], NumberStyles.Float, CultureInfo.InvariantCulture, out centerY) || double.TryParse(Request.QueryString["centerY"], out centerY);
                 if (success == true)
                 {
                     sb.Append("var centerY = " + centerY.ToString(CultureInfo.InvariantCulture) + ";");
                 }
                 double radius;
-                success = double.TryParse(Request.QueryString["radiusByArcLength"], out radius);
+                success = double.TryParse(Request.QueryString["radiusByArcLength"], NumberStyles.Float, CultureInfo.InvariantCulture, out radius) || double.TryParse(Request.QueryString["radiusByArcLength"], out radius);
                 if (success == true)
                 {
                     sb.Append("var radiusMeters = " + radius.ToString(CultureInfo.InvariantCulture) + ";");
