@@ -71,9 +71,9 @@ public class EventOverviewExporter : OMNIAPage
                 {
                     //Group by id event
                     var grouped = (from d in events.AsEnumerable()
-                                   group d by d.Field<int>("EventStatusExtendedID") into g
+                                   group d by d.Field<int?>("EventStatusExtendedID") into g
                                    select new bl<int, List<DataRow>>(
-                                   g.Key,    //Group Key
+                                   g.Key.GetValueOrDefault(),    //Group Key
                                    g.ToList()        //Data
                                    ));
 
