@@ -63,7 +63,7 @@ public static class Util
         using (MemoryStream ms = new MemoryStream())
         {
             serializer.WriteObject(ms, obj);
-            return Encoding.Default.GetString(ms.ToArray());
+            return Encoding.UTF8.GetString(ms.ToArray());
         }
     }
 
@@ -183,12 +183,12 @@ public static class Util
         // The caller's batch must already define the #VmsStatus temp table with a code column and
         // a text column. These codes must stay the same as in GetDictionaryVMSStatusTranslated.
         string stringSql = @"
-            INSERT INTO #VmsStatus VALUES (0, '" + HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUp").ToString() + @"')
-            INSERT INTO #VmsStatus VALUES (100, '" + HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusDown").ToString() + @"')
-            INSERT INTO #VmsStatus VALUES (200, '" + HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusNoData").ToString() + @"')
-            INSERT INTO #VmsStatus VALUES (10, '" + HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUpDiagnoKO").ToString() + @"')
-            INSERT INTO #VmsStatus VALUES (20, '" + HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUpDiagnoKODisabling").ToString() + @"')
-            INSERT INTO #VmsStatus VALUES (999, '" + HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUnknown").ToString() + @"')
+            INSERT INTO #VmsStatus VALUES (0, '" + EscapeSqlLiteral(HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUp").ToString()) + @"')
+            INSERT INTO #VmsStatus VALUES (100, '" + EscapeSqlLiteral(HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusDown").ToString()) + @"')
+            INSERT INTO #VmsStatus VALUES (200, '" + EscapeSqlLiteral(HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusNoData").ToString()) + @"')
+            INSERT INTO #VmsStatus VALUES (10, '" + EscapeSqlLiteral(HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUpDiagnoKO").ToString()) + @"')
+            INSERT INTO #VmsStatus VALUES (20, '" + EscapeSqlLiteral(HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUpDiagnoKODisabling").ToString()) + @"')
+            INSERT INTO #VmsStatus VALUES (999, '" + EscapeSqlLiteral(HttpContext.GetGlobalResourceObject("StatusReport", "VmsStatusUnknown").ToString()) + @"')
         ";
 
         return stringSql;
@@ -300,7 +300,7 @@ public static class Util
                            "  \r\n" +
                            "                                    \"Type\": \"string\"," +
                            "\r\n" +
-                        "                                    \"Text\": \"" + HttpContext.GetGlobalResourceObject("EnvironmentMeasures", colName).ToString() + "\",\r\n" +
+                        "                                    \"Text\": \"" + HttpContext.GetGlobalResourceObject("EnvironmentMeasures", colName)?.ToString() + "\",\r\n" +
                            "                                    \"Width\": 140" +
                            "\r\n" +
                            "                                }\r\n" +
@@ -626,10 +626,10 @@ public static class Util
                     break;
                case Filter.FieldType.Boolean:
                    var dateBool = Convert.ToBoolean(sFilters[i].Value);
-                   // Only EQUALS and CONTAINS add a clause. string.Format writes the bool as True
-                   // or False.
+                   // Only EQUALS and CONTAINS add a clause. The bool is written as the bit
+                   // literal 1 or 0.
                    if (sFilters[i].Op == Filter.OperationEnum.EQUALS || sFilters[i].Op == Filter.OperationEnum.CONTAINS)
-                       where += string.Format(" AND {0} = {1} ", field, dateBool);
+                       where += string.Format(" AND {0} = {1} ", field, dateBool ? 1 : 0);
                    break;
                case Filter.FieldType.List:
 
