@@ -155,7 +155,7 @@ public class IntersectionMap : OMNIAPage
 				";
 	}
 
-	[System.Web.Services.WebMethod]
+	[System.Web.Services.WebMethod(true)]
 	public static string GenerateDefaultLamps()
 	{
 		WS_Topology.WS_Topology2 ws_Topology = new WS_Topology.WS_Topology2();
@@ -286,21 +286,24 @@ public class IntersectionMap : OMNIAPage
 	{
 		get
 		{
-			if (_controllerList == null)
-				_controllerList = new ArrayList();
+			ArrayList list = (ArrayList)HttpContext.Current.Session["IntersectionControllers"];
+			if (list == null)
+			{
+				list = new ArrayList();
+				HttpContext.Current.Session["IntersectionControllers"] = list;
+			}
 
-			return _controllerList;
+			return list;
 		}
 		set
 		{
-			_controllerList = value;
+			HttpContext.Current.Session["IntersectionControllers"] = value;
 		}
 	}
 	public void AddController(int controllerId)
 	{
 		Controllers.Add(controllerId);
 	}
-	private static ArrayList _controllerList = null;
 
 	#endregion Controllers
 
@@ -588,7 +591,7 @@ public class IntersectionMap : OMNIAPage
 	{
 		return @"
 			setTimeout('manageStatusCheck();',10000);
-			_strAskDelete = '" + GetGlobalResourceObject("WebResources", "AreYouSureToDeleteThisObject").ToString() + @"';
+			_strAskDelete = '" + Util.ToJSString(GetGlobalResourceObject("WebResources", "AreYouSureToDeleteThisObject").ToString()) + @"';
 			window.onbeforeunload = onBeforeUnloadJunctionView;
             ";
 	}
@@ -602,7 +605,7 @@ public class IntersectionMap : OMNIAPage
 		return new object[9];
 	}
 
-	[System.Web.Services.WebMethod]
+	[System.Web.Services.WebMethod(true)]
 	public static void StoreConfiguration()
 	{
 		// Retrieve all symbols from database
@@ -833,7 +836,7 @@ public class IntersectionMap : OMNIAPage
 		}
 	}
 
-	[System.Web.Services.WebMethod]
+	[System.Web.Services.WebMethod(true)]
 	public static void SetMapExtent(string viewBox, int zoomPos)
 	{
 		var session = HttpContext.Current.Session;
@@ -1169,7 +1172,7 @@ public class IntersectionMap : OMNIAPage
 		}
 		else
 		{
-			desc = evt._strUserSoftware;
+			desc += " - " + evt._strUserSoftware;
 		}
 
 		if (evt._bScheduled)
