@@ -238,11 +238,23 @@ public partial class IntersectionView : OMNIAPage
     [WebMethod]
     public static void RemoveLamp(int Id)
     {
+        if (!CanEditJunctionView())
+            throw new Exception("");
         WS_Topology2 wsTopo = new WS_Topology2();
         bool response = wsTopo.RemoveLamp(Id);
 
         if (!response)
             throw new Exception("");
+    }
+
+    /// <summary>
+    /// Checks that the session user holds the edit right of the junction view (in any area: the
+    /// page method does not know the intersection, and JunctionID is shared by all sessions).
+    /// </summary>
+    /// <returns></returns>
+    private static bool CanEditJunctionView()
+    {
+        return OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("JUNCTIONVIEW_EDIT", OmniaUserRights.OBJECT_TYPE.SYSTEM);
     }
 
     /// <summary>
@@ -294,6 +306,8 @@ public partial class IntersectionView : OMNIAPage
     public static void SaveObjectPosition(Dictionary<string, object> objectitem, double x, double y,
             int rotation, double width, double height, double labelX, double labelY, bool labelVisible)
     {
+        if (!CanEditJunctionView())
+            throw new Exception("Position was not saved!!");
         WS_Topology2 wsTopo = new WS_Topology2();
         bool response = false;
         String type = (string)objectitem["omniatype"];
@@ -1081,7 +1095,7 @@ public partial class IntersectionView : OMNIAPage
         }
         else
         {
-            description = evt._strUserSoftware;
+            description += " - " + evt._strUserSoftware;
         }
 
         if (evt._bScheduled)
