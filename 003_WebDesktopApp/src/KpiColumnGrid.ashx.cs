@@ -24,11 +24,11 @@ public class KpiColumnGrid : ISimulationRequest
                    foreach (DataRow row in columns.Rows)
                    {
                        // The header text is looked up in the SimulationOverview resources by
-                       // column name. A name with no resource entry gives null, and ToString
-                       // throws.
+                       // column name. A name with no resource entry falls back to the column
+                       // name.
                        object tmpTranslation =
                        HttpContext.GetGlobalResourceObject("SimulationOverview", Convert.ToString(row["ColumnName"]));
-                       var temp2 = tmpTranslation.ToString();
+                       var temp2 = tmpTranslation != null ? tmpTranslation.ToString() : Convert.ToString(row["ColumnName"]);
 
                        KpiColumnGridRow gridRow = new KpiColumnGridRow();
 
