@@ -100,7 +100,9 @@ public partial class Omnia2_frameworks_omnia_desktop_LockScreen : System.Web.UI.
                     // The answer is a JSON string: empty on success, and the localized
                     // wrong-password text on failure. Response.End stops the page here, so nothing
                     // of the page is rendered.
-                    string autenthicate = autenticateUser(_currentUser._strUsername, txtPassword, _currentUser._strDomain, _currentUser);
+                    string autenthicate = _currentUser == null
+                        ? GetGlobalResourceObject("MenuResources", "UserPassWrong").ToString()
+                        : autenticateUser(_currentUser._strUsername, txtPassword, _currentUser._strDomain, _currentUser);
 
                     string json = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(autenthicate);
 
