@@ -211,7 +211,7 @@ public class LogManagerOmnia : OMNIAPage
        
         if (!(OmniaUserRights.GetRightsFromSession(Session).UserCanEdit("LOG_LIBRARY")))
         {
-            panelButtons.Visible = true;
+            panelButtons.Visible = false;
         }
         else
         {
