@@ -34,6 +34,7 @@ public partial class LogViewer : OMNIAPage {
 
     protected void Page_Load(object sender, EventArgs e) {
         PreRender += new EventHandler(LogViewer_PreRender);
+        Unload += new EventHandler(LogViewer_Unload);
 
         if (!IsPostBack) {
             fname = Server.MapPath(".") + "/Log/web.log";
@@ -55,6 +56,15 @@ public partial class LogViewer : OMNIAPage {
             RegisterClientScriptResourceInHeader("Scripts/Logger.js");
         }//if
     }//LogViewer_PreRender
+
+    private void LogViewer_Unload(object sender, EventArgs e) {
+        if (watcher != null) {
+            watcher.EnableRaisingEvents = false;
+            watcher.Changed -= new System.IO.FileSystemEventHandler(FileUpdated);
+            watcher.Dispose();
+            watcher = null;
+        }//if
+    }//LogViewer_Unload
 
     public override string GetPageAccessFunctionCode() {
         return null;
