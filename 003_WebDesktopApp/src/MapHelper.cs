@@ -346,7 +346,7 @@ public class MapHelper
                     roadNameTable = null;
                     roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                    if (roadNameTable != null)
+                    if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                     {
                         objectData = roadNameTable.Rows[0];
 
@@ -432,7 +432,7 @@ public class MapHelper
                     roadNameTable = null;
                     roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                    if (roadNameTable != null)
+                    if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                     {
                         objectData = roadNameTable.Rows[0];
 
@@ -652,7 +652,7 @@ public class MapHelper
                     roadNameTable = null;
                     roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                    if (roadNameTable != null)
+                    if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                     {
                         objectData = roadNameTable.Rows[0];
 
@@ -781,7 +781,7 @@ public class MapHelper
                     roadNameTable = null;
                     roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                    if (roadNameTable != null)
+                    if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                     {
                         objectData = roadNameTable.Rows[0];
 
@@ -1030,7 +1030,7 @@ public class MapHelper
                     roadNameTable = null;
                     roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                    if (roadNameTable != null)
+                    if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                     {
                         objectData = roadNameTable.Rows[0];
 
@@ -1141,7 +1141,7 @@ public class MapHelper
                         roadNameTable = null;
                         roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                        if (roadNameTable != null)
+                        if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                         {
                             objectData = roadNameTable.Rows[0];
 
@@ -1160,7 +1160,7 @@ public class MapHelper
                     // History is set only for a requested end time. The live view leaves it empty.
                     if (EndTime != null)
                     {
-                        historySource = Convert.ToString(EndTime.Value.ToString("yyyy/MM/dd hh:mm:ss"));
+                        historySource = Convert.ToString(EndTime.Value.ToString("yyyy/MM/dd HH:mm:ss"));
                     }
                     item.Data["history"] = historySource;
 
@@ -1264,7 +1264,7 @@ public class MapHelper
                     roadNameTable = null;
                     roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                    if (roadNameTable != null)
+                    if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                     {
                         objectData = roadNameTable.Rows[0];
 
@@ -2115,7 +2115,7 @@ public class MapHelper
                             roadNameTable = null;
                             roadNameTable = tc_gartatro.GetRoadName(arcID);
 
-                            if (roadNameTable != null)
+                            if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                             {
                                 objectData = roadNameTable.Rows[0];
 
