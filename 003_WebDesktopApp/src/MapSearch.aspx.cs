@@ -233,8 +233,8 @@ public class MapSearch : OMNIAPage
             var objtype = '" + HttpUtility.JavaScriptStringEncode(component) + @"';" +
                 "var MCmapID = '" + HttpUtility.JavaScriptStringEncode(mapID) + "';" +
                 "var sMapDate = '" + HttpUtility.JavaScriptStringEncode(mapDate) + "';" +
-                "var sMapContext = '';" +
-                "var sMapDayType = '';" +
+                "var sMapContext = '" + HttpUtility.JavaScriptStringEncode(mapContext) + "';" +
+                "var sMapDayType = '" + HttpUtility.JavaScriptStringEncode(mapDayType) + "';" +
                 "var OmniaVersion = " + UIVersion + ";\r\n\t\t\t" +
                 "var currentBounds = [" + NumericOrEmpty(Request["x1"]) + ", " + NumericOrEmpty(Request["x2"]) + ", " + NumericOrEmpty(Request["y1"]) + ", " + NumericOrEmpty(Request["y2"]) + @"];
             ", false);
