@@ -499,6 +499,10 @@ using WebDesktopApp.WS_Topology;
         [WebMethod()]
         public static void RemoveControllers(int[] intersectionIds)
         {
+            OmniaUserRights rights = OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session);
+            if (rights == null || !rights.UserCan("MAPVIEW_EDIT", OmniaUserRights.OBJECT_TYPE.SYSTEM))
+                throw new Exception("Operation not allowed");
+
             WS_Topology2 topologyService = new WS_Topology2();
             topologyService.RemoveIntersectionsFromMap(intersectionIds);
         }
