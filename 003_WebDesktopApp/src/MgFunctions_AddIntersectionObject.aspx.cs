@@ -103,8 +103,10 @@ public partial class MgFunctions_AddIntersectionObject : System.Web.UI.Page
 
         try
         {
-            System.Drawing.Image y = System.Drawing.Image.FromFile(Server.MapPath(imObject.ImageUrl));
-            imObject.Height = new Unit(y.Height-(y.Height*0.3));
+            using (System.Drawing.Image y = System.Drawing.Image.FromFile(Server.MapPath(imObject.ImageUrl)))
+            {
+                imObject.Height = new Unit(y.Height-(y.Height*0.3));
+            }
             btInsert.Enabled = true;
         }
         catch (Exception ee)
@@ -285,9 +287,11 @@ public partial class MgFunctions_AddIntersectionObject : System.Web.UI.Page
 
         try
         {
-            System.Drawing.Image y = System.Drawing.Image.FromFile(Server.MapPath(path));
-            width = y.PhysicalDimension.Width;
-            height = y.PhysicalDimension.Height;
+            using (System.Drawing.Image y = System.Drawing.Image.FromFile(Server.MapPath(path)))
+            {
+                width = y.PhysicalDimension.Width;
+                height = y.PhysicalDimension.Height;
+            }
         }
         catch (Exception ee)
         {
