@@ -130,7 +130,7 @@ public partial class MgFunctions_MoveIntersectionObject : System.Web.UI.Page
 
 			if (CurrentObjectID != null) {
 				ObjectType = Request["type"];
-				lbInfo.Text = Request["Description"];
+				lbInfo.Text = HttpUtility.HtmlEncode(Request["Description"]);
                 if (lbInfo.Text.Length <= 0) {
                     lbInfo.Text = "ID:" + CurrentObjectID;
                 }   
