@@ -44,8 +44,6 @@ public partial class NotificationTemplateConfigurator : OMNIAPage
             Layout.CenterRegion.Layout = "border";
             Layout.CenterRegion.AutoScroll = false;
 
-            Layout.CenterRegion.AddComponent(new ExtJavascriptControl("listPanelId", "listPanel"));
-
             omniaMaster.RegisterClientScriptResourceInHeader(" var OmniaVersion = " + Convert.ToInt32(ConfigurationManager.AppSettings["UIVersion"])
                                                              + ";", false);
 
