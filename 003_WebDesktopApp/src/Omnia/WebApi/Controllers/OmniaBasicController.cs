@@ -3,6 +3,7 @@ using System.Web;
 using System.Web.Http;
 using System.Net.Http;
 using System.Net;
+using System.Web.Http.Controllers;
 
 namespace Omnia.WebApi.Controllers
 {
@@ -10,16 +11,21 @@ namespace Omnia.WebApi.Controllers
     {
 
         /// <summary>
-        /// Every derived controller refuses to build without a session user. The client then gets
-        /// 204 No Content, not an error status.
+        /// Every derived controller refuses requests without a session user. The client then gets
+        /// 401 Unauthorized.
         /// </summary>
         public OmniaBasicController()
         {
+          
+        }
+
+        protected override void Initialize(HttpControllerContext controllerContext)
+        {
+            base.Initialize(controllerContext);
             if (HttpContext.Current.Session["currentUser"]==null)
             {
-                throw new HttpResponseException(HttpStatusCode.NoContent) ;
+                throw new HttpResponseException(HttpStatusCode.Unauthorized) ;
             }
-          
         }
 
     }
