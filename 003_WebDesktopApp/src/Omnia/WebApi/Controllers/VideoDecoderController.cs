@@ -205,12 +205,11 @@ namespace Omnia.WebApi.Controllers
                         catch (WebException ex)
                         {
                             Logger.Error($"Exception in VideoDecoderController.GetDecoder(), ex: {ex.Message}");
-                            // A send or connect failure on any decoder discards the whole list,
-                            // including decoders already read. Other web errors skip only this
+                            // A send or connect failure, like other web errors, skips only this
                             // decoder. Non-web exceptions, such as parse errors, leave the action.
                             if (ex.Status == WebExceptionStatus.SendFailure || ex.Status == WebExceptionStatus.ConnectFailure)
                             {
-                                return null;
+                                continue;
                             }
                         }
                     }
