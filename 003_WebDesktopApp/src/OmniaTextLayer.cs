@@ -25,7 +25,7 @@ public class OmniaTextLayer : OmniaLayer
         {
             string delimString2 = "\t";
             char[] delimiter2 = delimString2.ToCharArray();
-            string[] fileds = lines[0].Split(delimiter2);
+            string[] fileds = lines[0].TrimEnd('\r').Split(delimiter2);
 
             for (int i = 1; i < lines.Length; i++)
             {
