@@ -4,6 +4,7 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Collections;
+using System.Web;
 
 using WebDesktopApp.WS_Configuration;
 
@@ -167,7 +168,7 @@ public class Controls_PanelIntersection : ToolTipPanel
 
         #region Apertura report stati
         template = "javascript:openStatusReportForController({0}, '{1}');";
-        linkStatusReport.Attributes["onclick"] = String.Format(template, idStr, winTitle);
+        linkStatusReport.Attributes["onclick"] = String.Format(template, idStr, HttpUtility.JavaScriptStringEncode(winTitle));
         linkStatusReport.Visible = rights.UserCan("STATUSREPORT_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM, areaid);
         #endregion
 
