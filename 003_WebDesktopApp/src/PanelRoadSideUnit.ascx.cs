@@ -93,7 +93,7 @@ public class Controls_PanelRoadSideUnit : ToolTipPanel
 
         #region Apertura report stati
         template = "javascript:openStatusReportForRoadSideUnit({0}, '{1}');";
-        linkStatusReport.Attributes["onclick"] = String.Format(template, idStr, winTitle);
+        linkStatusReport.Attributes["onclick"] = String.Format(template, idStr, System.Web.HttpUtility.JavaScriptStringEncode(winTitle));
         linkStatusReport.Visible = rights.UserCan("STATUSREPORT_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM, areaid);
         #endregion
 
