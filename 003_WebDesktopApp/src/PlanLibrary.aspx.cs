@@ -300,6 +300,10 @@ public class PlanLibrary : OMNIAPage
     [WebMethod(EnableSession = true)]
     public static bool SavePlan(int objectId, string name, string offset, bool isController, int progressID, int parentID, string cycleLength, string command, int controllerPlanTypeID)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCanEdit("PLAN_LIBRARY"))
+        {
+            return false;
+        }
         bool delete = (command.Equals("delete")) ? true : false;
 
         WebDesktopApp.WS_Access.User user = (WebDesktopApp.WS_Access.User)HttpContext.Current.Session["currentUser"];
@@ -334,6 +338,10 @@ public class PlanLibrary : OMNIAPage
     [WebMethod(EnableSession = true)]
     public static bool ActivatePlans()
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCanEdit("PLAN_LIBRARY"))
+        {
+            return false;
+        }
         WebDesktopApp.WS_Configuration.WS_Configuration WSConfiguration = new WebDesktopApp.WS_Configuration.WS_Configuration();
         return WSConfiguration.PLActivatePlans();
     }
