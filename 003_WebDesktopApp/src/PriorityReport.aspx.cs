@@ -36,8 +36,8 @@ public class PriorityReport : OMNIAPage
 			{
 				string sScriptDeclaration =
 					@"
-					_sFilterObjId = '" + sObjectId + @"';
-					_sFilterObjType = '" + sObject + @"';";
+					_sFilterObjId = '" + HttpUtility.JavaScriptStringEncode(sObjectId) + @"';
+					_sFilterObjType = '" + HttpUtility.JavaScriptStringEncode(sObject) + @"';";
 				AddDeclarationScriptBlock(sScriptDeclaration);
 				Layout.WestRegion.Visible = false;
 				_westPanel.Visible = false;
@@ -85,8 +85,8 @@ public class PriorityReport : OMNIAPage
 			{
 				string sScriptDeclaration =
 					@"
-					var _sDateFrom = '" + sDateFrom + @"';
-					var _sDateTo = '" + sDateTo + @"';";
+					var _sDateFrom = '" + HttpUtility.JavaScriptStringEncode(sDateFrom) + @"';
+					var _sDateTo = '" + HttpUtility.JavaScriptStringEncode(sDateTo) + @"';";
 				o.RegisterClientScriptResourceInHeader(sScriptDeclaration, false);
 			}
 			else
@@ -122,6 +122,13 @@ public class PriorityReport : OMNIAPage
 	private static bool isSafeColumnName(string sName)
 	{
 		return !string.IsNullOrEmpty(sName) && Regex.IsMatch(sName, @"^[A-Za-z_][A-Za-z0-9_\.]*$");
+	}
+
+	private static string formatOmniaValue(bool bIsText, string sValue)
+	{
+		if (!bIsText && Regex.IsMatch(sValue, @"^-?[0-9]+(\.[0-9]+)?$"))
+			return sValue;
+		return "'" + sValue.Replace("'", "''") + "'";
 	}
 
 	private static string buildTextFiltert(Object[][] filters)
@@ -160,15 +167,16 @@ public class PriorityReport : OMNIAPage
 							string sValue = oOmniaAux[j].ToString();
 							if (sValue != "")
 							{
-								if (j + 1 == oOmniaAux.Length)
-									sClause += (sColumnName == "RouteID" ? "'" + sValue.Replace("'", "''") + "'" : sValue);
-								else
-									sClause += (sColumnName == "RouteID" ? "'" + sValue.Replace("'", "''") + "'" : sValue) + ", ";
+								if (sClause != "")
+									sClause += ", ";
+								sClause += formatOmniaValue(sColumnName == "RouteID", sValue);
 							}
 							else
 								bIsNull = true;
 						}
-						if (bIsNull)
+						if (sClause == "")
+							sWhereClause += String.Format(" AND {0} IS NULL", sColumnName);
+						else if (bIsNull)
 							sWhereClause += String.Format(" AND ({0} IN ({1}) OR {0} IS NULL)", sColumnName, sClause);
 						else
 							sWhereClause += String.Format(" AND {0} IN ({1})", sColumnName, sClause);
@@ -178,7 +186,7 @@ public class PriorityReport : OMNIAPage
 					{
 						string sValue = oOmniaAux[0].ToString();
 						if (sValue != "")
-							sWhereClause += " AND " + sColumnName + " = " + (sColumnName == "RouteID" ? "'" + sValue.Replace("'", "''") + "'" : sValue);
+							sWhereClause += " AND " + sColumnName + " = " + formatOmniaValue(sColumnName == "RouteID", sValue);
 						else
 							sWhereClause += " AND " + sColumnName + " IS NULL";
 					}
@@ -249,15 +257,16 @@ public class PriorityReport : OMNIAPage
 							string sValue = oOmniaAux[j].ToString();
 							if (sValue != "")
 							{
-								if (j + 1 == oOmniaAux.Length)
-									sClause += (sColumnName == "PP.RouteID" ? "'" + sValue.Replace("'", "''") + "'" : sValue);
-								else
-									sClause += (sColumnName == "PP.RouteID" ? "'" + sValue.Replace("'", "''") + "'" : sValue) + ", ";
+								if (sClause != "")
+									sClause += ", ";
+								sClause += formatOmniaValue(sColumnName == "PP.RouteID", sValue);
 							}
 							else
 								bIsNull = true;
 						}
-						if (bIsNull)
+						if (sClause == "")
+							sWhereClauseAux += String.Format(" AND {0} IS NULL", sColumnName);
+						else if (bIsNull)
 							sWhereClauseAux += String.Format(" AND ({0} IN ({1}) OR {0} IS NULL)", sColumnName, sClause);
 						else
 							sWhereClauseAux += String.Format(" AND {0} IN ({1})", sColumnName, sClause);
@@ -267,7 +276,7 @@ public class PriorityReport : OMNIAPage
 					{
 						string sValue = oOmniaAux[0].ToString();
 						if (sValue != "")
-							sWhereClauseAux += " AND " + sColumnName + " = " + (sColumnName == "PP.RouteID" ? "'" + sValue.Replace("'", "''") + "'" : sValue);
+							sWhereClauseAux += " AND " + sColumnName + " = " + formatOmniaValue(sColumnName == "PP.RouteID", sValue);
 						else
 							sWhereClauseAux += " AND " + sColumnName + " IS NULL";
 					}
