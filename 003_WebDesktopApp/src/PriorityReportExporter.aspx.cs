@@ -14,7 +14,7 @@ public class PriorityReportExporter : System.Web.UI.Page
 
         private const int MAX_SIZE = 50000;
 
-        private static DataExport _StatusDataExport;
+        private DataExport _StatusDataExport;
         protected void Page_Load(object sender, EventArgs e)
         {
 
