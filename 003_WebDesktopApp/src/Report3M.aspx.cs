@@ -115,17 +115,17 @@ public class Report3M : OMNIAPage
             switch (SortField)
             {
                 case "code":
-                         if (Direction != "ASC") myHotLists = myHotLists.OrderBy(row => row.code).ToList();
+                         if (Direction == "ASC") myHotLists = myHotLists.OrderBy(row => row.code).ToList();
                          else myHotLists = myHotLists.OrderByDescending(row => row.code).ToList();
                         break;
 
                 case "desc":
-                     if (Direction != "ASC") myHotLists = myHotLists.OrderBy(row => row.desc).ToList();
+                     if (Direction == "ASC") myHotLists = myHotLists.OrderBy(row => row.desc).ToList();
                      else myHotLists = myHotLists.OrderByDescending(row => row.desc).ToList();
                         break;
 
                 case "utime":
-                    if (Direction != "ASC") myHotLists = myHotLists.OrderBy(row => row.utime).ToList();
+                    if (Direction == "ASC") myHotLists = myHotLists.OrderBy(row => row.utime).ToList();
                     else myHotLists = myHotLists.OrderByDescending(row => row.utime).ToList();
                     break;
              }
