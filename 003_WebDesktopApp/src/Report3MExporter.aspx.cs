@@ -58,6 +58,9 @@ public class Report3MExporter : OMNIAPage
                            utime = d.Field<DateTime>("LastUpdate")
                        }).ToList();
 
+                    if (myDateFrom.HasValue) myHotLists = myHotLists.Where(d => d.utime >= myDateFrom.Value).ToList();
+                    if (myDateTo.HasValue) myHotLists = myHotLists.Where(d => d.utime <= myDateTo.Value).ToList();
+
                     if (myHotLists != null && myHotLists.Count() > 0)
                     {
                         if (!string.IsNullOrEmpty(filters))
@@ -86,17 +89,17 @@ public class Report3MExporter : OMNIAPage
                             switch (sort)
                             {
                                 case "code":
-                                    if (dir != "ASC") myHotLists = myHotLists.OrderBy(row => row.code).ToList();
+                                    if (dir == "ASC") myHotLists = myHotLists.OrderBy(row => row.code).ToList();
                                     else myHotLists = myHotLists.OrderByDescending(row => row.code).ToList();
                                     break;
 
                                 case "desc":
-                                    if (dir != "ASC") myHotLists = myHotLists.OrderBy(row => row.desc).ToList();
+                                    if (dir == "ASC") myHotLists = myHotLists.OrderBy(row => row.desc).ToList();
                                     else myHotLists = myHotLists.OrderByDescending(row => row.desc).ToList();
                                     break;
 
                                 case "utime":
-                                    if (dir != "ASC") myHotLists = myHotLists.OrderBy(row => row.utime).ToList();
+                                    if (dir == "ASC") myHotLists = myHotLists.OrderBy(row => row.utime).ToList();
                                     else myHotLists = myHotLists.OrderByDescending(row => row.utime).ToList();
                                     break;
                             }
