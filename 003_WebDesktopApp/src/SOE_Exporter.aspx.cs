@@ -576,7 +576,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
 
     private DataTable translateObjects(DataTable tbl, string sObject)
     {
-        DataTable Tbl = tbl.Clone();
+        DataTable Tbl = tbl;
         switch (sObject)
         {
             case "gridParkingHouseId":
@@ -625,7 +625,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                 foreach (DataRow dr in Tbl.Rows)
                 {
                     dr["VehicleStatusDescription"] = TranslateStates(dr["VehicleStatusDescription"].ToString());
-                    dr["VehicleType"] = string.IsNullOrEmpty(dr["VehicleType"].ToString()) ? "" : HttpContext.GetGlobalResourceObject("DBResources", dr["VehicleType"].ToString()).ToString();
+                    dr["VehicleType"] = string.IsNullOrEmpty(dr["VehicleType"].ToString()) ? "" : (HttpContext.GetGlobalResourceObject("DBResources", dr["VehicleType"].ToString()) ?? dr["VehicleType"]).ToString();
                 }
                 break;
         }
@@ -641,8 +641,8 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
         if (tbl != null)
         {
             // Tbl gets the column layout of tbl. Rows are then copied from the filtered, sorted
-            // view over tbl as received.
-            Tbl = translateObjects(tbl, grid);
+            // view over tbl as received, and their status text is translated afterwards.
+            Tbl = tbl.Clone();
 
             // Filter and sort run on the incoming table, so any filter text must use the values
             // the service returned.
@@ -659,6 +659,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                 }
                 Tbl.Rows.Add(r);
             }
+            translateObjects(Tbl, grid);
         }
         return Tbl;
     }
