@@ -1085,6 +1085,10 @@ public partial class Controls_SVGGroupStatusDiagram : System.Web.UI.UserControl
 				sw.WriteLine(this.getTemplate(format, template));
 				sw.Close();
 			}
+			else
+			{
+				return;
+			}
 		}
 
 		ExportOrSendFile(filename, tempFileConPath, format);
