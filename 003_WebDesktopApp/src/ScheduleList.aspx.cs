@@ -122,7 +122,7 @@ public partial class ScheduleList : OMNIAPage
                 switch (SortField)
                 {
                     case "desc":
-                        if (Direction != "ASC")
+                        if (Direction == "ASC")
                         {
                             lstTasks = lstTasks.OrderBy(row => row.desc).ToList();
                         }
@@ -133,7 +133,7 @@ public partial class ScheduleList : OMNIAPage
                         break;
 
                     case "type":
-                        if (Direction != "ASC")
+                        if (Direction == "ASC")
                         {
                             lstTasks = lstTasks.OrderBy(row => row.type).ToList();
                         }
