@@ -278,7 +278,7 @@ public class Scheduler : OMNIAPage
                 switch (SortField)
                 {
                     case "desc":
-                        if (Direction != "ASC")
+                        if (Direction == "ASC")
                         {
                             lstTasks = lstTasks.OrderBy(row => row.desc).ToList();
                         }
@@ -289,7 +289,7 @@ public class Scheduler : OMNIAPage
                         break;
 
                     case "log":
-                        if (Direction != "ASC")
+                        if (Direction == "ASC")
                         {
                             lstTasks = lstTasks.OrderBy(row => row.log).ToList();
                         }
@@ -300,7 +300,7 @@ public class Scheduler : OMNIAPage
                         break;
 
                     case "status":
-                        if (Direction != "ASC")
+                        if (Direction == "ASC")
                         {
                             lstTasks = lstTasks.OrderBy(row => row.status).ToList();
                         }
@@ -621,7 +621,7 @@ public class Scheduler : OMNIAPage
                     {
                         val.Append(",");
                     }
-                    val.Append("[" + v.id.ToString() + ",'" + v.text + "']");
+                    val.Append("[" + v.id.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(v.text) + "']");
                 }
                 #endregion
 
