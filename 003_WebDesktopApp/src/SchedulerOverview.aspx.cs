@@ -113,19 +113,19 @@ public partial class SchedulerOverview : OMNIAPage
                             switch (filterName)
                             {
                                 case "code":
-                                    var dataCode = listData.Where(d => d.code.Contains(filterValue));
+                                    var dataCode = listData.Where(d => d.code != null && d.code.Contains(filterValue));
                                     listData = dataCode != null ? dataCode.ToList<Task>() : null;
                                     break;
                                 case "cdesc":
-                                    var dataCdesc = listData.Where(d => d.cdesc.Contains(filterValue));
+                                    var dataCdesc = listData.Where(d => d.cdesc != null && d.cdesc.Contains(filterValue));
                                     listData = dataCdesc != null ? dataCdesc.ToList<Task>() : null;
                                     break;
                                 case "desc":
-                                    var dataDesc = listData.Where(d => d.desc.Contains(filterValue));
+                                    var dataDesc = listData.Where(d => d.desc != null && d.desc.Contains(filterValue));
                                     listData = dataDesc != null ? dataDesc.ToList<Task>() : null;
                                     break;
                                 case "log":
-                                    var dataLog = listData.Where(d => d.log.Contains(filterValue));
+                                    var dataLog = listData.Where(d => d.log != null && d.log.Contains(filterValue));
                                     listData = dataLog != null ? dataLog.ToList<Task>() : null;
                                     break;
                                 case "extlog":
@@ -133,7 +133,7 @@ public partial class SchedulerOverview : OMNIAPage
                                     listData = dataExtlog != null ? dataExtlog.ToList<Task>() : null;
                                     break;
                                 case "wd":
-                                    var dataWd = listData.Where(d => d.wd.Contains(filterValue));
+                                    var dataWd = listData.Where(d => d.wd != null && d.wd.Contains(filterValue));
                                     listData = dataWd != null ? dataWd.ToList<Task>() : null;
                                     break;
                                 default:
