@@ -22,7 +22,8 @@ public partial class SimulationResults : OMNIAPage
         this.Layout.CenterRegion.Visible = true;
         this.Layout.CenterRegion.Layout = "border";
         this.Layout.CenterRegion.AutoScroll = false;
-        this.Layout.CenterRegion.AddComponent(new ExtJavascriptControl("principalPanel", "principalPanel"));
+        if (Page.IsPostBack)
+            this.Layout.CenterRegion.AddComponent(new ExtJavascriptControl("principalPanel", "principalPanel"));
     }
 
     /// <summary>
