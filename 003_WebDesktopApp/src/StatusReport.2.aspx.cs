@@ -195,7 +195,7 @@ public partial class StatusReport : OMNIAPage {
 
                 string alType = myDataRow["AlarmTypeDescription"].ToString();
                 if (myDataRow["AlarmTypeDescription"] == DBNull.Value) {
-                    alType = HttpContext.GetLocalResourceObject("WebResources", "Unassigned").ToString();
+                    alType = HttpContext.GetGlobalResourceObject("WebResources", "Unassigned")?.ToString();
                 }
 
                 StatusReport.AccumulatedAlarmItem item = new StatusReport.AccumulatedAlarmItem();
@@ -304,7 +304,7 @@ public partial class StatusReport : OMNIAPage {
             if (dt != null) {
                 for (int k = 0; k < dt.Rows.Count; k++) {
                     res += "[" + dt.Rows[k]["ID"].ToString() + ",'"
-                                + dt.Rows[k]["TYPEDESCR"].ToString() + "', '"
+                                + HttpUtility.JavaScriptStringEncode(dt.Rows[k]["TYPEDESCR"].ToString()) + "', '"
                                 + d + "'],";
                 }
             }
