@@ -936,7 +936,7 @@ public partial class StatusReport : OMNIAPage
             myDT = wsStatusUtility.SRGetDevices(1, limit, sFilter, null, dtDateFrom, dtDateTo, "SRGetCameras");
         }
         else
-            myDT = wsStatusUtility.SRGetDevices(((PageNumber / MaximumRows) + 1), MaximumRows, sFilter, null, dtDateFrom, dtDateTo, "SRGetCameras");
+            myDT = wsStatusUtility.SRGetDevices(((PageNumber / MaximumRows) + 1), MaximumRows, sFilter, sSortFieldNew, dtDateFrom, dtDateTo, "SRGetCameras");
 
         if (myDT != null)
         {
