@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -61,10 +62,13 @@ public partial class StatusReport : OMNIAPage
                     readAll = true;
                     break;
                 default:
-                    if (SortField != "StatusTime")
-                        orderByClause = SortField + " " + Direction.ToUpper() + ", StatusTime DESC";
+                    string sortClause = SafeSort(SortField, Direction);
+                    if (sortClause == null)
+                        orderByClause = "StatusTime DESC";
+                    else if (SortField != "StatusTime")
+                        orderByClause = sortClause + ", StatusTime DESC";
                     else
-                        orderByClause = SortField + " " + Direction.ToUpper();
+                        orderByClause = sortClause;
                     break;
             }
         }
@@ -132,6 +136,16 @@ public partial class StatusReport : OMNIAPage
         }
 
         return oVbidUnitList;
+    }
+
+    private static string SafeSort(string sortField, string direction)
+    {
+        if (sortField == null || !Regex.IsMatch(sortField, "^[A-Za-z_][A-Za-z0-9_.]*$"))
+            return null;
+        string dir = (direction ?? "").Trim().ToUpper();
+        if (dir != "" && dir != "ASC" && dir != "DESC")
+            return null;
+        return sortField + " " + dir;
     }
 
     private static VbidUnit ValorizzaVbidUnit(DataRow row, int nRec)
@@ -237,10 +251,11 @@ public partial class StatusReport : OMNIAPage
         string sortExpression = "StatusTime DESC";
         if (SortField != "")
         {
-            if (SortField != "StatusTime")
-                sortExpression = SortField + " " + Direction.ToUpper() + ", StatusTime DESC";
-            else
-                sortExpression = SortField + " " + Direction.ToUpper();
+            string sortClause = SafeSort(SortField, Direction);
+            if (sortClause != null && SortField != "StatusTime")
+                sortExpression = sortClause + ", StatusTime DESC";
+            else if (sortClause != null)
+                sortExpression = sortClause;
         }
 
         endPoint.Timeout = 300 * 1000; //5 minutes Timeout (for not hung the PTV AVL window)
@@ -368,10 +383,13 @@ public partial class StatusReport : OMNIAPage
                     readAll = true;
                     break;
                 default:
-                    if (SortField != "StatusTime")
-                        orderByClause = SortField + " " + Direction.ToUpper() + ", StatusTime DESC";
+                    string sortClause = SafeSort(SortField, Direction);
+                    if (sortClause == null)
+                        orderByClause = "StatusTime DESC";
+                    else if (SortField != "StatusTime")
+                        orderByClause = sortClause + ", StatusTime DESC";
                     else
-                        orderByClause = SortField + " " + Direction.ToUpper();
+                        orderByClause = sortClause;
                     break;
             }
         }
@@ -527,10 +545,13 @@ public partial class StatusReport : OMNIAPage
                     readAll = true;
                     break;
                 default:
-                    if (SortField != "StatusTime")
-                        orderByClause = SortField + " " + Direction.ToUpper() + ", StatusTime DESC";
+                    string sortClause = SafeSort(SortField, Direction);
+                    if (sortClause == null)
+                        orderByClause = "StatusTime DESC";
+                    else if (SortField != "StatusTime")
+                        orderByClause = sortClause + ", StatusTime DESC";
                     else
-                        orderByClause = SortField + " " + Direction.ToUpper();
+                        orderByClause = sortClause;
                     break;
             }
         }
@@ -780,10 +801,13 @@ public partial class StatusReport : OMNIAPage
                     readAll = true;
                     break;
                 default:
-                    if (SortField != "StatusTime")
-                        orderByClause = SortField + " " + Direction.ToUpper() + ", StatusTime DESC";
+                    string sortClause = SafeSort(SortField, Direction);
+                    if (sortClause == null)
+                        orderByClause = "StatusTime DESC";
+                    else if (SortField != "StatusTime")
+                        orderByClause = sortClause + ", StatusTime DESC";
                     else
-                        orderByClause = SortField + " " + Direction.ToUpper();
+                        orderByClause = sortClause;
                     break;
             }
         }
