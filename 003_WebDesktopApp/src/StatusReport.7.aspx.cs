@@ -672,6 +672,7 @@ public class StatusReportExporter : System.Web.UI.Page
                 case "alarmenv":
                     sort = GetSortConditions(sort, "AlarmTime");
                     DataFields = CommandProxy.SRGetAlarms(1, MAX_SIZE, swhereConditions, sort, fromDate, toDate, "ENV");
+                    DataFields = parseAlarm(DataFields, where, sort);
                     break;
                 case "alarmavl":
                     sort = GetSortConditions(sort, "AlarmTime");
