@@ -385,12 +385,12 @@ public partial class TimeSpacePage : OMNIAPage
 
 		foreach (ListItem li in this._lbSelectedGroups.Items)
 		{
-			// The trailer is one more than the trailer of the last matching item in list order.
+			// The trailer is one more than the highest trailer among the matching items.
 			// The first copy of a controller/group pair gets 0. Example: with "12;3;0" already
 			// listed, the new value is "12;3;1".
 			if (li.Value.StartsWith(itemValue + ";"))
 			{
-				trailer = int.Parse(li.Value.Substring(itemValue.Length + ";".Length)) + 1;
+				trailer = Math.Max(trailer, int.Parse(li.Value.Substring(itemValue.Length + ";".Length)) + 1);
 			}
 		}
 
