@@ -93,7 +93,7 @@ public class StatusReportFilter
         if (!DateStart.HasValue)
             return string.Empty;
 
-        return string.Format("{0} >='{1}'", fieldDateName, ConvertDateTimeToFilterRowFormat(DateStart));
+        return string.Format("{0} >={1}", fieldDateName, ConvertDateTimeToFilterRowFormat(DateStart));
     }
 
     private string FilterDateFinish()
@@ -102,7 +102,7 @@ public class StatusReportFilter
         if (!DateFinish.HasValue)
             return string.Empty;
 
-        return string.Format("{0} <='{1}'", fieldDateName, ConvertDateTimeToFilterRowFormat(DateFinish));
+        return string.Format("{0} <={1}", fieldDateName, ConvertDateTimeToFilterRowFormat(DateFinish));
     }
 
     /// <summary>
