@@ -16,7 +16,8 @@ public partial class Synoptic24Hours : OMNIAPage
         this.Layout.CenterRegion.Visible = true;
         this.Layout.CenterRegion.Layout = "border";
         this.Layout.CenterRegion.AutoScroll = false;
-        this.Layout.CenterRegion.AddComponent(new ExtJavascriptControl("listPanelId", "listPanel"));
+        if (Page.IsPostBack)
+            this.Layout.CenterRegion.AddComponent(new ExtJavascriptControl("listPanelId", "listPanel"));
     }
 
     /// <summary>
