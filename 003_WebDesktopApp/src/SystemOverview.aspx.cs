@@ -2417,7 +2417,7 @@ public class SystemOverview : OMNIAPage
         objCamera.CameraDescription = description;
         objCamera.CameraType = type;
         objCamera.CameraStatusDescription = status;
-        objCamera.StatusTime = (DateTime)row["StatusTime"];
+        if (row["StatusTime"] != DBNull.Value) objCamera.StatusTime = (DateTime)row["StatusTime"];
         
         
         Int32 iVal = 0;
@@ -2885,7 +2885,7 @@ public class SystemOverview : OMNIAPage
                 row[1] = externalCode;
                 row[2] = description;
                 row[3] = type;
-                row[4] = HttpContext.GetGlobalResourceObject("MenuResources", status).ToString();
+                row[4] = TranslateString("MenuResources", status);
                 row[5] = (dr["StatusTime"] != DBNull.Value ? dr["StatusTime"] : null);
                 row[6] = (Int32)dr["ActiveAlarms"];
                 row[7] = (Int32)dr["ActiveAckAlarms"];
@@ -3393,7 +3393,7 @@ public class SystemOverview : OMNIAPage
         objVMS.VmsTypeName = type;
         objVMS.VmsStatusDescription = status;
         objVMS.Url = urlLink;
-        objVMS.StatusTime = (DateTime)row["StatusTime"];
+        if (row["StatusTime"] != DBNull.Value) objVMS.StatusTime = (DateTime)row["StatusTime"];
         
         
         Int32 iVal = 0;
