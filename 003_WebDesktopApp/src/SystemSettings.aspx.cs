@@ -1435,7 +1435,7 @@ public class SystemSettings : OMNIAPage
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                ret.Append("['" + dt.Rows[i]["ID"].ToString() + "', '" + dt.Rows[i]["TYPE"].ToString() + "', '" + dt.Rows[i]["TYPEDESCR"].ToString() + "', '" + dt.Rows[i]["SEVERITYLEVEL"].ToString() + "']");
+                ret.Append("['" + dt.Rows[i]["ID"].ToString() + "', '" + dt.Rows[i]["TYPE"].ToString() + "', '" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["TYPEDESCR"].ToString()) + "', '" + dt.Rows[i]["SEVERITYLEVEL"].ToString() + "']");
 
                 if (i != (dt.Rows.Count - 1))
                 {
