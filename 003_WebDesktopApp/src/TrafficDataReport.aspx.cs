@@ -382,7 +382,7 @@ public class TrafficDataReport : OMNIAPage
     /// </summary>
     private static string getStepIndex(string tabTitle, string pre)
     {
-        string sstep = tabTitle.Remove(0, tabTitle.LastIndexOf("(") + 1+ pre.Length).Replace(")", "");
+        string sstep = tabTitle.Remove(0, tabTitle.LastIndexOf(pre) + pre.Length).Replace(")", "");
         int intStep = 0;
         int index = 1;
         if (Int32.TryParse(sstep, out intStep))
@@ -1086,6 +1086,11 @@ public class TrafficDataReport : OMNIAPage
 
         object[] chartData = GetChartsData(sElements, dtBegin, dtEnd, ClassID, SelectedProfileID);
 
+        // An arc with a class yields only the first arc element.
+        if (nProviderType == (int)ElementTypes.ARC && ClassID >= 0)
+        {
+            nTotElements = Math.Min(nTotElements, 1);
+        }
         // With a profile every element has two series, so the series count is doubled.
         if (SelectedProfileID >= 0)
         {
@@ -2418,7 +2423,7 @@ public class TrafficDataReport : OMNIAPage
         {
             for (int i = 0; i < result.Rows.Count; i++)
             {
-                str.Append("['" + result.Rows[i]["ClassID"].ToString() + "','" + result.Rows[i]["Description"].ToString() + "']");
+                str.Append("['" + HttpUtility.JavaScriptStringEncode(result.Rows[i]["ClassID"].ToString()) + "','" + HttpUtility.JavaScriptStringEncode(result.Rows[i]["Description"].ToString()) + "']");
                 if (i < result.Rows.Count - 1)
                 {
                     str.Append(",");
