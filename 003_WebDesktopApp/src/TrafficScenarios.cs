@@ -255,6 +255,11 @@ public partial class TrafficScenarios : OMNIAPage
                                 {
                                     foreach (XmlNode p in paramsNode.ChildNodes)
                                     {
+                                        if (p.NodeType != XmlNodeType.Element)
+                                        {
+                                            pCounter++;
+                                            continue;
+                                        }
                                         string pName = p.Name;
                                         // A param without a type attribute throws here, and the
                                         // outer catch then returns an empty provider list.
