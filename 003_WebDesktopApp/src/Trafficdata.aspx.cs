@@ -178,13 +178,74 @@ public class TrafficData : OMNIAPage
     #endregion
     #region Private Methods
 
-    public static ArrayList Elements = new ArrayList();
-    public static int MeasurementType = -1;
-    public static int SelectionType = SELECTION_SINGLE;
-    public static DateTime SelectedDate = DateTime.Now;
+    private static ArrayList _elements = new ArrayList();
+    private static int _measurementType = -1;
+    private static int _selectionType = SELECTION_SINGLE;
+    private static DateTime _selectedDate = DateTime.Now;
+    private static string _iFrameParametersState = "";
+    private static string _measureTitle = "";
 
-    private static string iFrameParameters = "";
-    private static string MeasureTitle = "";
+    private static HttpSessionState CurrentSession
+    {
+        get { return HttpContext.Current != null ? HttpContext.Current.Session : null; }
+    }
+
+    private static T ReadState<T>(string key, T fallback)
+    {
+        HttpSessionState s = CurrentSession;
+        return (s != null && s[key] is T) ? (T)s[key] : fallback;
+    }
+
+    private static bool WriteState(string key, object value)
+    {
+        HttpSessionState s = CurrentSession;
+        if (s == null) return false;
+        s[key] = value;
+        return true;
+    }
+
+    public static ArrayList Elements
+    {
+        get
+        {
+            HttpSessionState s = CurrentSession;
+            if (s == null) return _elements;
+            ArrayList l = s["TrafficData.Elements"] as ArrayList;
+            if (l == null) { l = new ArrayList(); s["TrafficData.Elements"] = l; }
+            return l;
+        }
+        set { if (!WriteState("TrafficData.Elements", value)) _elements = value; }
+    }
+
+    public static int MeasurementType
+    {
+        get { return ReadState("TrafficData.MeasurementType", _measurementType); }
+        set { if (!WriteState("TrafficData.MeasurementType", value)) _measurementType = value; }
+    }
+
+    public static int SelectionType
+    {
+        get { return ReadState("TrafficData.SelectionType", _selectionType); }
+        set { if (!WriteState("TrafficData.SelectionType", value)) _selectionType = value; }
+    }
+
+    public static DateTime SelectedDate
+    {
+        get { return ReadState("TrafficData.SelectedDate", _selectedDate); }
+        set { if (!WriteState("TrafficData.SelectedDate", value)) _selectedDate = value; }
+    }
+
+    private static string iFrameParameters
+    {
+        get { return ReadState("TrafficData.iFrameParameters", _iFrameParametersState); }
+        set { if (!WriteState("TrafficData.iFrameParameters", value)) _iFrameParametersState = value; }
+    }
+
+    private static string MeasureTitle
+    {
+        get { return ReadState("TrafficData.MeasureTitle", _measureTitle); }
+        set { if (!WriteState("TrafficData.MeasureTitle", value)) _measureTitle = value; }
+    }
 
     protected enum ElementTypes
     {
