@@ -80,9 +80,9 @@ public class TreeGrid
         xml.Append(", \"_level\":");
         xml.Append(node.Level);
         xml.Append(", \"ref\":\"");
-        xml.Append(node.Reference);
+        xml.Append(EscapeJSON(node.Reference));
         xml.Append("\", \"name\":\"");
-        xml.Append(node.Name);
+        xml.Append(EscapeJSON(node.Name));
         xml.Append("\", \"labelvisible\": false");
         xml.Append(", \"visible\": true, \"editable\": false, \"_parent\":");
         xml.Append(node.Parent != null ? node.Parent.ID.ToString() : "null" );
@@ -99,8 +99,8 @@ public class TreeGrid
         // Each attribute becomes an extra string property after the fixed ones.
         foreach (KeyValuePair<string, string> kvp in node.Attributes)
         {
-            xml.Append(", \"" + kvp.Key +  "\":\"");
-            xml.Append(kvp.Value);
+            xml.Append(", \"" + EscapeJSON(kvp.Key) +  "\":\"");
+            xml.Append(EscapeJSON(kvp.Value));
             xml.Append("\"");
         }
         
@@ -116,6 +116,23 @@ public class TreeGrid
         }
 
         return xml.ToString();
+    }
+
+    private static string EscapeJSON(string s)
+    {
+        if (s == null) return "";
+        StringBuilder sb = new StringBuilder(s.Length);
+        foreach (char c in s)
+        {
+            if (c == '"') sb.Append("\\\"");
+            else if (c == '\\') sb.Append("\\\\");
+            else if (c == '\n') sb.Append("\\n");
+            else if (c == '\r') sb.Append("\\r");
+            else if (c == '\t') sb.Append("\\t");
+            else if (c < ' ') sb.Append("\\u" + ((int)c).ToString("x4"));
+            else sb.Append(c);
+        }
+        return sb.ToString();
     }
 
     /// <summary>
