@@ -272,7 +272,7 @@ public partial class Controls_UserMemo : System.Web.UI.UserControl
 
                 // cast the item to a linkbutton.
                 LinkButton lnb = (LinkButton)e.Item.FindControl("lnbItem");
-                lnb.Text = (string)((Hashtable)e.Item.DataItem)["title"];
+                lnb.Text = HttpUtility.HtmlEncode((string)((Hashtable)e.Item.DataItem)["title"]);
                 lnb.ToolTip = (string)((Hashtable)e.Item.DataItem)["title"];
                 lnb.OnClientClick = "openRecent('" + Util.ToJSString(sType) + "','" + Util.ToJSString((string)((Hashtable)e.Item.DataItem)["title"]) + "','" + Util.ToJSString((string)((Hashtable)e.Item.DataItem)["url"]) + "');return false;";
             }
