@@ -121,17 +121,19 @@ public partial class VideoPlayer : OMNIAPage
 				int downloadOffset = GetDownloadOffset();
 				int userID = user._iUserID;
 				string period = Request["period"];
+				int camInternalIdValue;
+				string cameraInternalIdScript = int.TryParse(cameraInternalId, out camInternalIdValue) ? camInternalIdValue.ToString() : "null";
 
 				master.RegisterClientScriptResourceInHeader(@"
-                                var cameraId = '" + cameraId + @"';
+                                var cameraId = '" + System.Web.HttpUtility.JavaScriptStringEncode(cameraId) + @"';
                                 var webSocketUrl = '" + webSocketUrl + @"';
                                 var genetecOffsetProtection = '" + genetecOffsetProtection.ToString() + @"';
                                 var genetecOffsetBookmark = '" + genetecOffsetBookmark.ToString() + @"';
                                 var genetecOffsetStartPlaybackVideo = '" + genetecOffsetStartPlaybackVideo.ToString() + @"';
-                                var selectedVideoDateString = '" + selectedVideoDateString + @"';
+                                var selectedVideoDateString = '" + System.Web.HttpUtility.JavaScriptStringEncode(selectedVideoDateString) + @"';
                                 var isCameraShowPtz = '" + showPtz.ToString() + @"';
-                                var period = '" + period + @"';
-                                var cameraInternalId = " + cameraInternalId + @";
+                                var period = '" + System.Web.HttpUtility.JavaScriptStringEncode(period) + @"';
+                                var cameraInternalId = " + cameraInternalIdScript + @";
                                 var configDuration = " + configDuration.ToString() + @";
 
                                 var isSnapshot = " + isSnapshot.ToString() + @";
