@@ -65,7 +65,7 @@ public partial class VideoStreamingSelector : OMNIAPage
         try
         {
             string ip;
-            ip = System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] ?? System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
+            ip = System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
 
             if (ip == "::1")
             {
@@ -93,7 +93,7 @@ public partial class VideoStreamingSelector : OMNIAPage
         try
         {
             string ip;
-            ip = System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] ?? System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
+            ip = System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
 
             if (ip == "::1")
             {
@@ -123,7 +123,7 @@ public partial class VideoStreamingSelector : OMNIAPage
         try
         {
             string ip;
-            ip = System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] ?? System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
+            ip = System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
             if (ip == "::1")
             {
                 ip = "192.168.1.47";
