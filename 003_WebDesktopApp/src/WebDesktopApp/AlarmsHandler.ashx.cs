@@ -439,6 +439,8 @@ namespace WebDesktopApp
 
             //Instantiate WCF service and configuration ws proxy
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient omniaCommunicationService = new OmniaCommunicationService.ServerWSContractsClient();
+            try
+            {
             WS_Access.User currentUser = (WS_Access.User)HttpContext.Current.Session["currentUser"];
             WS_Configuration.WS_Configuration configServices = new WS_Configuration.WS_Configuration();
 
@@ -500,6 +502,11 @@ namespace WebDesktopApp
 
 
             return JsonConvert.SerializeObject(jresponse);
+            }
+            finally
+            {
+                CloseProxy(omniaCommunicationService);
+            }
         }
 
         private string getAvailableAlarms(int controllerId)
@@ -1492,6 +1499,8 @@ namespace WebDesktopApp
         {
             //Instantiate WCF service and configuration ws proxy
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient omniaCommunicationService = new OmniaCommunicationService.ServerWSContractsClient();
+            try
+            {
             WS_Access.User currentUser = (WS_Access.User)HttpContext.Current.Session["currentUser"];
             // The configuration service translates controller ids into the external codes the WCF
             // contract requires.
@@ -1560,6 +1569,26 @@ namespace WebDesktopApp
                 jobj.Add("result", false);
 
             return JsonConvert.SerializeObject(jobj);
+            }
+            finally
+            {
+                CloseProxy(omniaCommunicationService);
+            }
+        }
+
+        private static void CloseProxy(ICommunicationObject proxy)
+        {
+            try
+            {
+                if (proxy.State == CommunicationState.Faulted)
+                    proxy.Abort();
+                else
+                    proxy.Close();
+            }
+            catch
+            {
+                proxy.Abort();
+            }
         }
 
         private int GetRequestId()
