@@ -24,7 +24,7 @@ namespace WebDesktopApp.Classes
         private string _sWordName;// Word Sheet Name to Display In Word
         private string _sWordFileName;// Word FileName
         private HttpResponse _response;
-        private static HttpContext _context;
+        private HttpContext _context;
         private int _progress = 0;
         private bool _bIsMultiThread = false;
         private bool _isobject;
@@ -170,7 +170,7 @@ namespace WebDesktopApp.Classes
 
 
 
-        private static void SaveDOCX(string fileName, string BodyText, bool IncludeHTML)
+        private void SaveDOCX(string fileName, string BodyText, bool IncludeHTML)
         {
             string strWordNMSP = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
             XmlDocument MyXML = new XmlDocument();
@@ -202,7 +202,7 @@ namespace WebDesktopApp.Classes
             string sFilePath;
 
             string downloadDir = HttpContext.Current.Server.MapPath("~/Downloads/");
-            sFilePath = System.IO.Path.Combine(downloadDir, "doc.docx");
+            sFilePath = System.IO.Path.Combine(downloadDir, fileName + "_" + Guid.NewGuid().ToString("N") + ".docx");
 
             using (Package oPackage = Package.Open(sFilePath, FileMode.Create))
             {
@@ -243,7 +243,8 @@ namespace WebDesktopApp.Classes
                 string timeStamp = DateTime.Now.ToString("hhmmssffffff");
                 _context.Response.ContentType = "application/vnd.openxmlformats-officedocument.wordprocessingml.document";
                 _context.Response.AppendHeader("Content-Disposition", "attachment; filename=doc" + timeStamp + ".docx");
-                _context.Response.WriteFile(sFilePath);
+                _context.Response.WriteFile(sFilePath, true);
+                File.Delete(sFilePath);
                 // Ending the response aborts the request thread, so code after this call in the
                 // caller does not run.
                 _context.Response.End();
@@ -434,8 +435,8 @@ namespace WebDesktopApp.Classes
 
                 model.latitude = mapCenter.Latitude;
                 model.longitude = mapCenter.Longitude;
-                model.type = dt2_5.Rows[0]["eventTypeId"];
-                model.subtype = dt2_5.Rows[0]["eventSubtypeId"];
+                model.type = (dt2_5 != null && dt2_5.Rows.Count > 0) ? dt2_5.Rows[0]["eventTypeId"] : null;
+                model.subtype = (dt2_5 != null && dt2_5.Rows.Count > 0) ? dt2_5.Rows[0]["eventSubtypeId"] : null;
 
                 DataTable report = wsM.GetIncidentReport(_dtMyDataTable.Rows[0]["ActivationID"].ToString());
 
@@ -448,12 +449,16 @@ namespace WebDesktopApp.Classes
                 var base64String = GetBase64(second2Data);
 
                 var image = new Bitmap(DownloadImageFromUrl(url));
+                Bitmap newimage = image;
+                if (model.type != null)
+                {
                 // The icon file name comes from the event type and subtype, with ".gif" appended.
                 var mainimg = _context.Server.MapPath("./UI/images/types/gartatro/events/") + (string)wsIcon.GetEventIcon(model.type, model.subtype) + ".gif";
                 Bitmap bigImg = new Bitmap(mainimg);
                 // The icon's top-left corner is drawn at the map centre, so for an 800x600 map it
                 // sits at (400, 300).
-                Bitmap newimage = Superimpose(image, bigImg, Convert.ToInt32(model.width) / 2, Convert.ToInt32(model.height) / 2);
+                newimage = Superimpose(image, bigImg, Convert.ToInt32(model.width) / 2, Convert.ToInt32(model.height) / 2);
+                }
                 byte[] b = ImageToByte(newimage);
 
                 var base64StringMap = GetBase64(b);
@@ -481,7 +486,7 @@ namespace WebDesktopApp.Classes
 
                         // Uses the first report row only. Field<String> throws for non-string
                         // columns, and a null value removes the placeholder.
-                        xmlPath = xmlPath.Replace("{" + d.ColumnName + "}", report.Rows[0].Field<String>(d.ColumnName));
+                        xmlPath = xmlPath.Replace("{" + d.ColumnName + "}", sanitizer.Sanitize(report.Rows[0].Field<String>(d.ColumnName) ?? ""));
 
                     }
 
