@@ -98,7 +98,9 @@ namespace WebDesktopApp.Classes
                 Type type = Type.GetType(typeName + ", " + assemblyName, false);
                 if (type == null) return null;
                 Type element = type.IsArray ? type.GetElementType() : type;
-                if (element.Assembly == typeof(DataTable).Assembly || element.IsPrimitive || element.IsEnum
+                if (element == typeof(DataTable) || element == typeof(PropertyCollection)
+                    || (element.Assembly == typeof(DataTable).Assembly && element.Namespace == "System.Data.SqlTypes")
+                    || element.IsPrimitive || element.IsEnum
                     || element == typeof(string) || element == typeof(decimal) || element == typeof(DateTime)
                     || element == typeof(DateTimeOffset) || element == typeof(TimeSpan) || element == typeof(Guid) || element == typeof(Version)
                     || element == typeof(object) || element == typeof(System.Collections.ArrayList)
