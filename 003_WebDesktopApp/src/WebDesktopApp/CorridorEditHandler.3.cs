@@ -80,7 +80,7 @@ namespace WebDesktopApp
                             break;
                     }
 
-                    if (condition != null)
+                    if (condition != null && !string.IsNullOrEmpty(field))
                         conditions.Add(condition);
                 }
             }
