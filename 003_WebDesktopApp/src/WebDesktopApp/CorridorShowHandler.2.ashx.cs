@@ -181,7 +181,7 @@ namespace WebDesktopApp
             String lastcoordinate = _context.Request["lastcoordinate"];
             Int32.TryParse(_context.Request["IsAuxiliary"], out IsAuxiliary);
             String IsEntryOrTurn = _context.Request["IsEntryOrTurn"];
-            Int32.TryParse(_context.Request["MaxArcPositionAuxiliary"], out MaxArcPositionAuxiliary);
+            if (!Int32.TryParse(_context.Request["MaxArcPositionAuxiliary"], out MaxArcPositionAuxiliary)) MaxArcPositionAuxiliary = -1;
 
             // The web service receives "" rather than null when IsEntryOrTurn is absent.
             if (IsEntryOrTurn == null)
@@ -839,9 +839,9 @@ namespace WebDesktopApp
                     {
                         String dectionLocationText = queryRow["ParameterName"] as String;
 
-                        Regex v1P = new System.Text.RegularExpressions.Regex(@"\w*_\d*");
-                        // The pattern has no anchors and both quantifiers accept zero characters,
-                        // so any name that contains an underscore takes this branch.
+                        Regex v1P = new System.Text.RegularExpressions.Regex(@"^[^_]*_[0-9]+(_|$)");
+                        // The pattern requires only digits between the first underscore and the
+                        // next underscore or the end, so only such names take this branch.
                         if (v1P.IsMatch(dectionLocationText))
                         {
 
