@@ -89,9 +89,9 @@ namespace WebDesktopApp
 									condition = property + (conditions[i]["operator"].Value as string) + "'" + (date).ToString("yyyy-MM-dd") + "'";
 									break;
 								case "=":
-									// "=" covers the chosen day, from its midnight up to and
-									// including midnight of the next day.
-									condition = "(" + property + " >= '" + (date).ToString("yyyy-MM-dd") + "' AND " + property + "<='" + (date.AddDays(1)).ToString("yyyy-MM-dd") + "')";
+									// "=" covers the chosen day, from its midnight up to but
+									// not including midnight of the next day.
+									condition = "(" + property + " >= '" + (date).ToString("yyyy-MM-dd") + "' AND " + property + "<'" + (date.AddDays(1)).ToString("yyyy-MM-dd") + "')";
 									break;
 								default:
 									break;
