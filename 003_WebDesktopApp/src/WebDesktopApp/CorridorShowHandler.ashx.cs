@@ -902,6 +902,7 @@ namespace WebDesktopApp
             catch (Exception ex)
             {
                 noException = false;
+                _context.Response.StatusCode = 500;
             }
 
             _context.Response.ContentType = "application/json";
