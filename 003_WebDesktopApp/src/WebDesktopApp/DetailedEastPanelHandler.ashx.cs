@@ -25,13 +25,15 @@ namespace WebDesktopApp
 
                Bitmap img;
 
-                img = new Bitmap(context.Server.MapPath(path_img));
+                using (img = new Bitmap(context.Server.MapPath(path_img)))
+                {
 
                  
 
                     img.Save(context.Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                    _context.Response.Write(img);
+                    _context.Response.Flush();
+                }
                 
             
             }
