@@ -235,7 +235,7 @@ namespace WebDesktopApp {
                         Classes.DynamicContentCategoryManager dynamicContentCategoryManager = new Classes.DynamicContentCategoryManager();
                         if (!dynamicContentCategoryManager.InsertOrUpdateDynamicContent(description, categoryId, textContent, contentId, dynamicContentGUID, leftValue, comparison, rightValue, textConditionalContent)) {
                             resultJson = "{'message':'error writing data'}";
-                            context.Response.Status = "500";
+                            context.Response.StatusCode = 500;
                         }
 
                         break;
@@ -280,7 +280,7 @@ namespace WebDesktopApp {
                 context.Response.Write(resultJson);
             } catch (Exception) {
                 // Every exception ends as status 500 with no message in the body.
-                context.Response.Status = "500";
+                context.Response.StatusCode = 500;
             }
         }
 
