@@ -23,7 +23,7 @@ namespace WebDesktopApp
 
             if (orderFilter.Count > 0)
             {
-                return string.Join(" AND ", (String[])orderFilter.ToArray(typeof(string)));
+                return string.Join(", ", (String[])orderFilter.ToArray(typeof(string)));
             }
             return null;
         }
