@@ -119,9 +119,10 @@ namespace WebDesktopApp
                 {
                     if (!dt.Columns.Contains(key))
                     {
-                        // Columns added by name are typed as string, so dates and other values are
-                        // stored as text.
-                        dt.Columns.Add(key);
+                        // Each column takes the type of the first value seen for it, so dates are
+                        // stored as dates.
+                        var value = ((IDictionary<String, Object>)d)[key];
+                        dt.Columns.Add(key, value != null ? value.GetType() : typeof(string));
                     }
                 }
             }
