@@ -43,8 +43,8 @@ namespace WebDesktopApp
             if (sortConditionsList.Count > 0)
             {
                 // For example, entries {"property":"Name","direction":"desc"} and
-                // {"property":"Id"} give "Name desc AND Id ".
-                return string.Join(" AND ", (string[])sortConditionsList.ToArray(typeof(string)));
+                // {"property":"Id"} give "Name desc, Id ".
+                return string.Join(", ", (string[])sortConditionsList.ToArray(typeof(string)));
             }
             else
                 return null;
