@@ -83,7 +83,7 @@ namespace WebDesktopApp
                                     // day on D still match.
                                     string add_filter = "(" + property + " >= #" + filter_date.ToString("yyyy-MM-dd") + "#";
                                     add_filter += " AND ";
-                                    add_filter += property + "<=#" + filter_date.AddDays(1).ToString("yyyy-MM-dd") + "#)";
+                                    add_filter += property + "<#" + filter_date.AddDays(1).ToString("yyyy-MM-dd") + "#)";
                                     condition = add_filter;
                                     break;
                             }
