@@ -719,6 +719,7 @@ namespace WebDesktopApp
             {
                 foreach (EHParameterItem itm in data.parameter.List)
                 {
+                    string filepathtosave = itm.parameterHiddenValue;
                     if (itm.parameterTypeID == 4)
                     {
                         try
@@ -737,9 +738,12 @@ namespace WebDesktopApp
                                     System.IO.File.Delete(pathtomoveto);
                                 }
                                 System.IO.File.Move(pathtomovefrom, pathtomoveto);
+
+                                //save in database only file path
+                                filepathtosave = System.IO.Path.GetFullPath(pathtomoveto);
                             }
 
-                            if (!conf.AddControllerParameterValue(controllerId, itm.controllerParameterID, itm.parameterValue + "|" + itm.parameterHiddenValue))
+                            if (!conf.AddControllerParameterValue(controllerId, itm.controllerParameterID, itm.parameterValue + "|" + filepathtosave))
                             {
                                 sb.Append("+Update controller parameter value");
                             }
