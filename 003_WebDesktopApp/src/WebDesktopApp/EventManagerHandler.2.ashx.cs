@@ -766,15 +766,6 @@ namespace WebDesktopApp
 
                         string[] eventCodes = eventMerge.Split(',');
 
-                        if (eventCodes.Length > 1)
-                        {
-                            for (int c = 0; c < eventCodes.Length; c++)
-                            {
-                                _trafficEventManagerClient.Merge(identifier, eventCodes[c]);
-                                _trafficEventManagerClient.DiscardMergeEvent(eventCodes[c]);
-                            }
-                        }
-
                         int? eventAssigneeIdNullable = eventAssigneeId;
 
                         if (eventAssigneeId == 0 || eventAssigneeId == -1)
@@ -813,8 +804,13 @@ namespace WebDesktopApp
 
                             resultBool = instanceCreationResult.IsSuccess;
 
-                            if (eventCodes.Length > 1)
+                            if (resultBool && eventCodes.Length > 1)
                             {
+                                for (int c = 0; c < eventCodes.Length; c++)
+                                {
+                                    _trafficEventManagerClient.Merge(identifier, eventCodes[c]);
+                                    _trafficEventManagerClient.DiscardMergeEvent(eventCodes[c]);
+                                }
                                 var allEvents = String.Join(",", eventCodes);
                                 ws.MergeBookmarks(allEvents, instanceCreationResult.EventCode);
                             }
@@ -1171,10 +1167,10 @@ namespace WebDesktopApp
                                     if (row[table.Columns[c]] != DBNull.Value) {
                                         if (DateTime.TryParse(row[table.Columns[c]].ToString(), out var date)) {
                                             var res = string.Format("{0:d/M/yyyy HH:mm:ss}", date);
-                                            rootObj.Add(table.Columns[c].ToString(), date);
+                                            rootObj[table.Columns[c].ToString()] = date;
                                         }
                                         else {
-                                            rootObj.Add(table.Columns[c].ToString(), row[table.Columns[c]].ToString());
+                                            rootObj[table.Columns[c].ToString()] = row[table.Columns[c]].ToString();
                                         }
                                     }
                                 }
@@ -1183,8 +1179,8 @@ namespace WebDesktopApp
                                     .Select(r => new { arcId = r.Field<int?>("arcIdElem"), laneBitmask = r.Field<string>("lanesBitmask"), roadName = r.Field<string>("roadName") }).Where(item => item.arcId != null && item.laneBitmask != null).ToList();
                                 arcInfos.AddRange(list);
 
-                                rootObj.Add("arcObj", JsonConvert.SerializeObject(list));
-                                rootObj.Add("arcIds", JToken.Parse("[" + string.Join(",", instanceArcIds) + "]"));
+                                rootObj["arcObj"] = JsonConvert.SerializeObject(list);
+                                rootObj["arcIds"] = JToken.Parse("[" + string.Join(",", instanceArcIds) + "]");
                             }
                             
                             _context.Response.ContentType = "application/json; charset=utf-8";
