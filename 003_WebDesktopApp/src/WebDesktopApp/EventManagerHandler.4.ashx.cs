@@ -92,7 +92,7 @@ namespace WebDesktopApp
 
                         // "lt" and "gt" map to BEFORE and AFTER; any operator not listed,
                         // including a missing one, becomes CONTAINS.
-                        switch ((string)filterConditions[i]["operator"].Value)
+                        switch ((string)filterConditions[i]["operator"]?.Value)
                         {
                             case "eq":
                                 {
