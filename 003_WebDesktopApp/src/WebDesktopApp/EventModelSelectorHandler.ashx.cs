@@ -40,9 +40,11 @@ namespace WebDesktopApp
                     int idModel = 0;
                     int.TryParse(context.Request["idModel"], out idModel);
                     // int.TryParse writes 0 to its out argument when the parameter is missing or
-                    // not a number, so the -1 initial values never reach the paging step.
+                    // not a number, so the -1 initial values never reach the paging step. A missing
+                    // or non-numeric limit returns every row from start onwards.
                     int.TryParse(context.Request["start"], out start);
-                    int.TryParse(context.Request["limit"], out limit);
+                    if (!int.TryParse(context.Request["limit"], out limit))
+                        limit = int.MaxValue;
 
                     List<Filter> filters = new List<Filter>();
                     // This parameter is expected as a JSON array of objects such as
