@@ -162,7 +162,7 @@ namespace WebDesktopApp
                 doubles[0] = double.Parse(sX, CultureInfo.InvariantCulture);
                 doubles[1] = double.Parse(sY, CultureInfo.InvariantCulture);
                 ICoordinateTransformation converter = Global.GetCoordinateConverter();
-                if (!sX.Contains('.') || !sY.Contains('.'))
+                if (!sX.Contains('.') && !sY.Contains('.'))
                 {
                     sX = sX.Replace(".", ",");
                     sY = sY.Replace(".", ",");
