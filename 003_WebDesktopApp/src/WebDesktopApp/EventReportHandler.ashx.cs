@@ -721,7 +721,7 @@ namespace WebDesktopApp
                     propertyName = "EVI.eventTitle";
                     break;
                 case "EventThirdPartyAgency":
-                    propertyName = "ETA.Description AS eventThirdPartyAgency";
+                    propertyName = "ETA.Description";
                     break;
                 case "Notes":
                     propertyName = "EVI.Notes";
