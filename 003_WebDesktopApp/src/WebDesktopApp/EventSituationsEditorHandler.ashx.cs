@@ -52,8 +52,8 @@ namespace WebDesktopApp
                             nat.WeekDayMask = (int)dr["WeekDayMask"];
                             nat.Models = null;
 
-                            var dates = events.EventSituationsDateData(idSituation);
-                            var times = events.EventSituationsTimeData(idSituation);
+                            var dates = events.EventSituationsDateData(nat.idSituation);
+                            var times = events.EventSituationsTimeData(nat.idSituation);
                             if (dates.Rows.Count > 0) nat.Dates = new NTime[dates.Rows.Count];
                             if (times.Rows.Count > 0) nat.Times = new NTime[times.Rows.Count];
 
