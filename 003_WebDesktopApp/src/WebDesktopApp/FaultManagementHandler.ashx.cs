@@ -192,7 +192,7 @@ namespace WebDesktopApp
                         if (cGO.cid > 0)
                         {
                             bool result = UpdateSchedule(cGO);
-                            jsonTreeAreasData = $"{{response: {result}}}";
+                            jsonTreeAreasData = $"{{response: {(result ? "true" : "false")}}}";
                         }
                         else
                         {
@@ -1349,8 +1349,8 @@ namespace WebDesktopApp
             {
                 DataRow errors = dtConfigs.Rows[i];
                 JObject jObject = new JObject();
-                // This id is the three values joined without separators.
-                jObject.Add("id", NullToBlank(errors["AreaID"]) + NullToBlank(errors["ServiceLevelID"]) + NullToBlank(errors["GroupID"]));
+                // This id is the three values joined with dashes.
+                jObject.Add("id", NullToBlank(errors["AreaID"]) + "-" + NullToBlank(errors["ServiceLevelID"]) + "-" + NullToBlank(errors["GroupID"]));
                 jObject.Add("areaid", NullToBlank(errors["AreaID"]));
                 jObject.Add("servicelevelid", NullToBlank(errors["ServiceLevelID"]));
                 jObject.Add("groupid", NullToBlank(errors["GroupID"]));
