@@ -43,7 +43,7 @@ namespace WebDesktopApp
 
             String AcceptEncoding = context.Request.Headers.Get("Accept-Encoding");
 
-            if (AcceptEncoding != null && !context.Request.UserAgent.Contains("MSIE 6."))
+            if (AcceptEncoding != null && !(context.Request.UserAgent ?? "").Contains("MSIE 6."))
             {
                 Stream prevUncompressedStream = context.Response.Filter;
                 AcceptEncoding = AcceptEncoding.ToLower();
