@@ -148,8 +148,8 @@ namespace WebDesktopApp
                         _context.Response.End();
                         return;
                     }
-                    saveWorkspace(workSpaceObject);
-                    result.Add("result", true);
+                    bool saved = saveWorkspace(workSpaceObject);
+                    result.Add("result", saved);
                     strReturn = JsonConvert.SerializeObject(result);
                     _context.Response.Write(strReturn);
                     _context.Response.End();
@@ -1012,6 +1012,7 @@ namespace WebDesktopApp
                                 elemento.CameraCode = row["CameraCode"] as string;
                                 elemento.ClassSeverityDescription = row["ClassSeverityDescription"] as string;
                                 elemento.ClassSeverityColor = row["ClassSeverityColor"] as string;
+                                elemento.Severity = row["Severity"] as int? ?? 0;
                                 elemento.EventIcon = row["EventIcon"] as string;
                                 elemento.Description = row["Description"] as string;
                                 elemento.EventCode = row["EventCode"] as string;
@@ -1582,7 +1583,7 @@ namespace WebDesktopApp
             {
                 return null;
             }
-            Bookmark resultBookmark = new Bookmark();
+            Bookmark resultBookmark = null;
             for (int i = 0; i < bookmarkTable.Rows.Count; i++)
             {
                 resultBookmark = DataRowToBookmark(bookmarkTable.Rows[i]);
@@ -1614,7 +1615,7 @@ namespace WebDesktopApp
                 string tags = bookmarkResult.Tags == null ? "" : ParseTags(bookmarkResult.Tags);
 
 
-                int bookmarkID = wsAccess.InsertBookmark(bookmarkResult.CameraInfo.CameraID, tags, bookmarkResult.Notes, bookmarkResult.EventInfo.EventCode, isProtected, bookmarkDate, fromProtection, toProtection, bookmarkResult.Snapshot);
+                int bookmarkID = wsAccess.InsertBookmark(bookmarkResult.CameraInfo.CameraID, tags, bookmarkResult.Notes, bookmarkResult.EventInfo?.EventCode ?? string.Empty, isProtected, bookmarkDate, fromProtection, toProtection, bookmarkResult.Snapshot);
                 if (bookmarkID <= 0)
                 {
                     return null;
