@@ -117,7 +117,7 @@ namespace WebDesktopApp
 
                 StringBuilder fullRequestBuilder = new StringBuilder(256);
 
-                fullRequestBuilder.Append(_mapURI + "&OPERATION=" + requestTunnel["operation"].ToUpper() + "&VERSION=1.2.0&MAPDEFINITION=" + _mapDefinition + "&BASEMAPLAYERGROUPNAME=" + _baseLayerGroupname + "&tilecol=" + _tileCol.ToString() + "&tilerow=" + _tileRow.ToString()  + "&scaleindex=" + _scaleIndex.ToString());
+                fullRequestBuilder.Append(_mapURI + "&OPERATION=" + requestTunnel["operation"].ToUpper() + "&VERSION=1.2.0&MAPDEFINITION=" + Uri.EscapeDataString(_mapDefinition) + "&BASEMAPLAYERGROUPNAME=" + Uri.EscapeDataString(_baseLayerGroupname) + "&tilecol=" + _tileCol.ToString() + "&tilerow=" + _tileRow.ToString()  + "&scaleindex=" + _scaleIndex.ToString());
 
                 context.Response.ContentType = _contentType;
 
@@ -125,7 +125,10 @@ namespace WebDesktopApp
 
                 if (!string.IsNullOrEmpty(fullUrl))
                 {
-                    Bitmap bmpFile = new Bitmap(WebRequest.Create(fullUrl).GetResponse().GetResponseStream());
+                    using (WebResponse tileResponse = WebRequest.Create(fullUrl).GetResponse())
+                    using (Stream tileStream = tileResponse.GetResponseStream())
+                    {
+                    Bitmap bmpFile = new Bitmap(tileStream);
                     
                     string style = context.Request["style"];
 
@@ -141,6 +144,7 @@ namespace WebDesktopApp
                     context.Response.BinaryWrite(imageBytes);
                     context.Response.Flush();
                     bmpFile.Dispose();
+                    }
                 }
                 else
                 {
