@@ -96,7 +96,7 @@ namespace WebDesktopApp
 								start=""" + DateTimeToString(((DateTime[])gaps[i])[0]) + @""" 
 								end=""" + DateTimeToString(((DateTime[])gaps[i])[1]) + @"""
 								isDuration=""true""
-								color=""#0a0""
+								color=""" + myDic[((DateTime[])gaps[i])[0]] + @"""
 								tapeImage=""Img/blue_stripes.png""
 								tapeRepeat=""repeat""  
 								> 
