@@ -244,7 +244,7 @@ namespace WebDesktopApp
                     }
                     else
                     {
-                        packet.Append("{'text':'" + ((alarmtypes.Rows[i]["TYPEDESCR"].ToString() == "System") ? (string)HttpContext.GetGlobalResourceObject("MenuResources", "System") : alarmtypes.Rows[i]["TYPEDESCR"].ToString()) + "','id':'" + alarmtypes.Rows[i]["ID"].ToString() + "',icon:'Img/silk/icons/bullet_black.png',leaf:true}");
+                        packet.Append("{'text':'" + ((alarmtypes.Rows[i]["TYPEDESCR"].ToString() == "System") ? (string)HttpContext.GetGlobalResourceObject("MenuResources", "System") : HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(alarmtypes.Rows[i]["TYPEDESCR"].ToString()))) + "','id':'" + alarmtypes.Rows[i]["ID"].ToString() + "',icon:'Img/silk/icons/bullet_black.png',leaf:true}");
                     }
                     // A comma after every row is valid because the "Unassigned" leaf always
                     // follows.
