@@ -177,7 +177,7 @@ namespace WebDesktopApp
 
         private HttpContext _context;
 
-        public bool IsReusable { get { return true; } }
+        public bool IsReusable { get { return false; } }
 
         public void ProcessRequest(HttpContext context)
         {
@@ -300,7 +300,18 @@ namespace WebDesktopApp
                     var currentUser = (WebDesktopApp.WS_Access.User)System.Web.HttpContext.Current.Session["currentUser"];
                     var wsconf = new WebDesktopApp.WS_Configuration.WS_Configuration();
                     if (currentUser == null)
-                       areaIdList = wsconf.GetUserAreas(int.Parse(_context.Request["user"])); 
+                    {
+                        // Without a session only an export is served (OmniaGridHandler), for the user
+                        // whose userID and sessionID pair is current.
+                        int userId;
+                        if (!int.TryParse(_context.Request["userID"], out userId) || _context.Request["sessionID"] == null
+                            || !new WebDesktopApp.WS_Access.WS_Access2().CheckCurrentAccessByUserAndSession(userId, _context.Request["sessionID"]))
+                        {
+                            _context.Response.StatusCode = 401;
+                            return;
+                        }
+                        areaIdList = wsconf.GetUserAreas(userId);
+                    }
                     else
                         areaIdList = wsconf.GetUserAreas(currentUser._iUserID);
                     List<string> list = new List<string>();
