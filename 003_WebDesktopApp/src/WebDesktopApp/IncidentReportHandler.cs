@@ -255,8 +255,8 @@ namespace WebDesktopApp
                             jsonObject.bbox = mapBbox;
                             jsonObject.latitude = mapPoint.Latitude;
                             jsonObject.longitude = mapPoint.Longitude;
-                            jsonObject.type = dtEvent.Rows[0]["eventTypeId"];
-                            jsonObject.subtype = dtEvent.Rows[0]["eventSubtypeId"];
+                            jsonObject.type = (dtEvent != null && dtEvent.Rows.Count > 0) ? dtEvent.Rows[0]["eventTypeId"] : null;
+                            jsonObject.subtype = (dtEvent != null && dtEvent.Rows.Count > 0) ? dtEvent.Rows[0]["eventSubtypeId"] : null;
 
                             incReportResult = (string)JsonConvert.SerializeObject(jsonObject);
                             break;
