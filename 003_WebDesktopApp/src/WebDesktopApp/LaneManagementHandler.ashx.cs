@@ -450,13 +450,12 @@ namespace WebDesktopApp
                     // false. A red cross on an exit lane module changes nothing.
                     var numberOfClosedLanes = modulesPanel.Modules.Count(m => m.ImgTag.Equals("LC_RED_CROSS") && lanesModules.Contains(m.ModuleId));
                     var numberOfOperationalLanes = totalSidesWithoutExits - numberOfClosedLanes;
-                    // Returning here leaves the whole method, so one panel without a street
-                    // reference means no lane events are sent for any panel, including those
-                    // already collected.
+                    // A panel without a street reference is skipped, and lane events are still
+                    // sent for the other panels.
                     var streetReference = wsGartatro.GetOptimaStreeReference(modulesPanel.PanelId).AsEnumerable().FirstOrDefault();
                     if (streetReference == null)
                     {
-                        return;
+                        continue;
                     }
                     var laneOpenEvt = new LaneOpenedEvt()
                     {
