@@ -814,7 +814,8 @@ namespace WebDesktopApp
                     }                
                     else if (childNode.Name == "provider")
                     {
-                        groupProvider.Providers.Add(GetProvider(childNode));
+                        Provider provider = GetProvider(childNode);
+                        if (provider.Code != null) groupProvider.Providers.Add(provider);
                     }
                 }
 
