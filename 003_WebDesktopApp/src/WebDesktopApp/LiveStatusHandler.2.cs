@@ -232,7 +232,7 @@ namespace WebDesktopApp
 
         private static string GetDBColumnName(string filerColumnName, string source, string urlDiagnosticGatewayApiAddress)
         {
-            if (!string.IsNullOrEmpty(urlDiagnosticGatewayApiAddress))
+            if (!string.IsNullOrEmpty(urlDiagnosticGatewayApiAddress) || filerColumnName == null)
             {
                 return filerColumnName;
             }
