@@ -286,6 +286,11 @@ namespace WebDesktopApp
                     {
                         dt = ws_search.SOGetVideoAlarmTypeList();
                     }
+                    else
+                    {
+                        dt.Columns.Add(new DataColumn(id, typeof(int)));
+                        dt.Columns.Add(new DataColumn(value, typeof(string)));
+                    }
                     DataRow drAlarmType = dt.NewRow();
                     // The Unknown row uses -1 as its key and is added after the fetched alarm
                     // types.
@@ -338,8 +343,11 @@ namespace WebDesktopApp
                     break;
 
                 case "CameraType":
-                    // CopyToDataTable throws when the model list has no rows.
-                    dt = ws_search.SOGetCameraModelList().AsEnumerable().Distinct().CopyToDataTable();
+                    // CopyToDataTable throws when the model list has no rows, so an empty list is
+                    // taken by structure only.
+                    DataTable cameraModels = ws_search.SOGetCameraModelList();
+                    var cameraRows = cameraModels.AsEnumerable().Distinct();
+                    dt = cameraRows.Any() ? cameraRows.CopyToDataTable() : cameraModels.Clone();
                     var cidx2 = dt.Columns.Add("ID", typeof(System.Int32));
                     var idxCamera = 0;
                     // Camera models get positional keys from 0, like the alarm codes, but with no
