@@ -165,8 +165,9 @@ namespace WebDesktopApp
                     //read user from session
                     WS_Access.User currentUser = (WS_Access.User)HttpContext.Current.Session["currentUser"];
                     WS_Configuration.WS_Configuration DB_Configuration = new WS_Configuration.WS_Configuration();
+                    // Without a session this is an export, whose userID the base handler has checked.
                     if (currentUser == null)
-                        dt = DB_Configuration.GetUserAreas(Int32.Parse(_context.Request["user"]));
+                        dt = DB_Configuration.GetUserAreas(Int32.Parse(_context.Request["userID"]));
                     else 
                         dt = DB_Configuration.GetUserAreas(currentUser._iUserID);
 
