@@ -44,7 +44,7 @@ namespace WebDesktopApp
                     dynamic p = new ExpandoObject();
 
                     p.ParameterProgressID = (int)dr["ParameterProgressID"];
-                    p.ParameterName = HttpContext.GetLocalResourceObject("UserActivitiesReport", (string)dr["ParameterName"]).ToString();
+                    p.ParameterName = HttpContext.GetGlobalResourceObject("UserActivitiesReport", (string)dr["ParameterName"]).ToString();
 
                     var paramValue = dr["ParameterValue"];
 
