@@ -160,7 +160,7 @@ namespace WebDesktopApp
 			}
 			catch (Exception ex)
 			{
-				context.Response.Status = "500";
+				context.Response.StatusCode = 500;
 			}
 			context.Response.End();
 		}
