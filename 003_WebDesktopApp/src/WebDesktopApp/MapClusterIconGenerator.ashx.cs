@@ -836,7 +836,7 @@ namespace WebDesktopApp
                     bool showOperativeStatus = true;
                     if (context.Request["showoperativestatus"] != null)
                     {
-                        bool.Parse(context.Request["showoperativestatus"].ToString());
+                        showOperativeStatus = bool.Parse(context.Request["showoperativestatus"].ToString());
                     }
                     //Icon border with operative status color
                     if (showOperativeStatus)
