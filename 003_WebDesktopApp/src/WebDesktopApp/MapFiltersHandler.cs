@@ -144,8 +144,8 @@ namespace WebDesktopApp
 
                     if (filter.type == "date")
                     {
-                        where += "Convert.ToDatetime(" + property + ")";
-                        where += (filter.@operator == "=") ? "=" + DynamicExpressionText.Number(filter.value) : string.Empty;
+                        where += "Convert.ToDateTime(" + property + ")";
+                        where += (filter.@operator == "=") ? "=Convert.ToDateTime(\"" + DynamicExpressionText.Literal(filter.value) + "\")" : string.Empty;
                     }
 
                     if (filter.type == "list")
