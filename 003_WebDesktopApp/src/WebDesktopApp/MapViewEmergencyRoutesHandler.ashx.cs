@@ -93,7 +93,7 @@ namespace WebDesktopApp
 							String description = "";
 							DBNull dbnull = System.DBNull.Value;
 							if (row["Description"] != dbnull)
-								description = (string)row["Description"];
+								description = HttpUtility.JavaScriptStringEncode((string)row["Description"]);
 
 							geoJSON = "";
 							// Invariant culture keeps the decimal point a dot whatever the server
