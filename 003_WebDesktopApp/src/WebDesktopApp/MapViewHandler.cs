@@ -871,9 +871,15 @@ namespace WebDesktopApp
                         foreach (DataRow area in areas.Rows)
                         {
                             int rowAreaId = Convert.ToInt32(area["AreaId"]);
-                            if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan
-                     ("MAPVIEW_ACCESS", OmniaUserRights.OBJECT_TYPE.AREA, rowAreaId))
+                            if (OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan
+                     ("MAPVIEW_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM, rowAreaId))
                             {
+                                if (rowCount > 0)
+                                {
+                                    areaGeoJSON.Append(",");
+                                }
+                                rowCount++;
+
                                 string desc = "";
                                 if (area["Description"] != DBNull.Value)
                                 {
@@ -939,12 +945,6 @@ namespace WebDesktopApp
                                     "\t\t\t\t\t\t\t\t\r\n" +
                                     "\t\t\t\t\t\t\t}");
                             }
-                            if (rowCount < areas.Rows.Count - 1)
-                            {
-                                areaGeoJSON.Append(",");
-                            }
-
-                            rowCount++;
                         }
 
 
@@ -1314,7 +1314,7 @@ namespace WebDesktopApp
                     date = Convert.ToDateTime(filter.Value);
                     if (filter.Op == Filter.OperationEnum.EQUALS)
                     {
-                        whereString = String.Format("({0} = {1}",
+                        whereString = String.Format("({0} >= {1}",
                                 filter.Field,
                                 "'" + date.Year.ToString() + "-" + date.Month.ToString().PadLeft(2, '0') + "-" + date.Day.ToString().PadLeft(2, '0') + " 00:00:00'");
                         whereString += String.Format(" AND {0} <= {1}",
