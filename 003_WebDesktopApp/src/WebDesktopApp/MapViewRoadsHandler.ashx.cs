@@ -28,7 +28,7 @@ namespace WebDesktopApp
                             {
                                 DataRow dr = dtRoadsOverview.Rows[i];
                                 string roadId = dr["RoadID"].ToString();
-                                string roadName = dr["RoadName"].ToString();
+                                string roadName = HttpUtility.JavaScriptStringEncode(dr["RoadName"].ToString());
                                 int roadTrafficValue = int.Parse((dr["TrafficValue"] != DBNull.Value ? dr["TrafficValue"] : 0).ToString());
 
                                 string roadCoordinates = "";
@@ -71,7 +71,7 @@ namespace WebDesktopApp
 		""coordinates"":[ "+ roadCoordinates + @"], ""type"" : ""LineString""
 	},
 	""properties"":{ 
-		""id"": """ + roadId + @""",
+		""id"": """ + HttpUtility.JavaScriptStringEncode(roadId) + @""",
 			""trafficvalue"": " + roadTrafficValue.ToString() + @",
 			""description"": """ + roadName + @"""		
 	");
