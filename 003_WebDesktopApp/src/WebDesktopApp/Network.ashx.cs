@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Configuration;
+using System.Text.RegularExpressions;
 
 namespace WebDesktopApp
 {
@@ -23,7 +24,7 @@ namespace WebDesktopApp
                 case "1":
                     String GartatroUrl = (ConfigurationManager.AppSettings["GartatroNetworkUrl"] != null ) ? ConfigurationManager.AppSettings["GartatroNetworkUrl"].ToString() : "";
                     url = GartatroUrl + ((GartatroUrl.Contains("?")) ? "&" : "?") + context.Request.QueryString.ToString();
-                    url = url.Replace("3857", "900913");
+                    url = Regex.Replace(url, @"(:|%3[aA])3857(?!\d)", "${1}900913");
                     break;
                 case "2":
                     String HereUrl = "http://eu-rseg-tts.inrix.com/RsegTiles/Tile.ashx?";
