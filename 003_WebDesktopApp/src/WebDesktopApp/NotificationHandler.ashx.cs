@@ -277,7 +277,7 @@ namespace WebDesktopApp
       }
       }
 
-      return sort.Count > 0 ? String.Join(" AND ", (string[])sort.ToArray(typeof(string))) : null;
+      return sort.Count > 0 ? String.Join(", ", (string[])sort.ToArray(typeof(string))) : null;
     }
 
     private void getProperResources(ref DataTable grid)
