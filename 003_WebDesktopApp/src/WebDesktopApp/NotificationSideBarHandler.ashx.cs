@@ -501,6 +501,14 @@ namespace WebDesktopApp
                     {
                         var currentUser = (WS_Access.User)context.Session["currentUser"];
                         if (currentUser == null) break;
+                        OmniaUserRights uRights = OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session);
+                        if (!uRights.UserCanAccess("EVENT_ASSIGNMENT"))
+                        {
+                            int assignee = currentUser._iUserID;
+                            if (!string.IsNullOrWhiteSpace(context.Request["userAssignId"])) int.TryParse(context.Request["userAssignId"], out assignee);
+                            DataTable allowed = new WS_Gartatro.WS_Gartatro().GetOmniaUsers(currentUser._iUserID);
+                            if (assignee != currentUser._iUserID && (allowed == null || !allowed.AsEnumerable().Any(r => r["userid"].ToString() == assignee.ToString()))) break;
+                        }
                         UpdateAssigneeEvent(context, currentUser._iUserID);
                     }
                     break;
@@ -1070,6 +1078,12 @@ namespace WebDesktopApp
 
                 if (row["ActionUrl"] != DBNull.Value)
                     oAction.ActionUrl = row["ActionUrl"].ToString();
+
+                if (row.Table.Columns.Contains("IconUrl") && row["IconUrl"] != DBNull.Value)
+                    oAction.IconUrl = row["IconUrl"].ToString();
+
+                if (row.Table.Columns.Contains("IsDefault") && row["IsDefault"] != DBNull.Value)
+                    oAction.IsDefault = Convert.ToInt32(row["IsDefault"]);
 
                 if (string.IsNullOrWhiteSpace(oAction.ActionUrl)) return null;
 
