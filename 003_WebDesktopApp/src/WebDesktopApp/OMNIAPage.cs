@@ -52,7 +52,15 @@ namespace WebDesktopApp
                 strCulture = session["Culture"] as string;
             else
                 strCulture = Thread.CurrentThread.CurrentUICulture.Name;
-            CultureInfo objCulture = new CultureInfo(strCulture);
+            CultureInfo objCulture;
+            try
+            {
+                objCulture = new CultureInfo(strCulture);
+            }
+            catch (ArgumentException)
+            {
+                objCulture = Thread.CurrentThread.CurrentUICulture;
+            }
             
             // arabic cultures use ar-AE with the date format yyyy/MM/dd
             if (objCulture.Name.StartsWith("ar"))
@@ -448,8 +456,13 @@ namespace WebDesktopApp
         [WebMethod(EnableSession = true)]
         public static Object PageServiceRequest(string typeName, string methodName, Object[] args)
         {
+            if (HttpContext.Current == null || HttpContext.Current.Session == null || HttpContext.Current.Session["currentUser"] == null)
+                return null;
             Type serviceType = Type.GetType(typeName);
-            if (serviceType != null)
+            // only the user controls' methods marked for their client script may be called
+            if (serviceType != null && serviceType.GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Where(m => string.Equals(m.Name, methodName, StringComparison.OrdinalIgnoreCase))
+                .All(m => m.IsDefined(typeof(ExtendedUserControlScriptAttribute), false)))
             {
                 Object result = serviceType.InvokeMember(methodName, System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase, null, null, args ?? new object[0]);
                 if (result != null)
