@@ -563,7 +563,7 @@ namespace WebDesktopApp
                 {
                     client.DefaultRequestHeaders.Accept.Clear();
                     var RequestSeparatorParams = urlHandler.Contains("?") ? "&" : "?";
-                    var sendMailResponse = client.GetAsync(requestAdapter + RequestSeparatorParams + "culture=" + HttpContext.Current.Session["Culture"].ToString());
+                    var sendMailResponse = client.GetAsync(requestAdapter + RequestSeparatorParams + "culture=" + (HttpContext.Current.Session["Culture"] == null ? "en" : HttpContext.Current.Session["Culture"].ToString()));
                     sendMailResponse.Wait();
 
                     var content = sendMailResponse.Result.Content.ReadAsStringAsync();
@@ -720,8 +720,14 @@ namespace WebDesktopApp
                             tempFilter.Type = OmniaGridHandler.Filter.TypeEnum.STRING;
                             break;
                         case "int":
+                        case "float":
                             tempFilter.Op = OmniaGridHandler.Filter.OperationEnum.EQUALS;
                             tempFilter.Type = OmniaGridHandler.Filter.TypeEnum.NUMERIC;
+                            break;
+                        case "date":
+                        case "boolean":
+                            tempFilter.Op = OmniaGridHandler.Filter.OperationEnum.EQUALS;
+                            tempFilter.Type = OmniaGridHandler.Filter.TypeEnum.STRING;
                             break;
                     }
                     tempFilter.Value = decodedFilters[i]["value"].Value;
