@@ -22,7 +22,15 @@ namespace WebDesktopApp
                 using (WebClient client = new WebClient())
                 {
                     Logger.Debug("I am calling " + ms_url);
-                    dynamic structuredContent = JsonConvert.DeserializeObject<object>(client.DownloadString(ms_url));
+                    byte[] data = client.DownloadData(ms_url);
+                    string contentType = client.ResponseHeaders[HttpResponseHeader.ContentType];
+                    if (contentType != null && contentType.StartsWith("image/", StringComparison.OrdinalIgnoreCase))
+                    {
+                        // the map server drew the map: the same answer as a success below
+                        context.Response.Write(JsonConvert.SerializeObject(new JObject()));
+                        return;
+                    }
+                    dynamic structuredContent = JsonConvert.DeserializeObject<object>(client.Encoding.GetString(data));
                     bool getMapresult = (bool)structuredContent.success;
                     String getMapmessage = structuredContent.message.ToString();
 
