@@ -187,6 +187,7 @@ namespace WebDesktopApp
                     {
                         action = "NOK";
                     }
+                    _context.Response.Write(action);
                     _context.Response.End();
                 }
                 if (context.Request["action"].Equals("savedata")) //save layout
@@ -227,6 +228,7 @@ namespace WebDesktopApp
                     {
                         action = "NOK";
                     }
+                    _context.Response.Write(action);
                     _context.Response.End();
                 }
                 if (action == string.Empty)
