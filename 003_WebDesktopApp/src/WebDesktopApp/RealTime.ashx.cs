@@ -95,10 +95,10 @@ namespace WebDesktopApp
 							return ws_a.GetActiveEventsList((int)WS_AccessEnum.ActiveEventState.VmsMalfunction, Util.GetCurrentLangForGartatro(context, true));
 						});
 
-						taskMsg.Wait();
+						task.Wait();
 
 						var oldEvents = (DataTable)HttpContext.Current.Session["EventsNotifier"];
-						bool isNewEvent = CheckNewEvent(oldEvents, taskMsg.Result);
+						bool isNewEvent = CheckNewEvent(oldEvents, task.Result);
 
 						task.Wait();
 
@@ -250,8 +250,8 @@ namespace WebDesktopApp
 							cssDisplay = "display:none;";
 
 						cssDisplay += "cursor: pointer;";
-						strBHeader.Append("<li id=\"systemAlarmHeader" + index + "\" style=\"" + cssDisplay + "\">" + Truncate(alarm["ExternalCode"].ToString(), 25) + "</li>");
-						strBContent.Append("<li id=\"systemAlarmItem" + index + "\" onclick=\"postbackNotifierOmnia2(" + (alarm["SoftwareModuleAlarmInstanceID"]?.ToString()) + ",notifierID)\" style=\"" + cssDisplay + "\">" + Truncate((alarm["AlarmDescription"]?.ToString() + ": " + alarm["Description"]?.ToString()).ToString(), 50) + "</li>");
+						strBHeader.Append("<li id=\"systemAlarmHeader" + index + "\" style=\"" + cssDisplay + "\">" + HttpUtility.HtmlEncode(Truncate(alarm["ExternalCode"].ToString(), 25)) + "</li>");
+						strBContent.Append("<li id=\"systemAlarmItem" + index + "\" onclick=\"postbackNotifierOmnia2(" + (alarm["SoftwareModuleAlarmInstanceID"]?.ToString()) + ",notifierID)\" style=\"" + cssDisplay + "\">" + HttpUtility.HtmlEncode(Truncate((alarm["AlarmDescription"]?.ToString() + ": " + alarm["Description"]?.ToString()).ToString(), 50)) + "</li>");
 						index++;
 					}
 				}
