@@ -93,7 +93,7 @@ namespace WebDesktopApp
                         foreach (DataRow row in table.Rows)
                         {
                             phases += (string.IsNullOrWhiteSpace(phases) ? "" : ",");
-                            phases += "{\"Phase\": \"" + row.Field<string>("PhaseName") + "\", \"Html\": \"" + row.Field<string>("SiteGraphic") + "\" }";
+                            phases += "{\"Phase\": " + JsonConvert.ToString(row.Field<string>("PhaseName") ?? "") + ", \"Html\": " + JsonConvert.ToString(row.Field<string>("SiteGraphic") ?? "") + " }";
                         }
                     }
                     if (string.IsNullOrWhiteSpace(phases) && string.IsNullOrWhiteSpace(navigator))
