@@ -162,6 +162,7 @@ namespace WebDesktopApp
 
         private string UpdateTask(SchedulerTask data)
         {
+            ValidateTask(data);
             WS_Topology2 ws = new WS_Topology2();
             bool result = ws.DeleteSchedulerTask(data.schid);
 
@@ -169,6 +170,27 @@ namespace WebDesktopApp
                 return AddTask(data);
             else
                 return JsonConvert.SerializeObject(new JObject { { "result", false }, { "error", "Unable to Update this Schedule" } });
+        }
+
+        private void ValidateTask(SchedulerTask data)
+        {
+            if (data.tlcids.Count == 0)
+                return;
+            User utente = (User)_context.Session["currentUser"];
+            int userId = utente._iUserID;
+            if (data.dates.Count > 0)
+            {
+                foreach (ItemD d in data.dates)
+                {
+                    System.DateTime oDateFrom = d.from.Value;
+                    System.DateTime oDateTo = d.to.Value;
+                }
+            }
+            foreach (ItemS t in data.times)
+            {
+                new System.DateTime(2000, 1, 1, System.Int32.Parse(t.from.Split(':')[0]), System.Int32.Parse(t.from.Split(':')[1]), 0);
+                new System.DateTime(2000, 1, 1, System.Int32.Parse(t.to.Split(':')[0]), System.Int32.Parse(t.to.Split(':')[1]), 0);
+            }
         }
 
         private string GetLogDescription(int logId)
