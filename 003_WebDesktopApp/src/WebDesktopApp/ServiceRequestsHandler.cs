@@ -347,18 +347,15 @@ namespace WebDesktopApp
             {
                 double[] matrix = new double[2];
 
-                matrix[0] = Convert.ToDouble(sX);
-                matrix[1] = Convert.ToDouble(sY);
-
                 ProjNet.CoordinateSystems.Transformations.ICoordinateTransformation translater = Global.GetCoordinateConverter();
 
-                if (!sX.Contains('.') || !sY.Contains('.'))
+                if (sX.Contains('.') || sY.Contains('.'))
                 {
-                    sX = sX.Replace(".", ",");
-                    sY = sY.Replace(".", ",");
-                    matrix[0] = Convert.ToDouble(sX);
-                    matrix[1] = Convert.ToDouble(sY);
+                    sX = sX.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                    sY = sY.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                 }
+                matrix[0] = Convert.ToDouble(sX);
+                matrix[1] = Convert.ToDouble(sY);
 
                 var matrix_trans = translater.MathTransform.Transform(matrix);
 
