@@ -152,7 +152,7 @@ namespace WebDesktopApp
             dt.Columns.Add("LastUpdate");
             dt.Columns.Add("ActivationType");
             dt.Columns.Add("ActivatedBy");
-            for (int i = 0; i < allStrategies.Items.Count; i++ )
+            for (int i = 0; allStrategies != null && i < allStrategies.Items.Count; i++ )
             {
                 DataRow dr = dt.NewRow();
 
