@@ -134,7 +134,8 @@ namespace WebDesktopApp
 
                     foreach (var conf in confsChanges)
                     {
-                        result &= ws.TSDCanvasUpdViewSettings(conf.ConfigurationID, conf.ControllerID, conf.ProgressID, conf.Direction, conf.Distance, conf.Velocity,
+                        result &= canModifyConfiguration(ws, user, conf.ConfigurationID) &&
+                                  ws.TSDCanvasUpdViewSettings(conf.ConfigurationID, conf.ControllerID, conf.ProgressID, conf.Direction, conf.Distance, conf.Velocity,
                                                                 conf.ViewOrder, conf.GroupID);
                     }
                 }
@@ -162,7 +163,8 @@ namespace WebDesktopApp
 
                     WS_Access.User user = (WS_Access.User)context.Session["currentUser"];
 
-                    result = ws.TSDCanvasUpdConfiguration(confChanges.ConfigurationID, confChanges.Description, confChanges.ConfigurationType,
+                    result = canModifyConfiguration(ws, user, confChanges.ConfigurationID) &&
+                             ws.TSDCanvasUpdConfiguration(confChanges.ConfigurationID, confChanges.Description, confChanges.ConfigurationType,
                                                             confChanges.DefaultSpeed);
                 }
                 catch (Exception ex)
@@ -189,7 +191,8 @@ namespace WebDesktopApp
 
                     WS_Access.User user = (WS_Access.User)context.Session["currentUser"];
 
-                    result = ws.TSDCanvasDelConfiguration(confChanges.ConfigurationID);
+                    result = canModifyConfiguration(ws, user, confChanges.ConfigurationID) &&
+                             ws.TSDCanvasDelConfiguration(confChanges.ConfigurationID);
                 }
                 catch (Exception ex)
                 {
@@ -218,7 +221,8 @@ namespace WebDesktopApp
 
                     foreach (var conf in confsChanges)
                     {
-                        result &= ws.TSDCanvasDelViewSettings(conf.ConfigurationID, conf.GroupID);
+                        result &= canModifyConfiguration(ws, user, conf.ConfigurationID) &&
+                                  ws.TSDCanvasDelViewSettings(conf.ConfigurationID, conf.GroupID);
                     }
                 }
                 catch (Exception ex)
@@ -948,6 +952,20 @@ namespace WebDesktopApp
             public string GroupDesc { get; set; }
             public long GroupID { get; set; }
             public int SignalGroupID { get; set; }
+        }
+
+        // Configuration may be changed only by its owner or by ADM
+        private bool canModifyConfiguration(WebDesktopApp.WS_TimeSpaceDiagram.WS_TimeSpaceDiagram ws, WS_Access.User user, int configurationId)
+        {
+            if (user == null) return false;
+            if (isADM(user)) return true;
+            DataTable confDatas = ws.TSDCanvasGetConfigurations(configurationId, user._iUserID);
+            if (confDatas == null) return false;
+            foreach (DataRow row in confDatas.Rows)
+            {
+                if ((int)row["ConfigurationID"] == configurationId && (int)row["UserID"] == user._iUserID) return true;
+            }
+            return false;
         }
 
         // Проверка ADM среди прав пользователя
