@@ -64,6 +64,7 @@ namespace WebDesktopApp
 						DataTable gridT = grid.Copy();
 						string filter = "";
 						string sort = "";
+						string typeFilter = "";
 
 						//filtering
 						if (afFilters.Count > 0) {
@@ -83,7 +84,7 @@ namespace WebDesktopApp
 												filter = String.Format("Creator = '{0}' ", escapeFilterValue(afFilters[i].Value, false));
 											break;
 										case Filter.FieldEnum.VISIBILITY:
-											filter = String.Format("ConfigurationType = '{0}' ", escapeFilterValue(afFilters[i].Value, false));
+											typeFilter += String.Format("{0}ConfigurationType = '{1}' ", typeFilter == "" ? "" : "OR ", escapeFilterValue(afFilters[i].Value, false));
 											break;
 									}
 								} else {
@@ -101,11 +102,13 @@ namespace WebDesktopApp
 												filter += String.Format(" AND Creator = '{0}' ", escapeFilterValue(afFilters[i].Value, false));
 											break;
 										case Filter.FieldEnum.VISIBILITY:
-											filter += String.Format(" AND ConfigurationType = '{0}' ", escapeFilterValue(afFilters[i].Value, false));
+											typeFilter += String.Format("{0}ConfigurationType = '{1}' ", typeFilter == "" ? "" : "OR ", escapeFilterValue(afFilters[i].Value, false));
 											break;
 									}
 								}
 							}
+							if (typeFilter != "")
+								filter = (filter == "" ? "" : filter + " AND ") + "(" + typeFilter + ")";
 						}
 
 						//sorting
