@@ -231,7 +231,7 @@ namespace WebDesktopApp.Torranix {
                         var staticData = new JObject();
                         getDataAndReturnResponse(username, password, baseURL, "/api/aivu_vms/v1/sources/" + source + "/" + camera, new Dictionary<string, string>(), out staticData);
 
-                        string selectedProfile = context.Request["profile"];
+                        string selectedProfile = HttpUtility.UrlEncode(context.Request["profile"]);
                         JObject http4 = new JObject();
                         getDataAndReturnResponse(username, password, baseURL, "/api/aivu_vms/v1/viewer/live/?camera=" + camera + "&source=" + source + "&profile=" + selectedProfile, new Dictionary<string, string>(), out http4);
 
@@ -245,8 +245,8 @@ namespace WebDesktopApp.Torranix {
                         getDataAndReturnResponse(username, password, baseURL, "/api/aivu_vms/v1/sources/" + source + "/" + camera, new Dictionary<string, string>(), out staticData2);
 
 
-                        string selectedProfile1 = context.Request["profile"];
-                        string selectedDate = context.Request["dateTime"];
+                        string selectedProfile1 = HttpUtility.UrlEncode(context.Request["profile"]);
+                        string selectedDate = HttpUtility.UrlEncode(context.Request["dateTime"]);
                         getDataAndReturnResponse(username, password, baseURL, "/api/aivu_vms/v1/viewer/rec/?camera=" + camera + "&source=" + source + "&profile=" + selectedProfile1 + "&dateTime=" + selectedDate + "&isLastCorrect=false", new Dictionary<string, string>(), out http3);
                         http3.Add(new JProperty("static", staticData2));
                         responseString = http3.ToString(Newtonsoft.Json.Formatting.Indented);
@@ -275,7 +275,7 @@ namespace WebDesktopApp.Torranix {
                             string dayBefore = dateparsed.AddDays(-1).Day.ToString().Length == 1 ? "0" + dateparsed.AddDays(-1).Day.ToString() : dateparsed.AddDays(-1).Day.ToString();
 
 
-                            otherquery = "&fromDateTime=" + dateparsed.Year.ToString() + "-" + month + "-" + dayBefore + "T23:00:00.000Z";
+                            otherquery = "&fromDateTime=" + dateparsed.AddDays(-1).Year.ToString() + "-" + dateparsed.AddDays(-1).Month.ToString("00") + "-" + dayBefore + "T23:00:00.000Z";
                             otherquery2 = "&toDateTime=" + dateparsed.Year.ToString() + "-" + month + "-" + day + "T23:00:00.000Z";
                         }
                         JObject http6 = new JObject();
@@ -290,8 +290,8 @@ namespace WebDesktopApp.Torranix {
                     case "availablecameradatahour":
                         JObject http8 = new JObject();
                         int selectedCameraId = int.Parse(context.Request["cameraid"]);
-                        string selectedDay = context.Request["day"].ToString();
-                        string selectedHour = context.Request["hour"].ToString();
+                        string selectedDay = Uri.EscapeDataString(context.Request["day"].ToString());
+                        string selectedHour = Uri.EscapeDataString(context.Request["hour"].ToString());
                         getDataAndReturnResponse(username, password, baseURL, "/api/aivu_vms/v1/rec_days/" + source + "/" + selectedDay + "/" + selectedHour + "/?camerasId=" + selectedCameraId.ToString(), new Dictionary<string, string>(), out http8);
                         responseString = http8.ToString(Newtonsoft.Json.Formatting.Indented);
                         break;
