@@ -169,12 +169,12 @@ namespace WebDesktopApp.Torranix
 
 
                         master.RegisterClientScriptResourceInHeader(@"
-                            var sBaseAddress = '" + baseUrl + @"';
-                            var sWsBaseAddress = '" + baseUrlWS + @"';
-                            var sun = '" + username + @"';
-                            var spw = '" + password + @"';
-                            var sourceNVS = '" + cameraSource + @"';
-                            var cameraName = '" + cameraID + @"';
+                            var sBaseAddress = '" + HttpUtility.JavaScriptStringEncode(baseUrl) + @"';
+                            var sWsBaseAddress = '" + HttpUtility.JavaScriptStringEncode(baseUrlWS) + @"';
+                            var sun = '" + HttpUtility.JavaScriptStringEncode(username) + @"';
+                            var spw = '" + HttpUtility.JavaScriptStringEncode(password) + @"';
+                            var sourceNVS = '" + HttpUtility.JavaScriptStringEncode(cameraSource) + @"';
+                            var cameraName = '" + HttpUtility.JavaScriptStringEncode(cameraID) + @"';
                             var videoType = '" + HttpUtility.JavaScriptStringEncode(videoType) + @"';
                             var videoTypeH264 = 'TorranixPlayer.aspx?id=" + cameraId + @"&videotype=aivu/h264';
                             var videoType1URL = 'TorranixPlayer.aspx?id=" + cameraId + @"&videotype=mjpg';
