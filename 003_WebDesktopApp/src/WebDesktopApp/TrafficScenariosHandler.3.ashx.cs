@@ -68,7 +68,7 @@ namespace WebDesktopApp
                         // pocPValue is added as null instead.
                         if (item["RealMean"] != DBNull.Value)
                             dyn.pocRealMean = (int)float.Parse(item["RealMean"].ToString());
-                        if (item["RealMean"] != DBNull.Value)
+                        if (item["MeasureType"] != DBNull.Value)
                             dyn.pocMeasureType = (int)float.Parse(item["MeasureType"].ToString());
                         rows.Add(dyn);
 
