@@ -31,7 +31,7 @@ namespace WebDesktopApp
                         fileName = postedFiles[0].FileName;
                         string ext = Path.GetExtension(fileName);
                         ext = ext.ToLower();
-                        if (GetExtensions().Contains(ext))
+                        if (ext != "" && GetExtensions().Split(',').Select(x => x.Trim().TrimStart('*', '.').ToLower()).Contains(ext.TrimStart('.')))
                         {
                             fileName = Path.GetFileNameWithoutExtension(fileName) + " " + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ext;
                             path = ConfigurationManager.AppSettings["AttachmentsTempDir"] + "\\" + fileName;
