@@ -52,8 +52,15 @@ namespace WebDesktopApp
 				}
 				else if (context.Request["action"] == "savedata")
 				{
-					var auth = (JAuth)JsonConvert.DeserializeObject(context.Request["auth"], typeof(JAuth));
-					context.Response.Write(SaveData(vehId, auth));
+					if (!OmniaUserRights.GetRightsFromSession(context.Session).UserCanEdit("VEHICLE_MANAGEMENT"))
+					{
+						context.Response.Write(JsonConvert.SerializeObject(new { result = false }));
+					}
+					else
+					{
+						var auth = (JAuth)JsonConvert.DeserializeObject(context.Request["auth"], typeof(JAuth));
+						context.Response.Write(SaveData(vehId, auth));
+					}
 				}
 			}
 
@@ -115,7 +122,7 @@ namespace WebDesktopApp
 			objInfoPanel.Add("height", 50);
 			objInfoPanel.Add("bodyStyle", "padding:10px;background-color:#f0f0f0;");
 			objInfoPanel.Add("layout", "form");
-			objInfoPanel.Add("items", new JRaw("[{xtype: 'tbtext', html: '" + title + "'}]"));
+			objInfoPanel.Add("items", new JRaw("[{xtype: 'tbtext', html: '" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(title)) + "'}]"));
 
 			var centerRegion = new JObject();
 			centerRegion.Add("xtype", "tabpanel");
