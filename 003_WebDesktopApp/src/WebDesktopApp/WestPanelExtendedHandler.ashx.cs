@@ -516,7 +516,7 @@ namespace WebDesktopApp
 
             // subsystem was upper-cased in GetCameraSystem, so any casing of the stored "Genetec"
             // matches.
-            if (objSystem.subsystem.Contains("GENETEC"))
+            if (objSystem != null && objSystem.subsystem.Contains("GENETEC"))
             {
               // Only the Genetec variant passes the external code, external id and guid to the
               // client.
@@ -861,6 +861,7 @@ namespace WebDesktopApp
         { "measureUnit", MeasureUnit},
         { "objectExternalCode", objectExternalCode},
         { "objectExternalId", objectExternalId},
+        { "statusId", statusId},
         { "guid", guid}
       };
     }
@@ -920,7 +921,7 @@ namespace WebDesktopApp
         string subsystem = dtObjectCom.Rows[0]["Subsystem"] as string;
         info = new cameraDetails
         {
-          subsystem = subsystem.ToUpper(),
+          subsystem = (subsystem ?? "").ToUpper(),
           objectExternalCode = dtObjectCom.Rows[0]["ExternalCode"] as string,
           objectExternalId = dtObjectCom.Rows[0]["GuiID"] as string,
           guid = dtObjectCom.Rows[0]["GUID"].ToString()
@@ -2605,8 +2606,9 @@ namespace WebDesktopApp
               foreach (string model in vehiclesPerModelNames.Keys)
               {
                 JObject modelFolder = new JObject();
-                string translate = rtl.Fix(HttpContext.GetGlobalResourceObject("MenuResources", model, new CultureInfo(HttpContext.Current.Session["Culture"].ToString())).ToString());
-                modelFolder.Add("text", model);
+                object modelResource = HttpContext.GetGlobalResourceObject("MenuResources", model, new CultureInfo(HttpContext.Current.Session["Culture"].ToString()));
+                string translate = modelResource != null ? rtl.Fix(modelResource.ToString()) : model;
+                modelFolder.Add("text", translate);
                 modelFolder.Add("leaf", false);
                 // A lone model folder opens by itself. With several, all start collapsed.
                 if (vehiclesPerModelNames.Keys.Count == 1)
