@@ -127,7 +127,7 @@ namespace WebDesktopApp
                         row.Details = dataRow["Details"].ToString();
                         // Only vehicle rows have Details translated, with the text used as a key
                         // into the DBResources global resources.
-                        if (row.ObjectTypeID == 25)
+                        if (((IDictionary<string, object>)row).ContainsKey("ObjectTypeID") && row.ObjectTypeID == 25)
                         {
                             if (!string.IsNullOrEmpty(row.Details))
                             {
