@@ -15,6 +15,11 @@ namespace WebDesktopApp
         public void ProcessRequest(HttpContext context)
         {
             string param1 = context.Request["image"];
+            if (param1 != null && param1.Split('/', '\\').Any(s => s.Contains("..")))
+            {
+                context.Response.StatusCode = 400;
+                return;
+            }
 
             string filename = HttpContext.Current.Server.MapPath("../tiles/" + param1);
             if (!File.Exists(filename))
