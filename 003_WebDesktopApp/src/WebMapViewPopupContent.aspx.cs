@@ -1820,7 +1820,7 @@ public partial class MapViewPopupContent : OMNIAPage
 						DataTable specificEventNotes = wS_Gartatro.GetSpecificEventNotes(items);
 						if (specificEventNotes != null && specificEventNotes.Rows.Count > 0)
 						{
-							string text21 = ((!string.IsNullOrEmpty(specificEventNotes.Rows[0]["notes"].ToString())) ? ((string)specificEventNotes.Rows[0]["notes"]) : ((string)GetGlobalResourceObject("DiagnosticStatus", "NoData")));
+							string text21 = ((!string.IsNullOrEmpty(specificEventNotes.Rows[0]["notes"].ToString())) ? HttpUtility.HtmlEncode((string)specificEventNotes.Rows[0]["notes"]) : ((string)GetGlobalResourceObject("DiagnosticStatus", "NoData")));
 							litEventNotes.Text = "<div style='margin:10px;'>" + text21 + "</div>";
 						}
 					}
@@ -1949,27 +1949,27 @@ public partial class MapViewPopupContent : OMNIAPage
 			{
 				if (!string.IsNullOrEmpty(dataRow["AlarmDetails"].ToString()) && dataRow["AlarmDetails"] != DBNull.Value)
 				{
-					tableCell5.Text = "<div title = '" + dataRow["AlarmDetails"].ToString().Replace("'", "'") + "'>" + dataRow["AlarmDetails"].ToString().Replace("'", "'") + "</div>";
+					tableCell5.Text = "<div title = '" + HttpUtility.HtmlEncode(dataRow["AlarmDetails"].ToString()) + "'>" + HttpUtility.HtmlEncode(dataRow["AlarmDetails"].ToString()) + "</div>";
 				}
 				else
 				{
-					tableCell5.Text = "<div title = '" + dataRow["AlarmDescription"].ToString().Replace("'", "'") + "'>" + dataRow["AlarmDescription"].ToString().Replace("'", "'") + "</div>";
+					tableCell5.Text = "<div title = '" + HttpUtility.HtmlEncode(dataRow["AlarmDescription"].ToString()) + "'>" + HttpUtility.HtmlEncode(dataRow["AlarmDescription"].ToString()) + "</div>";
 				}
 			}
 			else if (dataRow.Table.Columns.Contains("ObjectAlarmDetails"))
 			{
 				if (!string.IsNullOrEmpty(dataRow["ObjectAlarmDetails"].ToString()) && dataRow["ObjectAlarmDetails"] != DBNull.Value)
 				{
-					tableCell5.Text = "<div title = '" + dataRow["ObjectAlarmDetails"].ToString().Replace("'", "'") + "'>" + dataRow["ObjectAlarmDetails"].ToString().Replace("'", "'") + "</div>";
+					tableCell5.Text = "<div title = '" + HttpUtility.HtmlEncode(dataRow["ObjectAlarmDetails"].ToString()) + "'>" + HttpUtility.HtmlEncode(dataRow["ObjectAlarmDetails"].ToString()) + "</div>";
 				}
 				else
 				{
-					tableCell5.Text = "<div title = '" + dataRow["AlarmDescription"].ToString().Replace("'", "'") + "'>" + dataRow["AlarmDescription"].ToString().Replace("'", "'") + "</div>";
+					tableCell5.Text = "<div title = '" + HttpUtility.HtmlEncode(dataRow["AlarmDescription"].ToString()) + "'>" + HttpUtility.HtmlEncode(dataRow["AlarmDescription"].ToString()) + "</div>";
 				}
 			}
 			else
 			{
-				tableCell5.Text = "<div title = '" + dataRow["AlarmDescription"].ToString().Replace("'", "'") + "'>" + dataRow["AlarmDescription"].ToString().Replace("'", "'") + "</div>";
+				tableCell5.Text = "<div title = '" + HttpUtility.HtmlEncode(dataRow["AlarmDescription"].ToString()) + "'>" + HttpUtility.HtmlEncode(dataRow["AlarmDescription"].ToString()) + "</div>";
 			}
 			tableRow2.Controls.Add(tableCell5);
 			TableCell tableCell6 = new TableCell();
@@ -2417,8 +2417,8 @@ public partial class MapViewPopupContent : OMNIAPage
 		foreach (JToken item in (IEnumerable<JToken>)asset.FirstOrDefault())
 		{
 			JProperty val = (JProperty)item;
-			string name = val.Name;
-			JToken value = val.Value;
+			string name = HttpUtility.HtmlEncode(val.Name);
+			string value = HttpUtility.HtmlEncode(val.Value?.ToString());
 			string value2 = string.Format("\r\n\t\t\t\t\t<tr>\r\n\t\t\t\t\t\t<td style='width:106px'>\r\n\t\t\t\t\t\t\t<div class='labelcell oneline' style=''>\r\n\t\t\t\t\t\t\t\t{0}\r\n\t\t\t\t\t\t\t</div>\r\n\t\t\t\t\t\t</td>\r\n\t\t\t\t\t\t<td class='oneline' style='width:290px;'>\r\n\t\t\t\t\t\t\t<div class='contentcell'>\r\n\t\t\t\t\t\t\t\t{1}\r\n\t\t\t\t\t\t\t</div>\r\n\t\t\t\t\t\t</td>\r\n\t\t\t\t\t</tr>\r\n\t\t\t\t", name, (object)value);
 			stringBuilder.Append(value2);
 		}
