@@ -188,7 +188,7 @@ public class WorkflowHandler : OmniaBaseHandler
                         {
                             AreaId = handoverAreaId,
                             Note = note,
-                            RequestingUserId = requestingUserId,
+                            RequestingUserId = utente._iUserID,
                             RequestTimestamp = DateTimeOffset.Now.ToUniversalTime(),
                             TaskInstanceId = taskInstanceId,
                             UserId = handoverUserId,
@@ -236,7 +236,7 @@ public class WorkflowHandler : OmniaBaseHandler
                         {
                             AreaId = takeoverAreaId,
                             Note = note,
-                            RequestingUserId = requestingUserId,
+                            RequestingUserId = utente._iUserID,
                             RequestTimestamp = DateTimeOffset.Now.ToUniversalTime(),
                             TaskInstanceId = taskInstanceId,
                             UserId = takeoverUserId,
