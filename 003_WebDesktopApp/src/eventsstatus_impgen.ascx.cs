@@ -35,18 +35,18 @@ public partial class UC_eventsstatus_impgen : System.Web.UI.UserControl
 
             tvid = d.Field<int>("LogValueID"),/* valore # */
             tvdesc = !string.IsNullOrEmpty(d.Field<string>("LogValueDescription")) ? d.Field<string>("LogValueDescription") : "",/* descrizione descrizione valore, */
-            tvdesc1 = (d.Field<string>("LogLineDescription") != null && d.Field<string>("LogLineDescription")[0] != '-') ? d.Field<string>("LogLineDescription") : "",/* descrizione descrizione1 valore, */
-            tvdesc2 = (d.Field<string>("LogLineDescription2") != null && d.Field<string>("LogLineDescription2")[0] != '-') ? d.Field<string>("LogLineDescription2") : "",/* descrizione descrizione2 valore, */
-            tvdesc3 = (d.Field<string>("LogLineDescription3") != null && d.Field<string>("LogLineDescription3")[0] != '-') ? d.Field<string>("LogLineDescription3") : "",/* descrizione descrizione3 valore */
+            tvdesc1 = (!string.IsNullOrEmpty(d.Field<string>("LogLineDescription")) && d.Field<string>("LogLineDescription")[0] != '-') ? d.Field<string>("LogLineDescription") : "",/* descrizione descrizione1 valore, */
+            tvdesc2 = (!string.IsNullOrEmpty(d.Field<string>("LogLineDescription2")) && d.Field<string>("LogLineDescription2")[0] != '-') ? d.Field<string>("LogLineDescription2") : "",/* descrizione descrizione2 valore, */
+            tvdesc3 = (!string.IsNullOrEmpty(d.Field<string>("LogLineDescription3")) && d.Field<string>("LogLineDescription3")[0] != '-') ? d.Field<string>("LogLineDescription3") : "",/* descrizione descrizione3 valore */
             tvtype = !string.IsNullOrEmpty(d.Field<Nullable<int>>("LogValueTypeID").ToString()) ? d.Field<int>("LogValueTypeID").ToString() : "",
             tvstart = !string.IsNullOrEmpty(d.Field<string>("LogValueBgColor")) ? d.Field<string>("LogValueBgColor") : "",
             tvend = !string.IsNullOrEmpty(d.Field<string>("LogValueFgColor")) ? d.Field<string>("LogValueFgColor") : "",
 
             lvl = !string.IsNullOrEmpty(d.Field<Nullable<int>>("Level").ToString()) ? d.Field<int>("Level").ToString() : "0",/* livello, */
             ldesc = !string.IsNullOrEmpty(d.Field<string>("LevelDescription")) ? d.Field<string>("LevelDescription") : "",/* descrizione descrizione livello, */
-            ldesc1 = (d.Field<string>("LevelDescription1") != null && d.Field<string>("LevelDescription1")[0] != '-') ? d.Field<string>("LevelDescription1") : "",/* descrizione1 descrizione livello, */
-            ldesc2 = (d.Field<string>("LevelDescription2") != null && d.Field<string>("LevelDescription2")[0] != '-') ? d.Field<string>("LevelDescription2") : "",/* descrizione2 descrizione livello, */
-            ldesc3 = (d.Field<string>("LevelDescription3") != null && d.Field<string>("LevelDescription3")[0] != '-') ? d.Field<string>("LevelDescription3") : "",/* descrizione3 descrizione livello, */
+            ldesc1 = (!string.IsNullOrEmpty(d.Field<string>("LevelDescription1")) && d.Field<string>("LevelDescription1")[0] != '-') ? d.Field<string>("LevelDescription1") : "",/* descrizione1 descrizione livello, */
+            ldesc2 = (!string.IsNullOrEmpty(d.Field<string>("LevelDescription2")) && d.Field<string>("LevelDescription2")[0] != '-') ? d.Field<string>("LevelDescription2") : "",/* descrizione2 descrizione livello, */
+            ldesc3 = (!string.IsNullOrEmpty(d.Field<string>("LevelDescription3")) && d.Field<string>("LevelDescription3")[0] != '-') ? d.Field<string>("LevelDescription3") : "",/* descrizione3 descrizione livello, */
 
             cls = !string.IsNullOrEmpty(d.Field<string>("ImgClass")) ? d.Field<string>("ImgClass") : "",
 
