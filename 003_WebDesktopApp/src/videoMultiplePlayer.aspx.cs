@@ -146,7 +146,7 @@ public partial class MultiVideoPlayer : OMNIAPage
 
             var jsonWorkspace = JsonConvert.SerializeObject(viewsList);
 
-            omniaMaster.RegisterClientScriptResourceInHeader(@"const Workspace = '" + jsonWorkspace + @"';", false);
+            omniaMaster.RegisterClientScriptResourceInHeader(@"const Workspace = '" + HttpUtility.JavaScriptStringEncode(jsonWorkspace) + @"';", false);
 
             if ( _dtResultVideoPanelsSize!= null && _dtResultVideoPanelsSize.Rows.Count > 0)
             {
@@ -228,8 +228,8 @@ public partial class MultiVideoPlayer : OMNIAPage
                                 var idBookmark = " + idBookmark.ToString() + @";
                                 var downloadOffset = " + downloadOffset.ToString() + @";
 
-								var userFirstName = '" + currentUser._strUsername + @"';
-                                var userLastName = '" + currentUser._strLastName + @"';
+								var userFirstName = '" + HttpUtility.JavaScriptStringEncode(currentUser._strUsername) + @"';
+                                var userLastName = '" + HttpUtility.JavaScriptStringEncode(currentUser._strLastName) + @"';
                                 var userIsSupervisor = '" + (currentUser._vUserRoles.Count() == 1 && currentUser._vUserRoles.First() == "SV").ToString() + @"';
                                 var isCameraLocked = '" + isCameraLocked.ToString() + @"';
                                 var canUserLock = '" + canUserLock.ToString() + @"';
