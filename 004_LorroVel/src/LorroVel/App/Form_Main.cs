@@ -513,14 +513,18 @@ namespace LorroVel.App
                             string DATABASE = DataValues[4];
 
 
-                            tbOmniaDataSource.Text = SERVER.Split('=')[1];
-                            tbOmniaDbName.Text = DATABASE.Split('=')[1];
-                            tbOmniaDatabaseUsername.Text = UID.Split('=')[1];
-                            tbOmniaDatabasePassword.Text = PWD.Split('=')[1];
+                            tbOmniaDataSource.Text = SERVER.Split(new[] { '=' }, 2)[1];
+                            tbOmniaDbName.Text = DATABASE.Split(new[] { '=' }, 2)[1];
+                            tbOmniaDatabaseUsername.Text = UID.Split(new[] { '=' }, 2)[1];
+                            tbOmniaDatabasePassword.Text = PWD.Split(new[] { '=' }, 2)[1];
 
                             // Rebuilds the line from the values just read and writes it back. Only
                             // the part order can change; the driver part is kept as it was.
                             string DatabaseLine = String.Format("{0};SERVER={1};UID={2};PWD={3};DATABASE={4}", Driver, tbOmniaDataSource.Text, tbOmniaDatabaseUsername.Text, tbOmniaDatabasePassword.Text, tbOmniaDbName.Text);
+                            if (DataValues.Length > 5)
+                            {
+                                DatabaseLine += ";" + string.Join(";", DataValues.Skip(5));
+                            }
 
                             WritePrivateProfileString("DATABASE", "Omnia", DatabaseLine, _strFileMapIni);
                         }
