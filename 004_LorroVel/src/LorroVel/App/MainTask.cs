@@ -44,10 +44,11 @@ namespace LorroVel.App
             {
                 //Search all sql files
                 string[] arrSqlFiles = Directory.GetFiles(strFullPath, "*.sql");
+                string strOutFullName = Path.GetFullPath(strFullPath + "\\" + strNewFileName);
+                arrSqlFiles = Array.FindAll(arrSqlFiles, f => !string.Equals(Path.GetFullPath(f), strOutFullName, StringComparison.OrdinalIgnoreCase));
 
                 // CreateText overwrites any existing file, and writes UTF-8. The merged file lands
-                // in the scanned folder, so when it ends in .sql a later run picks it up as an
-                // input script.
+                // in the scanned folder, and is left out of the scripts to merge.
                 using (StreamWriter sr = File.CreateText(strFullPath +"\\" + strNewFileName))
                 {
                     int countFiles = 0;
@@ -157,9 +158,8 @@ namespace LorroVel.App
                 //Search all SQL scripts
                 string[] arrSqlFiles = Directory.GetFiles(strFullPath, "*.sql");
 
-                // The header declares ISO-8859-1, but CreateText writes UTF-8. Any non-ASCII file
-                // name is then encoded differently from what the header says.
-                using (StreamWriter sr = File.CreateText(strFullPath + "\\" + strNewFileName))
+                // The header declares ISO-8859-1, and the writer encodes the file the same way.
+                using (StreamWriter sr = new StreamWriter(strFullPath + "\\" + strNewFileName, false, Encoding.GetEncoding("ISO-8859-1")))
                 {
                     int countFiles = 0;
                     String strMergeHeader = string.Empty;
@@ -189,10 +189,9 @@ namespace LorroVel.App
                             StringBuilder sb = new StringBuilder();
                             sb.AppendLine("  <action>");
                             // Replace removes every ".sql" anywhere in the name, not just the
-                            // extension, so "a.sql.sql" gives "a". Names are not XML-escaped, so &
-                            // or < in a file name makes the XML invalid.
-                            sb.AppendLine(string.Format("    <actionName>{0}</actionName>", fileInfo.Name.Replace(".sql", string.Empty)));
-                            sb.AppendLine(string.Format("    <scriptName>{0}</scriptName>", fileInfo.FullName));
+                            // extension, so "a.sql.sql" gives "a". Names are XML-escaped.
+                            sb.AppendLine(string.Format("    <actionName>{0}</actionName>", System.Security.SecurityElement.Escape(fileInfo.Name.Replace(".sql", string.Empty))));
+                            sb.AppendLine(string.Format("    <scriptName>{0}</scriptName>", System.Security.SecurityElement.Escape(fileInfo.FullName)));
                             sb.AppendLine("  </action>");
 
                             String strCommandItem = sb.ToString();
