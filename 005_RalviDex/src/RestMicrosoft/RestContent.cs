@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Text;
 using RalviDex.Abstraction;
 
@@ -150,13 +151,16 @@ namespace RalviDex.RestMicrosoft
         {
             switch (RestClientContentType) {
                 case RestContentTypes.String:
-                    // Unlike the byte branch, the string and form branches put ContentType on the
+                    // Like the byte branch, the string and form branches put ContentType on the
                     // Content-Type header.
                     return new StringContent(ReadAsString(), encoding, ContentType);
                 case RestContentTypes.Byte:
-                    // ContentType is not applied to byte content, so no Content-Type header is
-                    // sent for it.
-                    return new ByteArrayContent(ReadAsByteArray());
+                    // ContentType, when given, is applied as the Content-Type header.
+                    var byteContent = new ByteArrayContent(ReadAsByteArray());
+                    if (!string.IsNullOrEmpty(ContentType)) {
+                        byteContent.Headers.ContentType = MediaTypeHeaderValue.Parse(ContentType);
+                    }
+                    return byteContent;
                 case RestContentTypes.FormData:
                     return ReadFromData();
             }
