@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -171,7 +172,7 @@ namespace RalviDex.RestMicrosoft
             )
         {
             // Always adds "?", so an endpoint that already has a query string gets a second one.
-            // Keys and values are not encoded: "items" with (a,1),(b,2) gives "items?a=1&b=2".
+            // Keys and values are URL-encoded: "items" with (a,1),(b,2) gives "items?a=1&b=2".
             var sb = new StringBuilder(endPoint);
             sb.Append("?");
             var iterations = 0;
@@ -180,9 +181,9 @@ namespace RalviDex.RestMicrosoft
                     sb.Append("&");
                 }
 
-                sb.Append(parameter.Key);
+                sb.Append(Uri.EscapeDataString(parameter.Key?.ToString() ?? string.Empty));
                 sb.Append("=");
-                sb.Append(parameter.Value);
+                sb.Append(Uri.EscapeDataString(parameter.Value?.ToString() ?? string.Empty));
                 ++iterations;
             }
 
