@@ -22,6 +22,7 @@ namespace SvgLibrary
         protected DateTime _EndTime;
         protected string _Ruler;
         protected int _YOffsetRuler = 0;
+        private int _RulerTopSpace = 0;
         private bool _OnTheFlyGeneration = true;
         private bool _AutoStart = true;
         private bool _SmallDimensions = false;
@@ -452,6 +453,7 @@ namespace SvgLibrary
             _MiddleCellHeight = 9;
             _BottomCellHeight = 9;
             _BorderWidth = 1;
+            _BottomSpace = 10;
             // Each note takes one 30-unit band. The text sits at half-height and the divider lines
             // are drawn at the band edges.
             int _NoteRowHeight = 30; // altezza riga note;
@@ -484,7 +486,7 @@ namespace SvgLibrary
                 // width.
                 _Cols = 600;
             }
-            else if (_Ruler!="")
+            else if (!string.IsNullOrEmpty(_Ruler))
             {
                 // With a ruler the cell is cut to 44 percent: 16 becomes 7. _CellScalePercent
                 // stays 100 here, so image x offsets are not scaled.
@@ -501,8 +503,11 @@ namespace SvgLibrary
                 _CellWidth = Scale(_CellWidth,_CellScalePercent);
             }
             //Calcolo margine per il righello            
-            if (Ruler!=""){
+            _TopSpace = _TopSpace - _RulerTopSpace;
+            _RulerTopSpace = 0;
+            if (!string.IsNullOrEmpty(Ruler)){
                 // The ruler markup is drawn above the rows, so the rows move down by its offset.
+                _RulerTopSpace = YOffsetRuler;
                 _TopSpace = _TopSpace + YOffsetRuler;
             }
 
@@ -837,6 +842,21 @@ namespace SvgLibrary
                 var rowsTexts;
                 function InitDiagram(firstinit)
                 {
+						//CLEAR MARKERS
+						if (_vColumnsMarkers != null){
+							for (ci = 0; ci < _vColumnsMarkers.length;ci++){
+									marker = _vColumnsMarkers[ci];
+									if (marker!=null){
+										var column = _vColumns[ci];
+										column.removeChild(marker);
+										_vColumnsMarkers[ci]=null;
+										var markerCounter = _vColumnsMarkersTexts[ci];
+										_vColumnsMarkersTexts[ci]=null;
+										column.removeChild(markerCounter);
+									}
+							}
+						}
+						//END CLEAR MARKERS
                     _vColumns = new Array(cells);
                     _vColumnsX = new Array(cells);
 						_vColumnsMarkers = new Array(cells);//marker
@@ -856,20 +876,6 @@ namespace SvgLibrary
 											_vMatrix[m][cm][3] = null;
 									}
 							}
-
-							//CLEAR MARKERS
-							for (ci = 0; ci < _vColumns.lenght;ci++){
-									marker = _vColumnsMarkers[ci];
-									if (marker!=null){
-										var column = _vColumns[c];
-										column.removeChild(marker);
-										_vColumnsMarkers[c]=null;
-										var markerCounter = _vColumnsMarkersTexts[c];
-										_vColumnsMarkersTexts[c]=null;
-										column.removeChild(markerCounter);
-									}
-							}
-							//END CLEAR MARKERS
 
                     }
 
@@ -1508,7 +1514,8 @@ namespace SvgLibrary
 
 
             // Rounded up to whole seconds, then converted to columns. Example: 90.2 s gives 91; at
-            // tenthsecond that is 910; at midsecond 182. The per-row arrays have this length + 1.
+            // tenthsecond that is 910; at midsecond 182. The per-row arrays have this length + 1,
+            // and never fewer than _Cols + 1.
             int total_interval_seconds = (int)Math.Ceiling(EndTime.Subtract(StartTime).TotalSeconds);
             if (_Magnified || _MagnifierRatio==enmManifierRation.tenthsecond){
                 total_interval_seconds = total_interval_seconds * 10;
@@ -1527,9 +1534,9 @@ namespace SvgLibrary
                     ArrayList signals_state = ((CSVGGroupElement)_Groups[i]).SignalStates;
                     List<int> durate = new List<int>();
                     List<int> states = new List<int>();
-                    actual_status[i] = new int[total_interval_seconds +1];
-                    durations[i] = new decimal[total_interval_seconds + 1];
-                    changed_status[i] = new bool[total_interval_seconds + 1];
+                    actual_status[i] = new int[Math.Max(total_interval_seconds, _Cols) + 1];
+                    durations[i] = new decimal[Math.Max(total_interval_seconds, _Cols) + 1];
+                    changed_status[i] = new bool[Math.Max(total_interval_seconds, _Cols) + 1];
                     decimal last_time = 0;
                     // -1 means no earlier state. The first state's partial-second share is
                     // recorded under this value.
