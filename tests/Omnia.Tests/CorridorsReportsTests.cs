@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
@@ -62,6 +64,15 @@ namespace Omnia.Tests
             Assert.Contains("var vehicleId = 4;", WebHostFixture.Get(D + "BusApproachingGraph.aspx?vehicleid=4&controllerid=5&locationtime=x", user).Body);
             // a report opened for one object hides the selection tree and filters on the object
             Assert.Contains("_sFilterObjId = '3'", WebHostFixture.Get(D + "PriorityReport.aspx?object=controller&id=3", user).Body);
+        }
+
+        [Fact]
+        public void PriorityReportOmniaFiltersWithTheEmptyChoiceBuildAValidInList()
+        {
+            var build = typeof(PriorityReport).GetMethod("buildTextFiltert", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(object[][]) }, null);
+            object[] Filter(params object[] values) => new object[] { "Controller", new Dictionary<string, object> { { "type", "omnia" }, { "columName", "ControllerID" }, { "value", values } } };
+            Assert.Equal("(0 = 0) AND (ControllerID IN (3) OR ControllerID IS NULL)", build.Invoke(null, new object[] { new[] { Filter("3", "") } }));
+            Assert.Equal("(0 = 0) AND ControllerID IS NULL", build.Invoke(null, new object[] { new[] { Filter("", "") } }));
         }
 
         [Fact]

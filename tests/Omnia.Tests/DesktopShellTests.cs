@@ -131,6 +131,16 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void WithoutASessionUserTheLockScreenLoginAndTheApiAnswerTheirRefusals()
+        {
+            // an expired session: the lock screen's login answers its JSON wrong-password text, the API 401
+            var login = WebHostFixture.Get(Desktop + "Frontend/2/LockScreen.aspx?action=login");
+            Assert.Equal(200, login.Status);
+            Assert.Equal("\"Wrong user name or password\"", login.Body);
+            Assert.Equal(401, WebHostFixture.Get(Desktop + "api/values/get").Status);
+        }
+
+        [Fact]
         public void SettingsAndNotificationPagesOpenOnTheMasterWithTheirScripts()
         {
             var session = WebHostFixture.Login("LOGBOOK_ACCESS", "SYSTEMOVERVIEW_ACCESS");

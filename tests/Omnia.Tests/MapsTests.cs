@@ -43,6 +43,14 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void MapSearchHandsItsMapContextAndDayTypeToItsScript()
+        {
+            var page = Get("MapSearch.aspx?mapContext=OBS&mapDayType=2", MapSession());
+            Assert.Contains("var sMapContext = 'OBS';", page.Body);
+            Assert.Contains("var sMapDayType = '2';", page.Body);
+        }
+
+        [Fact]
         public void WestPanelActionsFollowTheObjectTypeAndPageContext()
         {
             Assert.Equal(401, Get("WestPanelExtendedHandler.ashx?action=getactions").Status);
