@@ -30,10 +30,11 @@ namespace Omnia.Tests
         static readonly string[] Handlers = { "BusApproachingGraphHandler", "BusTrackingHandler", "CorridorEditHandler", "CorridorManagementSelectorHandler",
             "CorridorSelectorHandler", "CorridorShowHandler", "DownloadsHandler", "MatrixOD", "SimulationResults", "TrafficScenariosHandler", "WeatherForecast" };
 
-        static (int Status, string Body) Post(string url, string body, CookieContainer cookies)
+        static (int Status, string Body) Post(string url, string body, CookieContainer cookies, string contentType = null)
         {
             var req = (HttpWebRequest)WebRequest.Create(url);
             req.Method = "POST";
+            req.ContentType = contentType;
             req.AllowAutoRedirect = false;
             req.CookieContainer = cookies;
             req.Timeout = 120000;
@@ -127,6 +128,29 @@ namespace Omnia.Tests
                 File.Delete(Path.Combine(web, rows));
                 if (xlsx != null) File.Delete(Path.Combine(web, xlsx.TrimStart('/')));
             }
+        }
+
+        [Fact]
+        public void TrafficDataSelectionIsKeptPerUser()
+        {
+            string Call(CookieContainer user, string measure) => Post(D + "Trafficdata.aspx/GetIFrameParameters",
+                "{_selectedType:'',_selectedId:0,_Measure:'" + measure + "',_MeasureName:'',_MeasureUnit:'',_multi:0,_iFrameParameters:''}", user, "application/json; charset=utf-8").Body;
+            var first = WebHostFixture.Login();
+            var second = WebHostFixture.Login();
+            // the first user picks the speed measure; the second, who picked none, does not get it
+            Assert.StartsWith("{\"d\":\"Speed*?*?*", Call(first, "1"));
+            Assert.StartsWith("{\"d\":\"*?*?*", Call(second, ""));
+            Assert.StartsWith("{\"d\":\"Speed*?*?*", Call(first, ""));
+        }
+
+        [Fact]
+        public void ArcPredictionExportTakesTheStepFromTheTabTitle()
+        {
+            typeof(TrafficDataReport).GetField("PredTableShortTermMinResolution", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 5);
+            var step = typeof(TrafficDataReport).GetMethod("getStepIndex", BindingFlags.Static | BindingFlags.NonPublic);
+            // the predicted tab of an arc is titled "<description> (<initials><minutes>)"
+            Assert.Equal("3", step.Invoke(null, new object[] { "Arc 12 (Pre15)", " (Pre" }));
+            Assert.Equal("12", step.Invoke(null, new object[] { "Main St (north) (Pre60)", " (Pre" }));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using WebDesktopApp;
@@ -140,6 +141,27 @@ namespace Omnia.Tests
             Assert.False(new TSDSelectorHandler.Filter { Field = TSDSelectorHandler.Filter.FieldEnum.VISIBILITY, Value = -1L }.match(data));
             Assert.True(new TSDSelectorHandler.Filter { Field = TSDSelectorHandler.Filter.FieldEnum.DESCRIPTION, Value = "corridor" }.match(data));
             Assert.False(new TSDSelectorHandler.Filter { Field = TSDSelectorHandler.Filter.FieldEnum.CREATOR, Op = TSDSelectorHandler.Filter.OperationEnum.EQUALS, Value = "ann" }.match(data));
+        }
+
+        [Fact]
+        public void TimeSpaceGroupAddedAgainAfterItsCopiesWereReorderedGetsAFreeKey()
+        {
+            var page = new TimeSpacePage();
+            var list = new CustomControls.OListBox();
+            typeof(TimeSpacePage).GetField("_lbSelectedGroups", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, list);
+            page.SelectedGroups = new System.Collections.Hashtable();
+            var add = typeof(TimeSpacePage).GetMethod("AddGroup", BindingFlags.Instance | BindingFlags.NonPublic);
+            Action addGroup = () => add.Invoke(page, new object[] { 12, "T12", "3", "G3", "G3", "0", "100" });
+
+            addGroup();
+            addGroup();
+            // the second copy moved above the first
+            var second = list.Items[1];
+            list.Items.RemoveAt(1);
+            list.Items.Insert(0, second);
+            addGroup();
+            Assert.Equal(new[] { "12;3;1", "12;3;0", "12;3;2" }, list.Items.Cast<System.Web.UI.WebControls.ListItem>().Select(i => i.Value));
+            Assert.Equal(3, page.SelectedGroups.Count);
         }
 
         [Fact]
