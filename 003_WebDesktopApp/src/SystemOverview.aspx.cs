@@ -3951,6 +3951,7 @@ public class SystemOverview : OMNIAPage
 
                             }
                         }
+                        allValues = allValues.TrimEnd(',', ' ');
                         if (hasNulValue)
                         {
                             aree += " AND (" + countStr + " IN (" + allValues + ") OR " + countStr + " IS NULL)";
