@@ -1474,6 +1474,7 @@ namespace WebDesktopApp
                                     isNull = true;
                                 }
                             }
+                            condString = condString.TrimEnd(',', ' ');
                             if (isNull == true)
                             {
                                 condizione = condizione + " AND (" + colNameOmnia + " IN (" + condString + ") OR " + colNameOmnia + " IS NULL)";
