@@ -404,6 +404,7 @@ public class EventConfigurator : OMNIAPage
                                 XmlNode xmlNode2 = xmlNode1.SelectSingleNode("params") != null ? xmlNode1.SelectSingleNode("params") : (XmlNode)null;
                                 string str5 = "[";
                                 int num = 1;
+                                if (xmlNode2 != null)
                                 foreach (XmlNode childNode in xmlNode2.ChildNodes)
                                 {
                                     string name = childNode.Name;
