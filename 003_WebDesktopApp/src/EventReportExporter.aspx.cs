@@ -74,8 +74,8 @@ public class EventReportExporter : OMNIAPage
                 if (events != null && events.Rows.Count > 0)
                 {
                     // One output row per EventStatusExtendedID. Each row in a group carries one
-                    // extended column value. Field<int> throws if that column holds DBNull.
-                    var grp = (from d in events.AsEnumerable() group d by d.Field<int>("EventStatusExtendedID") into g select new { key = g.Key, data = g.ToList() });
+                    // extended column value. Rows whose ID is DBNull form one group.
+                    var grp = (from d in events.AsEnumerable() group d by d.Field<int?>("EventStatusExtendedID") into g select new { key = g.Key, data = g.ToList() });
 
                     List<dynamic> value_rows = new List<dynamic>();
                     if (grp != null)
