@@ -234,6 +234,17 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void GridBooleanFiltersBecomeBitLiterals()
+        {
+            var filters = new List<global::Util.Filter>
+            {
+                new global::Util.Filter { Field = "Active", FieldContentType = global::Util.Filter.FieldType.Boolean, Op = global::Util.Filter.OperationEnum.EQUALS, Value = "true" },
+                new global::Util.Filter { Field = "Blocked", FieldContentType = global::Util.Filter.FieldType.Boolean, Op = global::Util.Filter.OperationEnum.EQUALS, Value = false },
+            };
+            Assert.Equal("[Active] = 1  AND [Blocked] = 0 ", global::Util.GetWhereString(filters));
+        }
+
+        [Fact]
         public void FaultAreasAndAlarmListsAreShapedForTheirClientStores()
         {
             var areas = new DataTable();

@@ -99,6 +99,12 @@ namespace Omnia.Tests
                 // the page asks only with the sign-in token that a real login leaves in the session
                 Assert.Empty(WebHostFixture.Proxy<Diag.WS_Diagnostic2>().GetRequestsByGroupId("2").Rows);
                 Assert.Equal("SELECT RequestID, GroupId FROM Requests WHERE GroupId = @GroupId", Sent(sql).Single().Text);
+
+                // a user without the page's right hides nothing
+                var other = WebHostFixture.Login("SYSTEMOVERVIEW_ACCESS");
+                Assert.Equal((200, "{\"d\":false}"), Post("CommandsOverview.aspx/SetCORequest", "{\"RequestId\":3}", other));
+                Assert.Equal((200, "{\"d\":false}"), Post("CommandsOverview.aspx/SetCORequestByGroup", "{\"GroupId\":2}", other));
+                Assert.Empty(Sent(sql));
             }
         }
 
