@@ -10,7 +10,7 @@ namespace RalviDex.Abstraction
     public class RestParameter
     {
         /// <summary>
-        /// Key and value are stored raw and are not encoded when the query string is built.
+        /// Key and value are stored raw and are URL-encoded when the query string is built.
         /// </summary>
         public RestParameter(string key, string value)
         {
