@@ -51,6 +51,18 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void StartKeepsAMapIniPasswordWithAnEqualsSignAndTheLinesFurtherParts()
+        {
+            const string mapIni = "[DATABASE]\r\nOmnia=DRIVER={SQL Server};SERVER=msrv;UID=muser;PWD=mp=wd;DATABASE=MapDb;APP=map\r\n";
+            File.WriteAllText(MapIni, mapIni);
+
+            var seen = Run(Config(true));
+
+            Assert.Equal(new[] { "msrv", "MapDb", "muser", "mp=wd" }, seen.Take(4));
+            Assert.Equal(mapIni, File.ReadAllText(MapIni));
+        }
+
+        [Fact]
         public void SaveWritesWebConfigMapIniAndRegistryAndCloseEndsTheLog()
         {
             var seen = Run(Config(true), new[] { "o-srv", "o-db", "o-user", "o-pw", "g-srv", "g-db", "g-user", "g-pw" }, "btnSave", "btnClose");

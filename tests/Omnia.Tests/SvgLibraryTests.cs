@@ -55,5 +55,31 @@ namespace Omnia.Tests
             Assert.Equal("90", rsu.GetAttribute("x"));
             Assert.Equal("4 (Cabinet)", rsu.SelectSingleNode("descr").InnerText);
         }
+
+        [Fact]
+        public void GroupStatusDiagramWithoutRulerScalesToItsColumnsAndKeepsItsSizeWhenGeneratedAgain()
+        {
+            string styles = Path.GetTempFileName();
+            File.WriteAllText(styles, "<styles><item type='1' status='0' middle-image='m.gif' description='off'/></styles>");
+            // static drawing of 30 seconds on the default 60 columns, with one note
+            var diagram = new CSVGGroupStatusDiagram
+            {
+                StartTime = new System.DateTime(2024, 1, 1, 10, 0, 0),
+                EndTime = new System.DateTime(2024, 1, 1, 10, 0, 30),
+                OnTheFlyGeneration = false,
+                AutoStart = false,
+                ShowNotes = true
+            };
+            diagram.AddGroup(new CSVGLampGroup { Description = "SG1" });
+            diagram.AddNote(new CSVGNote { DateTime = new System.DateTime(2024, 1, 1, 10, 0, 5), Note = "n" });
+
+            XmlElement first = diagram.GenerateSVG(styles).DocumentElement;
+            XmlElement second = diagram.GenerateSVG(styles).DocumentElement;
+            File.Delete(styles);
+
+            // 60 columns of 14 units, plus 50 for the group description
+            Assert.Equal("890", first.GetAttribute("width"));
+            Assert.Equal(first.GetAttribute("height"), second.GetAttribute("height"));
+        }
     }
 }
