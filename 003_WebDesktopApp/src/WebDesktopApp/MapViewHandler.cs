@@ -883,7 +883,7 @@ namespace WebDesktopApp
                                 string desc = "";
                                 if (area["Description"] != DBNull.Value)
                                 {
-                                    desc = area["Description"].ToString();
+                                    desc = HttpUtility.JavaScriptStringEncode(area["Description"].ToString());
                                 }
 
                                 string goemetryCoord = "";
