@@ -67,6 +67,8 @@ namespace Omnia.Tests
         {
             foreach (var h in new[] { "AssetMonitorHandler", "DmsLibraryMessagesHandler", "DmsReportsHandler", "DmsTemplateHandler", "FaultManagementHandler", "LaneManagementHandler", "LiveStatusHandler", "Synoptic24Hours", "VehicleManagementHandler" })
                 Assert.Equal(401, Get(h + ".ashx").Status);
+            // without a session a user id in the request gives no area rights
+            Assert.Equal(401, Get("HistoricalStatusHandler.ashx?action=getdata&code=Alarms&start=0&limit=10&user=1").Status);
 
             var cookies = WebHostFixture.Login("SYSTEMOVERVIEW_ACCESS");
             // the report and library lists come from 009, which fails at SQL Server: empty lists
@@ -75,6 +77,9 @@ namespace Omnia.Tests
             Assert.Equal("{\"list\":[{\"ID\":0,\"Value\":\"Controller\"},{\"ID\":1,\"Value\":\"Detection Unit\"},{\"ID\":2,\"Value\":\"Detector\"}],\"Count\":3}",
                 Get("LiveStatusHandler.ashx?action=getfilter&column=Object", cookies).Body);
             Assert.Equal("{\"list\":[],\"Count\":0}", Get("LiveStatusHandler.ashx?action=getfilter&column=NoSuchColumn", cookies).Body);
+            // alarm types outside vms, environment and cctv: only the Unknown choice
+            Assert.Equal("{\"list\":[{\"ID\":-1,\"Value\":\"Unknown\"}],\"Count\":1}",
+                Get("LiveStatusHandler.ashx?action=getfilter&column=AlarmTypeDescription&contextcode=tc", cookies).Body);
             Assert.Equal(500, Get("LaneManagementHandler.ashx?request=configurations", cookies).Status);
             Assert.Equal("{\"list\":[],\"total\":0}", Get("api/systemoverview/detectors?id=1&errorid=2", cookies).Body);
             Assert.Equal(404, Get("api/systemoverview/nosuchaction", cookies).Status);

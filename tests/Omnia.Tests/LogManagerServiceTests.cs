@@ -60,6 +60,7 @@ namespace Omnia.Tests
         [InlineData("Scheduler.ashx?action=request&logId=12", "from D_Logs where LogID = @LogID", "@LogID int 12", "{\"log\":\"\",\"item\":\"\",\"tlcid\":-1}")]
         [InlineData("LiveStatusHandler.ashx?action=tabs&contextcode=X", "GetTabsStatus", "@Module nvarchar LiveStatus", "{\"list\":[],\"Count\":0}")]
         [InlineData("HistoricalStatusHandler.ashx?action=tabs", "GetTabsStatus", "@Module nvarchar HistoricalStatus", "{\"list\":[],\"Count\":0}")]
+        [InlineData("LiveStatusHandler.ashx?action=getfilter&column=CameraType", "INNER JOIN CameraTypes ct", null, "{\"list\":[],\"Count\":0}")]
         [InlineData("AlarmsHandler.ashx?request=getobjectids&objectType=vms&objectId=4", "GetObjectIds", "@objectType nvarchar variablemessagesign", "[null,null]")]
         [InlineData("MapViewHandler.ashx?target=objoverview&objtype=camera&x1=9.1&y1=45.4&x2=9.3&y2=45.5&start=0&limit=25", "MSGetDataBySystem", "@x2 float 9.3", "{\"rows\":[],\"success\":true,\"total\":0}")]
         [InlineData("MapViewHandler.ashx?target=objoverview&objtype=arcs&x1=9.1&y1=45.4&x2=9.3&y2=45.5&page=1&start=0&limit=25", "SET @coords = '9.1 45.4, 9.3 45.4, 9.3 45.5, 9.1 45.5, 9.1 45.4'", null, "{\"list\":[],\"Count\":0}")]
