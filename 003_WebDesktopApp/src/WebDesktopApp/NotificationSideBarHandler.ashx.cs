@@ -1013,17 +1013,14 @@ namespace WebDesktopApp
             try
             {
 
+                if (sX.Contains('.') || sY.Contains('.'))
+                {
+                    sX = sX.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                    sY = sY.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                }
+
                 a[0] = Convert.ToDouble(sX);
                 a[1] = Convert.ToDouble(sY);
-
-                if (!sX.Contains('.') || !sY.Contains('.'))
-                {
-                    sX = sX.Replace(".", ",");
-                    sY = sY.Replace(".", ",");
-
-                    a[0] = Convert.ToDouble(sX);
-                    a[1] = Convert.ToDouble(sY);
-                }
 
                 ICoordinateTransformation ct = Global.GetCoordinateConverter();
                 return ct.MathTransform.Transform(a);
