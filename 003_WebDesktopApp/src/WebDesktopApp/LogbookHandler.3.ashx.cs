@@ -32,9 +32,9 @@ namespace WebDesktopApp
                     sortConditions.Add(sortField);
                 }
             }
-            // Valid entries are joined with " AND ", e.g. Code/DESC and ActionTypeID/ASC give
-            // "Code DESC AND ActionTypeID ASC". Null when nothing is valid.
-            return sortConditions.Count> 0 ? String.Join(" AND ", (String[])sortConditions.ToArray(typeof(string))) : null;
+            // Valid entries are joined with ", ", e.g. Code/DESC and ActionTypeID/ASC give
+            // "Code DESC, ActionTypeID ASC". Null when nothing is valid.
+            return sortConditions.Count> 0 ? String.Join(", ", (String[])sortConditions.ToArray(typeof(string))) : null;
 
         }
 
