@@ -35,7 +35,7 @@ namespace Omnia.Tests
             Assert.IsType<ArgumentException>(bad.InnerException);
             Assert.Null(Call(logbook, "GetFilterConditions", "[{\"operator\":\"eq\",\"type\":\"bool\",\"property\":\"Code\",\"value\":1}]"));
 
-            Assert.Equal("Code DESC AND ActionTypeID ASC", Call(logbook, "GetSortConditions",
+            Assert.Equal("Code DESC, ActionTypeID ASC", Call(logbook, "GetSortConditions",
                 "[{\"property\":\"Code\",\"direction\":\"DESC\"},{\"property\":\"Code;drop\",\"direction\":\"ASC\"},{\"property\":\"ActionTypeID\",\"direction\":\"ASC\"}]"));
         }
 

@@ -57,6 +57,8 @@ namespace Omnia.Tests
         [Theory]
         [InlineData("ActiveUsersHandler.ashx?request=data&start=0&limit=10", "from UserWebAccess WA", null, "{\"list\":[],\"Count\":0}")]
         [InlineData("NotificationHandler.ashx?objType=controller&page=1&start=0&limit=25", "GetNSNotificationCount", "@ObjectName nvarchar Controller", "{\"list\":[],\"Count\":0}")]
+        // two sorters: an ORDER BY list
+        [InlineData("NotificationHandler.ashx?objType=controller&page=1&start=0&limit=25&sorters=%5B%7B%22property%22%3A%22ObjectCode%22%2C%22direction%22%3A%22ASC%22%7D%2C%7B%22property%22%3A%22EventDate%22%2C%22direction%22%3A%22DESC%22%7D%5D", "GetNSNotifications", "@SortConditions nvarchar O.ExternalCode ASC, E.EventDate DESC", "{\"list\":[],\"Count\":0}")]
         [InlineData("Scheduler.ashx?action=request&logId=12", "from D_Logs where LogID = @LogID", "@LogID int 12", "{\"log\":\"\",\"item\":\"\",\"tlcid\":-1}")]
         [InlineData("LiveStatusHandler.ashx?action=tabs&contextcode=X", "GetTabsStatus", "@Module nvarchar LiveStatus", "{\"list\":[],\"Count\":0}")]
         [InlineData("HistoricalStatusHandler.ashx?action=tabs", "GetTabsStatus", "@Module nvarchar HistoricalStatus", "{\"list\":[],\"Count\":0}")]
