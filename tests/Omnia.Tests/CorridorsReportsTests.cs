@@ -97,6 +97,16 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void StrategyExportOfAUrlOffTheBackendIsAnEmptyExport()
+        {
+            using (new SqlServer.TdsRecorder(1433))
+            {
+                var r = WebHostFixture.Get(D + "StrategyReportHandler.ashx?request=exportStrategies&url=" + Uri.EscapeDataString("http://127.0.0.1:9/strategies"), WebHostFixture.Login());
+                Assert.True(r.Status < 500, r.Status + " " + r.Body);
+            }
+        }
+
+        [Fact]
         public void GridExportWritesTheRowsItIsGivenIntoAWorkbook()
         {
             string web = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp");

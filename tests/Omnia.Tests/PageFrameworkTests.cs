@@ -126,6 +126,15 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void AnUnknownLanguageLeavesThePagesAndHandlersOfTheSessionAnswering()
+        {
+            var session = WebHostFixture.Login();
+            Assert.Equal(200, WebHostFixture.Get(WebHostFixture.Desktop + "Template.aspx?lang=english", session).Status);
+            Assert.Equal(200, WebHostFixture.Get(WebHostFixture.Desktop + "Template.aspx", session).Status);
+            Assert.Equal("OK", WebHostFixture.Get(WebHostFixture.Desktop + "RealTime.ashx?action=checkUserIsStillActive&lang=english", session).Body);
+        }
+
+        [Fact]
         public void JavaScriptHandlerServesOnlyExistingScripts()
         {
             var scripts = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp", "Scripts");
