@@ -81,7 +81,7 @@ namespace Omnia.Tests
 
             Func<int> source34 = () => (int)JObject.Parse(H("perspectivedispletdata&perspectiveid=22"))["list"].Single()["sourceId"];
             int to = source34() == 13 ? 12 : 13;
-            H("savedata&perspectiveid=22&displets=34," + to);
+            Assert.Equal("OK", H("savedata&perspectiveid=22&displets=34," + to));
             Assert.Equal(to, source34());
 
             H("senddata&perspectiveid=22&display=Operator%20desk&perspectivename=Harbour");
