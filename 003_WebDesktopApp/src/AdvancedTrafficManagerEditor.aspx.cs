@@ -141,7 +141,7 @@ public partial class EventSituationsEditor : OMNIAPage
 					string x = centerOn[0];
 					string y = centerOn[1];
 					ProjNet.CoordinateSystems.Transformations.ICoordinateTransformation converter = Global.GetCoordinateConverter();
-					double[] xyIn = { Convert.ToDouble(x), Convert.ToDouble(y) };
+					double[] xyIn = { Convert.ToDouble(x, System.Globalization.CultureInfo.InvariantCulture), Convert.ToDouble(y, System.Globalization.CultureInfo.InvariantCulture) };
 
 					if (!xyIn[0].ToString().Contains(".") || !xyIn[1].ToString().Contains("."))
 					{
