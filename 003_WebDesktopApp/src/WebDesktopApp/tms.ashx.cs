@@ -128,7 +128,10 @@ namespace WebDesktopApp
                 webRequest.Timeout = 30000;
 
                 System.Net.WebResponse webResponse = webRequest.GetResponse();
-                image = System.Drawing.Image.FromStream(webResponse.GetResponseStream());
+                var imageStream = new MemoryStream();
+                webResponse.GetResponseStream().CopyTo(imageStream);
+                imageStream.Position = 0;
+                image = System.Drawing.Image.FromStream(imageStream);
 
                 webResponse.Close();
             }
