@@ -65,7 +65,7 @@ namespace WebDesktopApp
                                     condition = field + items[i]["operator"].Value + "'" + date.ToString("yyyy-MM-dd") + "'";
                                     break;
                                 case "=":
-                                    condition = "(" + field + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + field + "<='" + date.AddDays(1).ToString("yyyy-MM-dd") + "')";
+                                    condition = "(" + field + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + field + "<'" + date.AddDays(1).ToString("yyyy-MM-dd") + "')";
                                     items[i]["value"].Value = ">'" + items[i]["value"].Value + "'";
                                     break;
                                 default:
