@@ -230,9 +230,9 @@ namespace WebDesktopApp
                                     expValue = expResult + expOper + "'" + date.ToString("yyyy-MM-dd") + "'";
                                     break;
                                 case "=":
-                                    // "On a day" runs from that day's midnight through the next
-                                    // day's midnight, inclusive.
-                                    expValue = "(" + expResult + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + expResult + "<='" + date.AddDays(1).ToString("yyyy-MM-dd") + "')";
+                                    // "On a day" runs from that day's midnight up to, but not
+                                    // including, the next day's midnight.
+                                    expValue = "(" + expResult + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + expResult + "<'" + date.AddDays(1).ToString("yyyy-MM-dd") + "')";
                                     f[i]["value"].Value = ">'" + f[i]["value"].Value + "'";
                                     break;
                             }
