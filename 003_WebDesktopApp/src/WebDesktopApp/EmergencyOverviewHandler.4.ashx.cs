@@ -66,7 +66,7 @@ namespace WebDesktopApp
                                     whereString = listConditions[i]["property"].Value + listConditions[i]["operator"].Value + "'" + dateValue.ToString("yyyy-MM-dd") + "'";
                                     break;
                                 case "=":
-                                    whereString = "(" + listConditions[i]["property"].Value + " >= '" + dateValue.ToString("yyyy-MM-dd") + "'" + " AND " + listConditions[i]["property"].Value + "<='" + dateValue.AddDays(1).ToString("yyyy-MM-dd") + "')";
+                                    whereString = "(" + listConditions[i]["property"].Value + " >= '" + dateValue.ToString("yyyy-MM-dd") + "'" + " AND " + listConditions[i]["property"].Value + "<'" + dateValue.AddDays(1).ToString("yyyy-MM-dd") + "')";
                                     break;
                             }
 
