@@ -88,7 +88,7 @@ namespace WebDesktopApp
                                 case "=":
                                     DateTime fineGiornata = date.AddDays(1);
 
-                                    formattedCondition = "(" + filters[i]["property"].Value + " >= '" + date.ToString("yyyy-MM-dd") + "'" + " AND " + filters[i]["property"].Value + "<='" + fineGiornata.ToString("yyyy-MM-dd") + "')";
+                                    formattedCondition = "(" + filters[i]["property"].Value + " >= '" + date.ToString("yyyy-MM-dd") + "'" + " AND " + filters[i]["property"].Value + "<'" + fineGiornata.ToString("yyyy-MM-dd") + "')";
                                     break;
                             }
                             break;
