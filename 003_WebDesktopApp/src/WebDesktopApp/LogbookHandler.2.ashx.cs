@@ -118,7 +118,7 @@ namespace WebDesktopApp
                                     condition += "(" + QuoteIdentifier((string)filters[i]["property"].Value) + " >= '" + dateAdd.ToString("yyyy-MM-dd") + "'";
                                     condition += " AND ";
                                     dateAdd = dateAdd.AddDays(1);
-                                    condition += QuoteIdentifier((string)filters[i]["property"].Value) + "<='" + dateAdd.ToString("yyyy-MM-dd") + "')";
+                                    condition += QuoteIdentifier((string)filters[i]["property"].Value) + "<'" + dateAdd.ToString("yyyy-MM-dd") + "')";
                                     break;
                             }
                             break;
