@@ -88,9 +88,9 @@ namespace WebDesktopApp
             var dt = new DataTable();
             foreach (var key in ((IDictionary<string, object>)data[0]).Keys)
             {
-                // Columns are added without a type, so every column, including the dates, is a
-                // string column.
-                dt.Columns.Add(key);
+                // The dates keep their type, so the row filter and sort compare them as dates;
+                // every other column is a string column.
+                dt.Columns.Add(key, key == "RequestStart" || key == "RequestEnd" || key == "AuthorizationEnd" ? typeof(DateTime) : typeof(string));
             }
             foreach (var d in data)
             {
