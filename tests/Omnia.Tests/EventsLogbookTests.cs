@@ -26,7 +26,7 @@ namespace Omnia.Tests
         public void LogbookFiltersAndSortsBecomeTheQueryTextOfTheActivityLog()
         {
             var logbook = new LogbookHandler();
-            Assert.Equal("[Code] < 5 AND [User].[Name] like'%O''B%' AND ([InsertTime] >= '2024-03-01' AND [InsertTime]<='2024-03-02') AND [ActionTypeID] IN (1,N'x')",
+            Assert.Equal("[Code] < 5 AND [User].[Name] like'%O''B%' AND ([InsertTime] >= '2024-03-01' AND [InsertTime]<'2024-03-02') AND [ActionTypeID] IN (1,N'x')",
                 Call(logbook, "GetFilterConditions", "[{\"operator\":\"lt\",\"type\":\"int\",\"property\":\"Code\",\"value\":5},"
                     + "{\"operator\":\"like\",\"type\":\"string\",\"property\":\"User.Name\",\"value\":\"O'B\"},"
                     + "{\"operator\":\"eq\",\"type\":\"date\",\"property\":\"InsertTime\",\"value\":\"2024-03-01\"},"
@@ -89,6 +89,38 @@ namespace Omnia.Tests
             var view = new DataView(flat) { RowFilter = (string)Call(handler, "GetFilterConditions", "[{\"operator\":\"like\",\"type\":\"string\",\"property\":\"Description\",\"value\":\"Ave\"}]") };
             Assert.Equal("TLC7", view.ToTable().Rows.Cast<DataRow>().Single()["Code"]);
             Assert.Null(Call(handler, "GetSortConditions", "[{\"property\":\"Code desc;\",\"direction\":\"ASC\"}]"));
+        }
+
+        [Fact]
+        public void EmergencyExportsSortOnSeveralColumnsAndFilterADayAsDates()
+        {
+            // the overview's export: two sort columns make one DataView sort
+            var overview = FormatterServices.GetUninitializedObject(typeof(EmergencyOverviewHandler));
+            var t = new DataTable();
+            t.Columns.Add("Code");
+            t.Columns.Add("Type");
+            t.Rows.Add("B", "1");
+            t.Rows.Add("A", "1");
+            t.Rows.Add("C", "0");
+            var sorted = new DataView(t) { Sort = (string)Call(overview, "GetSortConditions", "[{\"property\":\"Type\",\"direction\":\"ASC\"},{\"property\":\"Code\",\"direction\":\"ASC\"}]") };
+            Assert.Equal(new[] { "C", "A", "B" }, sorted.ToTable().Rows.Cast<DataRow>().Select(r => (string)r["Code"]));
+
+            // the panel's export: the rows keep their dates, and a day holds that day only
+            var panel = FormatterServices.GetUninitializedObject(typeof(EmergencyPanelHandler));
+            var rows = new List<object>();
+            foreach (var r in new[] { new { Code = "V1", Start = new DateTime(2024, 3, 1, 9, 0, 0) }, new { Code = "V2", Start = new DateTime(2024, 3, 10, 8, 0, 0) }, new { Code = "V3", Start = new DateTime(2024, 3, 11) } })
+            {
+                IDictionary<string, object> row = new System.Dynamic.ExpandoObject();
+                row["Code"] = r.Code;
+                row["RequestStart"] = r.Start;
+                rows.Add(row);
+            }
+            var day = new DataView((DataTable)Call(panel, "ToDataTable", rows))
+            {
+                RowFilter = (string)Call(panel, "GetFilterConditions", "[{\"operator\":\"eq\",\"type\":\"date\",\"property\":\"RequestStart\",\"value\":\"2024-03-10\"}]"),
+                Sort = "RequestStart DESC",
+            };
+            Assert.Equal(new[] { "V2" }, day.ToTable().Rows.Cast<DataRow>().Select(r => (string)r["Code"]));
         }
     }
 
