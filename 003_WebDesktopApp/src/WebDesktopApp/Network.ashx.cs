@@ -145,7 +145,10 @@ namespace WebDesktopApp
 
                 System.Net.WebResponse webResponse = webRequest.GetResponse();
 
-                image = System.Drawing.Image.FromStream(webResponse.GetResponseStream(), true, false);
+                var imageStream = new System.IO.MemoryStream();
+                webResponse.GetResponseStream().CopyTo(imageStream);
+                imageStream.Position = 0;
+                image = System.Drawing.Image.FromStream(imageStream, true, false);
 
                 webResponse.Close();
             }
