@@ -224,7 +224,7 @@ namespace WebDesktopApp
                     }
                     case "=":
                     {
-                        condition = "(" + propertyName + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + propertyName + "<='" + date.AddDays(1).ToString("yyyy-MM-dd") + "')";
+                        condition = "(" + propertyName + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + propertyName + "<'" + date.AddDays(1).ToString("yyyy-MM-dd") + "')";
                         break;
                     }
                 }
