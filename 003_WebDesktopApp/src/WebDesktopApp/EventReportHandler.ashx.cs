@@ -581,10 +581,10 @@ namespace WebDesktopApp
                                     // day D.
                                     condition = property + operatorValue + "'" + dt.ToString("yyyy-MM-dd") + "'";
                                     break;
-                                // Both bounds are inclusive, from the start of D up to and
-                                // including midnight at the start of D+1.
+                                // From the start of D up to but not including midnight at
+                                // the start of D+1.
                                 case "=":
-                                    condition = "(" + property + " >= '" + dt.ToString("yyyy-MM-dd") + "' AND " + property + "<='" + dt.AddDays(1).ToString("yyyy-MM-dd") + "')";
+                                    condition = "(" + property + " >= '" + dt.ToString("yyyy-MM-dd") + "' AND " + property + "<'" + dt.AddDays(1).ToString("yyyy-MM-dd") + "')";
                                     break;
                             }
                             break;
