@@ -72,7 +72,8 @@ namespace WebDesktopApp
                 int idModel = 0;
                 int.TryParse(context.Request["idSituation"], out idModel);
                 int.TryParse(context.Request["start"], out start);
-                int.TryParse(context.Request["limit"], out limit);
+                if (!int.TryParse(context.Request["limit"], out limit))
+                    limit = int.MaxValue;
 
                 List<Filter> filters = new List<Filter>();
                 if (context.Request["filters"] != null)
@@ -460,9 +461,10 @@ namespace WebDesktopApp
 
 
                         // Paging runs after filtering and sorting, over the whole result. Example:
-                        // start 20 and limit 10 return items 21 to 30. TryParse sets start and
-                        // limit to 0 when the parameter is missing or not a number. Take with zero
-                        // or less returns no items, and Skip with a negative count skips nothing.
+                        // start 20 and limit 10 return items 21 to 30. TryParse sets start to 0
+                        // when the parameter is missing or not a number; a missing or non-numeric
+                        // limit returns every item from start onwards. Skip with a negative count
+                        // skips nothing.
                         List<NData> res = lst.Skip(start).Take(limit).ToList();
 
                         EventModelSelectorResponse<NData> response = new EventModelSelectorResponse<NData>();
