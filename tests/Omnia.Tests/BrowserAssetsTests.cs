@@ -70,6 +70,19 @@ namespace Omnia.Tests
                 Assert.Equal(new Size(31, 31), Icon("MapViewGetIconFor.ashx?objecttype=intersection&opt=1|1|1|1&cop=12&cs=5&rds=1&" + alarms, cookies));
         }
 
+        [Fact]
+        public void FileHandlerServesAScriptToAClientThatSendsNoUserAgent()
+        {
+            var req = (HttpWebRequest)WebRequest.Create(WebHostFixture.Desktop + "FileHandler.ashx?filename=scripts/WestPanel.js");
+            req.CookieContainer = WebHostFixture.Login();
+            req.Headers.Add("Accept-Encoding", "gzip");
+            using (var resp = (HttpWebResponse)req.GetResponse())
+            {
+                Assert.Equal(HttpStatusCode.OK, resp.StatusCode);
+                Assert.Equal("gzip", resp.Headers["Content-Encoding"]);
+            }
+        }
+
         static Size Icon(string path, CookieContainer cookies)
         {
             var req = (HttpWebRequest)WebRequest.Create(WebHostFixture.Desktop + path);
