@@ -45,10 +45,11 @@ namespace Omnia.Tests
             var handler = FormatterServices.GetUninitializedObject(typeof(EventManagerHandler));
             var filters = (IList)Call(handler, "GetFilterConditions", "[{\"operator\":\"in\",\"type\":\"list\",\"property\":\"Severity\",\"value\":[3,7,9]}],"
                 + "[{\"operator\":\"like\",\"type\":\"string\",\"property\":\"Code\",\"value\":\"A1\"},{\"operator\":\"gt\",\"type\":\"date\",\"property\":\"StartTime\",\"value\":\"2024-03-01\"},"
-                + "{\"operator\":\"eq\",\"type\":\"bool\",\"property\":\"Planned\",\"value\":true}]");
+                + "{\"operator\":\"eq\",\"type\":\"bool\",\"property\":\"Planned\",\"value\":true},{\"type\":\"string\",\"property\":\"Title\",\"value\":\"A1\"}]");
             var f = filters.Cast<EventManagerHandler.Filter>().ToList();
-            Assert.Equal(new[] { "Severity", "Code", "StartTime" }, f.Select(x => x.Field));
-            Assert.Equal(new[] { EventManagerHandler.Filter.OperationEnum.IN, EventManagerHandler.Filter.OperationEnum.CONTAINS, EventManagerHandler.Filter.OperationEnum.AFTER }, f.Select(x => x.Op).ToArray());
+            Assert.Equal(new[] { "Severity", "Code", "StartTime", "Title" }, f.Select(x => x.Field));
+            // a condition without an operator is a "contains" one
+            Assert.Equal(new[] { EventManagerHandler.Filter.OperationEnum.IN, EventManagerHandler.Filter.OperationEnum.CONTAINS, EventManagerHandler.Filter.OperationEnum.AFTER, EventManagerHandler.Filter.OperationEnum.CONTAINS }, f.Select(x => x.Op).ToArray());
             Assert.Equal(EventManagerHandler.Filter.FieldType.Numeric, f[0].FieldContentType);
             Assert.Equal("3,7,9", (string)f[0].Value.ToString());
         }
@@ -88,6 +89,11 @@ namespace Omnia.Tests
             Assert.Equal(DBNull.Value, flat.Rows[0]["Heading"]);
             var view = new DataView(flat) { RowFilter = (string)Call(handler, "GetFilterConditions", "[{\"operator\":\"like\",\"type\":\"string\",\"property\":\"Description\",\"value\":\"Ave\"}]") };
             Assert.Equal("TLC7", view.ToTable().Rows.Cast<DataRow>().Single()["Code"]);
+            // a day's filter keeps that day only; two sort entries both order the export
+            view = new DataView(flat) { RowFilter = (string)Call(handler, "GetFilterConditions", "[{\"operator\":\"eq\",\"type\":\"date\",\"property\":\"RequestStart\",\"value\":\"2024-03-01\"}]") };
+            Assert.Equal("TLC12", view.ToTable().Rows.Cast<DataRow>().Single()["Code"]);
+            view = new DataView(flat) { Sort = (string)Call(handler, "GetSortConditions", "[{\"property\":\"RequestedBy\",\"direction\":\"ASC\"},{\"property\":\"Code\",\"direction\":\"DESC\"}]") };
+            Assert.Equal(new[] { "TLC12", "TLC7" }, view.ToTable().Rows.Cast<DataRow>().Select(r => (string)r["Code"]));
             Assert.Null(Call(handler, "GetSortConditions", "[{\"property\":\"Code desc;\",\"direction\":\"ASC\"}]"));
         }
 
