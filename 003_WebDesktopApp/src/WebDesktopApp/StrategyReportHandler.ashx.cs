@@ -251,9 +251,9 @@ namespace WebDesktopApp
                                 sqlFilter = id + filters[i]["operator"].Value + "'" + date.ToString("yyyy-MM-dd") + "'";
                                 break;
                             case "=":
-                                // Equality spans D at midnight through D+1 at midnight, with both
-                                // ends inclusive.
-                                sqlFilter = "(" + id + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + id + "<='" + date.AddDays(+1).ToString("yyyy-MM-dd") + "')";
+                                // Equality spans D from midnight up to, but not including, D+1 at
+                                // midnight.
+                                sqlFilter = "(" + id + " >= '" + date.ToString("yyyy-MM-dd") + "' AND " + id + "<'" + date.AddDays(+1).ToString("yyyy-MM-dd") + "')";
                                 break;
                         }
                     }
