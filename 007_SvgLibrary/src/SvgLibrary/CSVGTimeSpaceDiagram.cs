@@ -185,7 +185,7 @@ namespace SvgLibrary {
         private string GetDescription() {
             // With no description, only the speed is shown, and the dash separator is left out.
             string d = (this._Description + (this._Description.Length > 0 ? " - " : "") + this.Velocity.ToString() + " km/h").Trim();
-            return "<text text-anchor='middle' x='" + this.ToDoubleString(ViewBoxWidth / 2) + "' y='25' font-family='Arial' font-size='14' fill='black'>" + d + "</text>";
+            return "<text text-anchor='middle' x='" + this.ToDoubleString(ViewBoxWidth / 2) + "' y='25' font-family='Arial' font-size='14' fill='black'>" + System.Security.SecurityElement.Escape(d) + "</text>";
         }
         #endregion
         #region SVG Header
@@ -731,8 +731,8 @@ namespace SvgLibrary {
                 // GetSignalGroups.
                 for (int g = 0; g < groups.Count; g++,glampcount++){
                     double glampxpos = 0;
-                    string glampname = ((CSVGLampGroup)groups[g]).Description;
-                    string tooltip = ((CSVGLampGroup)groups[g]).Tooltip;
+                    string glampname = System.Security.SecurityElement.Escape(((CSVGLampGroup)groups[g]).Description);
+                    string tooltip = System.Security.SecurityElement.Escape(((CSVGLampGroup)groups[g]).Tooltip);
                     rr += "<g>";
                     rr = rr + "<title>" + tooltip + "</title>";
                     switch (intersection.GetGroupDirection(g)){
@@ -825,7 +825,10 @@ namespace SvgLibrary {
                 // codes that are already mapped, and it also still sees the -1 markers added on an
                 // earlier call.
                 switch ((int)state["status"]){
+                    case -1:
+                        break;
                     case 3:
+                    case 4:
                     case 10:
                     case 15:
                     case 16:
@@ -833,6 +836,11 @@ namespace SvgLibrary {
                     case 18:
                     case 19:
                     case 20:
+                    case 25:
+                    case 28:
+                    case 29:
+                    case 30:
+                    case 31:
                         state["status"] = 3;
                         break;
                     case 1:
@@ -841,9 +849,16 @@ namespace SvgLibrary {
                     case 12:
                     case 13:
                     case 14:
+                    case 32:
+                    case 33:
+                    case 34:
                         state["status"] = 1;
                         break;
                     case 2:
+                    case 6:
+                    case 26:
+                    case 27:
+                    case 35:
                         state["status"] = 2;
                         break;
                     default:
@@ -856,6 +871,9 @@ namespace SvgLibrary {
 
             for (int j = 0; j < states.Count; j++){
                 System.Collections.Hashtable state = ((System.Collections.Hashtable)states[j]);
+                if ((int)state["status"] == -1){
+                    continue;
+                }
                 if (j+1<states.Count){
                     // A gap longer than 90 s between two records is treated as missing data. A -1
                     // state one second after the earlier record stops its colour from stretching
@@ -1072,7 +1090,7 @@ namespace SvgLibrary {
             svg=svg.Replace("{LOGOX}",ToDoubleString((this.ViewBoxWidth - 452)/2));
             svg=svg.Replace("{LOGOY}",ToDoubleString(((this.PixelForSecond*this._Seconds) - 75)/2 + _TopSpace));
             // The whole string must parse as XML. Descriptions, tooltips and group names are
-            // concatenated in without escaping, so a '<' or '&' in them makes LoadXml throw.
+            // escaped before they are concatenated in.
             doc.LoadXml(svg);
 			
             return doc;
