@@ -120,7 +120,8 @@ public class DbManager
         try
         {
             _sComm.CommandText = strQuery;
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             iRet = Convert.ToInt32(_sComm.ExecuteScalar());
         }
         catch (Exception e)
@@ -130,9 +131,10 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bRet = false;
         }
-        // The connection is closed after success and after failure alike, so each call opens it
-        // afresh; this is why Open must stay inside the try.
-        if (_sc.State == ConnectionState.Open)
+        // The connection is closed after success and after failure alike, unless a transaction is
+        // running, so each call outside a transaction opens it afresh; this is why Open must stay
+        // inside the try.
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         // Parameters are cleared after every execution, so they have to be added again before each
@@ -216,7 +218,8 @@ public class DbManager
 
         try
         {
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             SqlDataAdapter sda = new SqlDataAdapter(_sComm);
             sda.Fill(ds);
         }
@@ -226,7 +229,7 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bOk = false;
         }
-        if (_sc.State == ConnectionState.Open)
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         if (bOk)
@@ -254,7 +257,8 @@ public class DbManager
 
         try
         {
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             SqlDataAdapter sda = new SqlDataAdapter(_sComm);
             sda.Fill(ds);
         }
@@ -264,7 +268,7 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bOk = false;
         }
-        if (_sc.State == ConnectionState.Open)
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         if (bOk)
@@ -287,7 +291,8 @@ public class DbManager
 
         try
         {
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             // Prepare runs after Open because it needs an open connection.
             _sComm.Prepare();
 
@@ -300,7 +305,7 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bOk = false;
         }
-        if (_sc.State == ConnectionState.Open)
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         if (bOk)
@@ -321,7 +326,8 @@ public class DbManager
 
         try
         {
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             _sComm.ExecuteNonQuery();
         }
         catch (Exception e)
@@ -330,7 +336,7 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bOk = false;
         }
-        if (_sc.State == ConnectionState.Open)
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         _sComm.Parameters.Clear();
@@ -347,7 +353,8 @@ public class DbManager
 
         try
         {
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             affectedRows = _sComm.ExecuteNonQuery();
         }
         catch (Exception e)
@@ -356,7 +363,7 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bOk = false;
         }
-        if (_sc.State == ConnectionState.Open)
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         _sComm.Parameters.Clear();
@@ -372,7 +379,8 @@ public class DbManager
 
         try
         {
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             _sComm.Prepare();
             _sComm.ExecuteNonQuery();
         }
@@ -382,7 +390,7 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bOk = false;
         }
-        if (_sc.State == ConnectionState.Open)
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         _sComm.Parameters.Clear();
@@ -398,7 +406,8 @@ public class DbManager
 
         try
         {
-            _sc.Open();
+            if (_sc.State != ConnectionState.Open)
+                _sc.Open();
             _sComm.Prepare();            
             _sComm.ExecuteNonQuery();
 
@@ -423,7 +432,7 @@ public class DbManager
             Logger.AddExceptionLogString(e.Message);
             bRet = false;
         }
-        if (_sc.State == ConnectionState.Open)
+        if (_st == null && _sc.State == ConnectionState.Open)
             _sc.Close();
 
         _sComm.Parameters.Clear();
@@ -436,11 +445,17 @@ public class DbManager
 
     public bool BeginTransaction()
     {
-        // A transaction can start only on an open connection, but every Execute method opens the
-        // connection itself and closes it afterwards; call order matters here.
+        // A transaction can start only on an open connection, so it is opened here; the Execute
+        // methods keep it open until the transaction is committed or rolled back.
+        if (_sc.State != ConnectionState.Open)
+        {
+            try { _sc.Open(); }
+            catch (Exception e) { Logger.AddExceptionLogString(e.Message); return false; }
+        }
         if (_sc.State == ConnectionState.Open)
         {
-            _st = _sc.BeginTransaction();
+            try { _st = _sc.BeginTransaction(); }
+            catch (Exception e) { Logger.AddExceptionLogString(e.Message); _sc.Close(); return false; }
             _sComm.Transaction = _st;
             return true;
         }
@@ -464,6 +479,9 @@ public class DbManager
                 Logger.AddExceptionLogString(e.Message);
                 bRet = false;
             }
+            _st = null;
+            _sComm.Transaction = null;
+            _sc.Close();
         }
         else
             bRet = false;
@@ -480,6 +498,9 @@ public class DbManager
                 _st.Rollback();
             }
             catch { }
+            _st = null;
+            _sComm.Transaction = null;
+            _sc.Close();
         }
     }
     #endregion
