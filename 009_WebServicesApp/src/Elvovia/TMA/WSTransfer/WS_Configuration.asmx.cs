@@ -20,6 +20,8 @@ using System.Collections;
             // and channels are only replaced if every statement returned true.
             dbm.BeginTransaction();
 
+            try
+            {
             //delete sites
             string strQuery = "delete from Mastra_Sites where ReportID = @ReportID";
             // Each statement adds its own parameters again rather than reusing those from the
@@ -56,8 +58,8 @@ using System.Collections;
                 strQuery = "insert into Mastra_Sites (ReportID, SiteID, ControllerID,SortOrder) values (@ReportID, @SiteID, @ControllerID, @SortOrder)";
                 dbm.AddParameter("@ReportID", reportid, SqlDbType.Int);
                 dbm.AddParameter("@SiteID", rows[0].ToString(), SqlDbType.VarChar, 50);
-                // int.Parse throws FormatException on non-numeric text, and the exception leaves
-                // the method before the commit or rollback below runs.
+                // int.Parse throws FormatException on non-numeric text, and the transaction is
+                // rolled back before the exception leaves the method.
                 dbm.AddParameter("@ControllerID", int.Parse(rows[1].ToString()), SqlDbType.Int);
                 // SortOrder is 1-based and follows list position, so the third site gets 3.
                 dbm.AddParameter("@SortOrder", i + 1, SqlDbType.Int);
@@ -77,6 +79,12 @@ using System.Collections;
                 dbm.AddParameter("@ReportedName", rows[2].ToString(), SqlDbType.VarChar, 50);
                 dbm.AddParameter("@SortOrder", i + 1, SqlDbType.Int);
                 bOk &= dbm.ExecuteNonQuery(strQuery);
+            }
+            }
+            catch
+            {
+                dbm.RollbackTransaction();
+                throw;
             }
 
             // A single false from any statement rolls back the whole batch, including the deletes.
@@ -521,6 +529,8 @@ using System.Collections;
             // All statements share this transaction and commit only if every one returned true.
             dbm.BeginTransaction();
 
+            try
+            {
             //delete sections
             string strQuery = "delete from Rtd_Sections where ReportID = @ReportID";
             dbm.AddParameter("@ReportID", reportid, SqlDbType.Int);
@@ -634,6 +644,12 @@ using System.Collections;
                 dbm.AddParameter("@Mot_Speed_Max", rows[13].ToString(), SqlDbType.VarChar, 50);
                 dbm.AddParameter("@Med_Speed_Max", rows[14].ToString(), SqlDbType.VarChar, 50);
                 bOk &= dbm.ExecuteNonQuery(strQuery);
+            }
+            }
+            catch
+            {
+                dbm.RollbackTransaction();
+                throw;
             }
 
             if (bOk)
