@@ -25,7 +25,9 @@ using System.Xml.Serialization;
             DbManager tAC = new DbManager();
             WS_Response[] vRes = null;
             DataTable oDt = tAC.ExecuteQuery("GetControllerCurrentStatus");
-            if (oDt != null)
+            if (oDt != null && vControllerId.Length == 0)
+                vRes = new WS_Response[0];
+            else if (oDt != null)
             {
                 string strRowFilter = "ControllerID IN (";
                 for (int i = 0; i < vControllerId.Length; i++)
@@ -62,7 +64,9 @@ using System.Xml.Serialization;
             DbManager tAC = new DbManager();
             WS_Response[] vRes = null;
             DataTable oDt = tAC.ExecuteQuery("GetRoadsideUnitCurrentStatus");
-            if (oDt != null)
+            if (oDt != null && vRoadsideUnitId.Length == 0)
+                vRes = new WS_Response[0];
+            else if (oDt != null)
             {
                 string strRowFilter = "RoadsideUnitID IN (";
                 for (int i = 0; i < vRoadsideUnitId.Length; i++)
@@ -98,7 +102,9 @@ using System.Xml.Serialization;
             DbManager tAC = new DbManager();
             WS_Response[] vRes = null;
             DataTable oDt = tAC.ExecuteQuery("GetDetectorCurrentStatus");
-            if (oDt != null)
+            if (oDt != null && vLoopId.Length == 0)
+                vRes = new WS_Response[0];
+            else if (oDt != null)
             {
                 string strRowFilter = "DetectorID IN (";
                 for (int i = 0; i < vLoopId.Length; i++)
