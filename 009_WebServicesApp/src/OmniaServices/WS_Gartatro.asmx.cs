@@ -37,6 +37,7 @@ using System.Web;
 
 
 			SET @h = geometry::STGeomFromText('POLYGON((' + @coords + '))', 4326).MakeValid()
+			DECLARE @center geography = geography::STPointFromText(@h.STCentroid().STAsText(), 4326);
 
             " + (arcType.Contains("normal")? @"
 
@@ -124,7 +125,7 @@ using System.Web;
 						LEFT JOIN (
 							SELECT 
 								ID_ARC,
-								@h.STCentroid().ToString() as Distance
+								@center.STDistance(geography::STPointFromText('POINT(' + CAST((ST.X(ST.StartPoint(the_geom)) + ST.X(ST.EndPoint(the_geom)))/2 AS VARCHAR(MAX)) + ' ' + CAST((ST.Y(ST.StartPoint(the_geom)) + ST.Y(ST.EndPoint(the_geom)))/2 AS VARCHAR(MAX)) + ')', 4326)) AS Distance
  
 							FROM S_ARC
 							WHERE 
