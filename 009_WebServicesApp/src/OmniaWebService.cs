@@ -60,7 +60,7 @@ public class OmniaWebService : IOmniaWebService
                     {
                         EquipmentGUID = (Guid)roadsideUnit["GUID"],
                         Code = (string)roadsideUnit["ExternalCode"],
-                        RoadsideUnitType = (string)roadsideUnit["RoadsideUnitType"]
+                        RoadsideUnitType = (string)(roadsideUnit["RoadsideUnitType"] != DBNull.Value ? roadsideUnit["RoadsideUnitType"] : null)
                     };
 
                     controller.RoadsideUnit = rsu;
