@@ -253,7 +253,7 @@ update intersections set areaId=0 where areaId={areaId};
     FROM areas
     WHERE areaId = {areaId}
 )
-UPDATE intersections 
+UPDATE i
 SET areaId ={areaId}
 
 FROM UI_Intersections ui
@@ -520,7 +520,7 @@ JOIN area_geom ON
 
             case "VBID":
                 query = $@"
-             select * from UI_VbidUnits where  UVbidUnitID ={Id}
+             select * from UI_VbidUnits where  VbidUnitID ={Id}
           ";
                 break;
 
