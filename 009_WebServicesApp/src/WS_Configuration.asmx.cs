@@ -160,15 +160,20 @@ WHERE uv.UserId = @UserId";
             dbMgr.AddParameter("@Title", title);
             dbMgr.AddParameter("@LayoutId", layoutId);
             dbMgr.AddParameter("@IsActivated", isActivated);
-            dbMgr.ExecuteNonQuery(sqlInsertView);
+            bool bOk = dbMgr.ExecuteNonQuery(sqlInsertView);
 
             sqlInsertUserView = @"
             INSERT INTO userviews (UserId, ViewID)            
             VALUES (@UserId, @ViewID)";
             dbMgr.AddParameter("@UserId", userId);
             dbMgr.AddParameter("@ViewID", viewId);
-            dbMgr.ExecuteNonQuery(sqlInsertUserView);
+            bOk &= dbMgr.ExecuteNonQuery(sqlInsertUserView);
 
+            if (!bOk)
+            {
+                dbMgr.RollbackTransaction();
+                return 0;
+            }
 
             dbMgr.CommitTransaction();
         }
@@ -176,6 +181,7 @@ WHERE uv.UserId = @UserId";
         {
             dbMgr.RollbackTransaction();
             Console.WriteLine("Error: " + ex.Message);
+            return 0;
         }
       
         return viewId;
@@ -241,6 +247,15 @@ WHERE uv.UserId = @UserId";
 
         try
         {
+
+            string sqlDeactivateOtherViews = @"
+                   UPDATE v
+SET v.isActivated = 0
+FROM Views v
+INNER JOIN UserViews uv ON v.viewId = uv.viewId
+WHERE uv.UserId = @UserId";
+            dbMgr.AddParameter("@UserId", userId);
+            dbMgr.ExecuteNonQuery(sqlDeactivateOtherViews);
 
             Query = @"
                    UPDATE Views
@@ -319,11 +334,11 @@ WHERE uv.UserId = @UserId";
 
         try
         {
+            // Inizia la transazione
+            dbMgr.BeginTransaction();
+
             foreach (var item in contentObj)
             {
-                // Inizia la transazione
-                dbMgr.BeginTransaction();
-
                 // Ottieni il valore massimo di ViewContentId
                 string getMaxIdQuery = "SELECT ISNULL(MAX(ViewContentId), 0) + 1 as ViewContentId FROM ViewContents";
                 object newViewContentIdObj = dbMgr.ExecuteQuery(getMaxIdQuery).Rows[0]["ViewContentId"];
@@ -388,10 +403,10 @@ WHERE uv.UserId = @UserId";
                 dbMgr.AddParameter("@ContentHeight", item.ContentHeight);
 
                 dbMgr.ExecuteNonQuery(insertUIViewContentsQuery);
-
-                // Commit della transazione
-                dbMgr.CommitTransaction();
             }
+
+            // Commit della transazione
+            dbMgr.CommitTransaction();
         }
         catch (Exception ex)
         {
