@@ -2309,8 +2309,8 @@ LprUnits c ON c.LprUnitTypeID=ct.LprUnitTypeID where c.LprUnitID = UICO.ObjectID
         dbManInit.CommandType = System.Data.CommandType.Text;
 
         dbManInit.AddParameter("@ObjectID", ObjectID, SqlDbType.Int);
-        dbManInit.AddParameter("@from", from, SqlDbType.NVarChar, from.Length);
-        dbManInit.AddParameter("@to", to, SqlDbType.NVarChar, to.Length);
+        if (from != null) dbManInit.AddParameter("@from", from, SqlDbType.NVarChar, from.Length);
+        if (to != null) dbManInit.AddParameter("@to", to, SqlDbType.NVarChar, to.Length);
 
         string strQueryInit = "SELECT Guid FROM VariableMessageSigns WHERE VariableMessageSignID = @ObjectID";
 
@@ -2807,11 +2807,11 @@ LprUnits c ON c.LprUnitTypeID=ct.LprUnitTypeID where c.LprUnitID = UICO.ObjectID
         string strQuery = string.Empty;
         if (!dtMaxDateTime.HasValue)
         {
-            strQuery = "SELECT TOP 1 " + columnName + " as MeasureValue FROM " + tableName + " WHERE ID_ARC = @ArcID AND date < GETDATE()";
+            strQuery = "SELECT TOP 1 " + columnName + " as MeasureValue FROM " + tableName + " WHERE ID_ARC = @ArcID AND date < GETDATE() ORDER BY date DESC";
         }
         else
         {
-            strQuery = "SELECT TOP 1 " + columnName + " as MeasureValue FROM D_HIS_ARC_PSSN_5 WHERE ID_ARC = @ArcID AND date < '" + sDateString.Replace("Z", "") + "'";
+            strQuery = "SELECT TOP 1 " + columnName + " as MeasureValue FROM D_HIS_ARC_PSSN_5 WHERE ID_ARC = @ArcID AND date < '" + sDateString.Replace("Z", "") + "' ORDER BY date DESC";
         }
 
         return dbMan.ExecuteQuery(strQuery);
