@@ -56,11 +56,11 @@ public class WS_DataExport : System.Web.Services.WebService
                     sb.Append("<EquipmentID>" + SecurityElement.Escape(dr["EquipmentID"].ToString()) + "</EquipmentID>");
                     sb.Append("<Code>" + SecurityElement.Escape(dr["AlarmCode"].ToString()) + "</Code>");
                     sb.Append("<Description>" + SecurityElement.Escape(dr["AlarmDescription"].ToString()) + "</Description>");
-                    // "u" format gives sortable universal form, e.g. 2020-03-05 14:07:09Z, but the
-                    // value is not converted to UTC first, so the Z suffix labels local time
-                    // as-is.
-                    sb.Append("<StartTime>" + start.ToString("u") + "</StartTime>");
-                    sb.Append("<UpdateTime>" + updateTime.ToString("u") + "</UpdateTime>");
+                    // "u" format gives sortable universal form, e.g. 2020-03-05 14:07:09Z; the
+                    // value is converted from server local time to UTC first, so the Z suffix
+                    // is accurate.
+                    sb.Append("<StartTime>" + start.ToUniversalTime().ToString("u") + "</StartTime>");
+                    sb.Append("<UpdateTime>" + updateTime.ToUniversalTime().ToString("u") + "</UpdateTime>");
                     // Active alarms have not ended, so EndTime is always emitted empty here.
                     sb.Append("<EndTime />");
 
@@ -139,15 +139,15 @@ public class WS_DataExport : System.Web.Services.WebService
                     }
                     if(dr["EndTime"] != DBNull.Value)
                     {
-                        end = ((DateTime)dr["EndTime"]).ToString("u");
+                        end = ((DateTime)dr["EndTime"]).ToUniversalTime().ToString("u");
                     }
 
                     sb.Append("<EquipmentType>" + SecurityElement.Escape(dr["EquipmentType"].ToString()) + "</EquipmentType>");
                     sb.Append("<EquipmentID>" + SecurityElement.Escape(dr["EquipmentID"].ToString()) + "</EquipmentID>");
                     sb.Append("<Code>" + SecurityElement.Escape(dr["AlarmCode"].ToString()) + "</Code>");
                     sb.Append("<Description>" + SecurityElement.Escape(dr["AlarmDescription"].ToString()) + "</Description>");
-                    sb.Append("<StartTime>" + start.ToString("u") + "</StartTime>");
-                    sb.Append("<UpdateTime>" + updateTime.ToString("u") + "</UpdateTime>");
+                    sb.Append("<StartTime>" + start.ToUniversalTime().ToString("u") + "</StartTime>");
+                    sb.Append("<UpdateTime>" + updateTime.ToUniversalTime().ToString("u") + "</UpdateTime>");
                     if (String.IsNullOrEmpty(end))
                     {
                         sb.Append("<EndTime />");
