@@ -120,6 +120,7 @@ public class WS_Diagnostic : System.Web.Services.WebService
         }
         catch
         {
+            OmniaWorkDS = null;
         }
 
         return OmniaWorkDS;
