@@ -62,9 +62,9 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 		ISNULL(EM.severity, 0) AS severity,
 		EM.locationType,
 		ETM.iconName AS itype,
-		CASE WHEN EM.locationType = 1 THEN EM.Y WHEN EM.locationType = 2 THEN ST.X(ST.LineInterpolatePoint(S.the_geom, 0.5)) ELSE
+		CASE WHEN EM.locationType = 1 THEN EM.X WHEN EM.locationType = 2 THEN ST.X(ST.LineInterpolatePoint(S.the_geom, 0.5)) ELSE
 		ST.X(ST.LineInterpolatePoint(MULTI.the_geom, 0.5)) END AS X,
-		CASE WHEN EM.locationType = 1 THEN EM.X WHEN EM.locationType = 2 THEN ST.Y(ST.LineInterpolatePoint(S.the_geom, 0.5)) ELSE
+		CASE WHEN EM.locationType = 1 THEN EM.Y WHEN EM.locationType = 2 THEN ST.Y(ST.LineInterpolatePoint(S.the_geom, 0.5)) ELSE
 		ST.Y(ST.LineInterpolatePoint(MULTI.the_geom, 0.5)) END AS Y
 		FROM
 		D_EVT_MODEL EM
@@ -416,7 +416,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
             {
                 // The _UI row takes the step from item.scid, not from stepcodeID. The delete above
                 // uses stepcodeID, so the two are expected to match.
-                SQL += String.Format(" INSERT INTO S_TrfS_TrafficDemand_UI (idScenario,idZone,STEP_CODE,flow_var,UM,origin) SELECT {0},{1},{2},{3},{4},{5}", scenarioID, item.zoneid, item.scid, item.flowvar, item.um, item.origin);
+                SQL += String.Format(" INSERT INTO S_TrfS_TrafficDemand_UI (idScenario,idZone,STEP_CODE,flow_var,UM,origin) SELECT {0},{1},{2},{3},{4},{5}", scenarioID, item.zoneid, item.scid, item.flowvar.ToString(CultureInfo.InvariantCulture), item.um, item.origin);
             }
             SQL += String.Format("UPDATE S_TrfS_Scenario_Step_Code_UI SET StatusID = 1 WHERE idScenario = {0} AND STEP_CODE = {1}", scenarioID, stepcodeID);
             if (1440 == stepcodeID)
@@ -425,7 +425,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 for (int i = 0; i < list.Count(); i++)
                 {
                     Centroid item = list[i];
-                    values += String.Format(" {5} SELECT {0},{1},@SCID,{2},{3},{4}", scenarioID, item.zoneid, item.flowvar, item.um, item.origin, i == 0 ? "" : "UNION ALL");
+                    values += String.Format(" {5} SELECT {0},{1},@SCID,{2},{3},{4}", scenarioID, item.zoneid, item.flowvar.ToString(CultureInfo.InvariantCulture), item.um, item.origin, i == 0 ? "" : "UNION ALL");
                 }
                 SQL += String.Format(@"
 				DELETE FROM S_TrfS_TrafficDemand WHERE idScenario = {0}
@@ -443,7 +443,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 SQL += String.Format("DELETE FROM S_TrfS_TrafficDemand WHERE idScenario = {0} AND STEP_CODE = {1}", scenarioID, stepcodeID);
                 foreach (Centroid item in list)
                 {
-                    SQL += String.Format(" INSERT INTO S_TrfS_TrafficDemand (idScenario,idZone,STEP_CODE,flow_var,UM,origin) SELECT {0},{1},{2},{3},{4},{5}", scenarioID, item.zoneid, item.scid, item.flowvar, item.um, item.origin);
+                    SQL += String.Format(" INSERT INTO S_TrfS_TrafficDemand (idScenario,idZone,STEP_CODE,flow_var,UM,origin) SELECT {0},{1},{2},{3},{4},{5}", scenarioID, item.zoneid, item.scid, item.flowvar.ToString(CultureInfo.InvariantCulture), item.um, item.origin);
                 }
             }
         }
@@ -546,7 +546,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 // batch.
                 string pocValue = long.TryParse(poc.pocid, NumberStyles.Integer, CultureInfo.InvariantCulture, out pocNumber) ? pocNumber.ToString(CultureInfo.InvariantCulture) : "NULL";
                 SQL += String.Format(" INSERT INTO S_TrfS_CheckPoints_PointControl_Selected (id, STEP_CODE, idScenario, idArc, PValue, SimulatedMean, RealMean, MeasureType) SELECT {3}, {1}, {0}, {2}, {4}, {5}, {6}, {7}", 
-                    scenarioID, stepcodeID, poc.arcid, pocValue, poc.pvalue, poc.value.ToString(CultureInfo.InvariantCulture), poc.realValue.ToString(CultureInfo.InvariantCulture), poc.measureType);
+                    scenarioID, stepcodeID, poc.arcid, pocValue, poc.pvalue.ToString(CultureInfo.InvariantCulture), poc.value.ToString(CultureInfo.InvariantCulture), poc.realValue.ToString(CultureInfo.InvariantCulture), poc.measureType);
             }
             SQL += String.Format(" UPDATE S_TrfS_Scenario_Step_Code_UI SET StatusID = 3 WHERE idScenario = {0} AND STEP_CODE = {1}", scenarioID, stepcodeID);
         }
