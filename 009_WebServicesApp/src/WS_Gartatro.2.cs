@@ -187,7 +187,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
 
                 strQuery = @" DECLARE @newinstance varchar(20);
-                         SELECT @newinstance = (select IDENT_CURRENT('D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENTINSTANCE'));
+                         SELECT @newinstance = (select MAX(eventInstanceId) from D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENTINSTANCE where eventCode = @EVENTCODE);
                          UPDATE 
                             D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENT
                          SET 
@@ -209,7 +209,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 dbManager.AddParameter("@EVENTCODE", eventCode, SqlDbType.VarChar, 90);
                 dbManager.AddParameter("@Attributes", attributes, SqlDbType.NVarChar, 4000);
                 strQuery = @"DECLARE @newinstance varchar(20);
-                        SELECT @newinstance = (select IDENT_CURRENT('D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENTINSTANCE'));
+                        SELECT @newinstance = (select MAX(eventInstanceId) from D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENTINSTANCE where eventCode = @EVENTCODE);
                         update D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENT
                         SET eventInstanceId = @newinstance, notValidEventInstanceId = NULL
                         WHERE eventCode = @eventCode;
@@ -617,7 +617,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
                 string strQuery = string.Empty;
                 strQuery = @"DECLARE @newinstance varchar(20);
-                    SELECT @newinstance = (select IDENT_CURRENT('D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENTINSTANCE'));
+                    SELECT @newinstance = (select MAX(eventInstanceId) from D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENTINSTANCE where eventCode = @EVENTCODE);
                     update  D_EVT" + (isUntrusted ? "_UNTRUSTED" : "") + @"_EVENT
                     SET eventInstanceId = @newinstance,
                             notValidEventInstanceId = NULL
