@@ -33,7 +33,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
             db.AddParameter("@roadNameFilter", roadNameFilter, SqlDbType.NVarChar);
             string[] strToJoinWhere = new string[fieldsToFilter.Length];
             for (int i = 0; i < fieldsToFilter.Length; i++)
-                strToJoinWhere[i] = " " + fieldsToFilter[i].Replace("id_arc", "A.id_arc") + " LIKE '%' + @roadNameFilter + '%' ";
+                strToJoinWhere[i] = " " + QuoteColumnName(fieldsToFilter[i].Replace("id_arc", "A.id_arc")) + " LIKE '%' + @roadNameFilter + '%' ";
 
             string whereStrCondidtion = String.Join(" OR ", strToJoinWhere);
             roadNameFilterSWhere = " AND ( " + whereStrCondidtion + " ) ";
@@ -55,8 +55,8 @@ public partial class WS_Gartatro : System.Web.Services.WebService
             SELECT 
 		        COUNT(ID_ZONE) AS TotalCount
             FROM S_ZONE A
-            WHERE Z.coord_X BETWEEN @x1 AND @x2
-				AND Z.coord_Y BETWEEN @y1 AND @y2
+            WHERE A.coord_X BETWEEN @x1 AND @x2
+				AND A.coord_Y BETWEEN @y1 AND @y2
         " + roadNameFilterSWhere
         + @"";
         
@@ -368,7 +368,7 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
 
 			/*ADDING ARCS WITH MEASURES*/
 			INSERT INTO @tbMeas (date,STEP_CODE,ID_ARC,flow,t_time,speed,dens,cong_level,anom_level,load_level,distance,flow_profile,t_time_profile,speed_profile)
-			SELECT Z.date,Z.STEP_CODE,Z.ID_ARC,Z.flow,Z.t_time,Z.speed,Z.dens,Z.cong_level,Z.anom_level,Z.load_level,NULL,z.flow,z.t_time,z.speed
+			SELECT Z.date,Z.STEP_CODE,Z.ID_ARC,Z.flow,Z.t_time,Z.speed,Z.dens,Z.cong_level,Z.anom_level,Z.load_level,NULL,rt.flow,rt.t_time,rt.speed
 			FROM @ret Z inner join @ret_temp rt on rt.ID_ARC=z.ID_ARC
 			
 			/*ADDING ARCS WITHOUT MEASURES*/		
