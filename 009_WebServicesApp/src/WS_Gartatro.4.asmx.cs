@@ -309,14 +309,14 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                         end))
                 join S_EVTDD_TYPEMAPPING TM on (EVI.eventTypeId = TM.eventTypeId and EVI.eventSubtypeId = TM.eventSubtypeId)
                 join S_EVTDD_TYPES TYP on (TYP.eventTypeId = EVI.eventTypeId)
-                join D_EVT_EVENT DDE on (DDE.eventtypeid = EVI.eventTypeId)
+                join D_EVT_EVENT DDE on (DDE.eventCode = EV.eventCode)
 
                 join S_EVTDD_SUBTYPES STYP on (STYP.eventSubtypeId = EVI.eventSubtypeId)
                 left join S_EVTDD_TRANSLATIONS TR1 on (TR1.nameId = TYP.nameId and TR1.languageCode=@LANG)
 				left join S_EVTDD_TRANSLATIONS TR2 on (TR2.nameId = STYP.nameId and TR2.languageCode=@LANG)
                 left join @" + omniaUsersTableName + @" U on (EVI.creatorUserId = U.UserId)
 				left join EventThirdPartyAgencies ETA on (ETA.id = EVI.eventThirdPartyAgencyId)
-            where EV.archived = 0 and EVI.archived = 0 and EVI.status = 'A' and mergedInto is null
+            where EV.archived = 0 and EVI.archived = 0 and EVI.status = 'A' and EV.mergedInto is null
         ";
 
         return script.ExecuteQuery(query);
