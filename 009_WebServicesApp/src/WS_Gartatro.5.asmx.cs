@@ -43,7 +43,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 SELECT 
 					MAX(GUIFilter) AS MaxGuiFilter 
 				FROM S_EQP_SUBSYSTEM
-				WHERE FormType = " + ssform + @"
+				WHERE FormType " + (ssform.HasValue ? "= " + ssform : "IS NULL") + @"
             ";
 
             string stringGUIFilter = "1";
@@ -118,7 +118,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
             #endregion
             string strInsStatement = @"
             INSERT INTO S_EQP_SUBSYSTEM (Id,Type,GUIFilter,FormType,Name,Description,RefTable,nextID,date,id_gateway,id_system_agreement,main_type,service_sid,view_sid,isDeleted,isDisabled)
-                VALUES (" + ssid + @"," + ssetype + @"," + stringGUIFilter + @"," + ssform + @",'" + EscapeSql(ssiname) + @"','" + EscapeSql(ssdescr) + @"','" + EscapeSql(sstable) + @"'," + ssaid + @",getdate(),'" + EscapeSql(ssgateway) + @"'," + ssidsysagreem + @",'" + EscapeSql(ssmain_type) + @"','" + EscapeSql(ssServiceSid) + @"','" + EscapeSql(ssViewSid) + @"','false','false')
+                VALUES (" + ssid + @"," + SqlValue(ssetype) + @"," + stringGUIFilter + @"," + SqlValue(ssform) + @",'" + EscapeSql(ssiname) + @"','" + EscapeSql(ssdescr) + @"','" + EscapeSql(sstable) + @"'," + SqlValue(ssaid) + @",getdate(),'" + EscapeSql(ssgateway) + @"'," + SqlValue(ssidsysagreem) + @",'" + EscapeSql(ssmain_type) + @"','" + EscapeSql(ssServiceSid) + @"','" + EscapeSql(ssViewSid) + @"','false','false')
         ";
 
             // Rights and VMS authority data are created only when the subsystem row itself was
@@ -251,7 +251,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
                     #region Inserisci WG_PROPOPTS (quella di none)
                     string strInsStatement4 = @"
-                    IF NOT EXISTS(SELECT 1 FROM WG_PROPOPTS WHERE PropCode = '" + ssAuthorityColumn + @"' AND Instance = " + instance + @")
+                    IF NOT EXISTS(SELECT 1 FROM WG_PROPOPTS WHERE PropCode = '" + ssAuthorityColumn + @"' AND Value = '" + ssAuthorityValueNone + @"' AND Instance = " + instance + @")
                     BEGIN
                     INSERT INTO WG_PROPOPTS (PropCode,Value,Name,transId,Instance)
                         VALUES ('" + ssAuthorityColumn + @"','" + ssAuthorityValueNone + @"','" + authorityNameKey + @"'," + transId + "," + instance + @")
@@ -319,16 +319,18 @@ public partial class WS_Gartatro : System.Web.Services.WebService
             // This WHERE fragment is reused by the later UPDATE, so the read and the update always
             // target the same Id.
             string strSelStatement = " WHERE Id = " + ssid;
-            string strSelStatement1 = "SELECT view_sid, Description, main_type  FROM S_EQP_SUBSYSTEM " + strSelStatement;
+            string strSelStatement1 = "SELECT view_sid, Name, Description, main_type  FROM S_EQP_SUBSYSTEM " + strSelStatement;
             DataTable dt2 = dbManager.ExecuteQuery(strSelStatement1);
             string strEqpFilter = string.Empty;
             string strOldDescription = string.Empty;
             string strOldMainType = string.Empty;
+            string strOldName = string.Empty;
             // When no row has this Id, the old values stay empty strings and the UPDATE below
             // affects nothing.
             if(dt2!=null && dt2.Rows.Count>0)
             {
                 strEqpFilter = dt2.Rows[0]["view_sid"].ToString();
+                strOldName = dt2.Rows[0]["Name"].ToString();
                 strOldDescription = dt2.Rows[0]["Description"].ToString(); 
                 strOldMainType = dt2.Rows[0]["main_type"].ToString(); 
             }
@@ -343,19 +345,19 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                     Name = '" + EscapeSql(ssdescr) + @"',
 		            Description = '" + EscapeSql(ssdescr) + @"',
 		            id_gateway = '" + EscapeSql(ssgateway) + @"',
-		            id_system_agreement = " + ssidsysagreem + @"
+		            id_system_agreement = " + SqlValue(ssidsysagreem) + @"
             " + strSelStatement; ;
             
             // The rights are renamed only when the subsystem update reports success.
             if (dbManager.ExecuteNonQuery(strInsStatement))
             {
                 #region Update WG_RIGHTS
-                // Rights are matched by their current name equal to the old description, not by
+                // Rights are matched by their current name equal to the old subsystem name, not by
                 // right code. Every right with that name is renamed.
                 string strUpdStatement = @"
                     UPDATE WG_RIGHTS SET
                         Name = '" + EscapeSql(ssdescr) + @"'
-                    WHERE Name = '" + EscapeSql(strOldDescription) + @"'
+                    WHERE Name = '" + EscapeSql(strOldName) + @"'
                 ";
                 dbManager.ExecuteNonQuery(strUpdStatement);
                 #endregion
@@ -573,6 +575,14 @@ public partial class WS_Gartatro : System.Web.Services.WebService
     private static string EscapeSql(string value)
     {
         return value == null ? null : value.Replace("'", "''");
+    }
+
+    /// <summary>
+    /// A nullable number as an SQL literal; null becomes the keyword null.
+    /// </summary>
+    private static string SqlValue(int? value)
+    {
+        return value.HasValue ? value.Value.ToString() : "null";
     }
 
     /// <summary>
