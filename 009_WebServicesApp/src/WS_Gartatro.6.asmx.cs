@@ -275,8 +275,8 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                                     " + defaultKerning + @",
                                     " + defaultAlignment + @",
                                     " + defaultFontColour + @",
-                                    " + customFont + @",'
-                                    " + defaultIP + @"',
+                                    " + customFont + @",
+                                    '" + defaultIP + @"',
                                     " + tempIP + @",
                                     @TIMEOUT,
                                     " + (read_only ? "1" : "0") + @",
