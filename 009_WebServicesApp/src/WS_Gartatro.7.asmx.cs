@@ -55,7 +55,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
 				return dbM.ExecuteNonQuery(SQLString);
 			}
-			return true;
+			return false;
 		}
 		catch (SqlException ex)
 		{
@@ -136,7 +136,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
 				return dbM.ExecuteNonQuery(SQLString);
 			}
-			return true;
+			return false;
 		}
 		catch (SqlException ex)
 		{
@@ -278,7 +278,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
 			IF (@queueid <> -1) 
 			BEGIN
-				select @valFrom = validFrom, @valTo = validTo from D_VMS_QUEUE WHERE statusType = 2 
+				select @valFrom = validFrom, @valTo = validTo from D_VMS_QUEUE WHERE queueId = @queueid AND statusType = 2 
 			END
 
             SELECT TOP(1) @roadName=road_name FROM S_TOPONOM_AUX_ARC_NAMES WHERE id_arc = " + arcId.ToString().Trim() + @"
