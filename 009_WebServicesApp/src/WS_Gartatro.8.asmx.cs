@@ -58,12 +58,14 @@ public partial class WS_Gartatro: System.Web.Services.WebService {
                     activityID = @activityID
 
                 IF
-                (SELECT statusID FROM D_RP_RESPONSE_PLANS WHERE eventCode = (SELECT eventCode FROM D_EVT_EVENT WHERE eventInstanceId = @eventInstanceId)) = 1
+                (SELECT statusID FROM D_RP_RESPONSE_PLANS WHERE eventCode = (SELECT eventCode FROM D_EVT_EVENT WHERE eventInstanceId = @eventInstanceId) AND responsePlanID = @responsePlanID AND activityID = @activityID) = 1
                 OR
-                (SELECT statusID FROM D_RP_RESPONSE_PLANS WHERE eventCode = (SELECT eventCode FROM D_EVT_EVENT WHERE eventInstanceId = @eventInstanceId)) = 2
+                (SELECT statusID FROM D_RP_RESPONSE_PLANS WHERE eventCode = (SELECT eventCode FROM D_EVT_EVENT WHERE eventInstanceId = @eventInstanceId) AND responsePlanID = @responsePlanID AND activityID = @activityID) = 2
                 BEGIN
                     UPDATE D_RP_RESPONSE_PLANS SET completitionTime = GETDATE()
-                    WHERE eventCode = (SELECT eventCode FROM D_EVT_EVENT WHERE eventInstanceId = @eventInstanceId)
+                    WHERE eventCode = (SELECT eventCode FROM D_EVT_EVENT WHERE eventInstanceId = @eventInstanceId) AND
+                    responsePlanID = @responsePlanID AND
+                    activityID = @activityID
                 END
                 ";
 
