@@ -5,6 +5,7 @@ using System.Data;
 using OmniaBaseLibrary;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 
 
 [WebService(Namespace = "http://omnia.elvovia.it/")]
@@ -327,6 +328,19 @@ public partial class WS_Gartatro : System.Web.Services.WebService
     }
 
 
+    private static void CheckSqlFragment(string fragment)
+    {
+        if (string.IsNullOrEmpty(fragment))
+        {
+            return;
+        }
+        string outside = Regex.Replace(fragment, "'(?:[^']|'')*'", " 0 ");
+        if (outside.IndexOf('\'') >= 0 || Regex.IsMatch(outside, @";|--|/\*|\*/|\b(select|insert|update|delete|merge|exec|execute|drop|alter|create|declare|union|waitfor|truncate|grant|revoke|shutdown|openrowset|opendatasource|openquery|xp_\w*|sp_\w*)\b", RegexOptions.IgnoreCase))
+        {
+            throw new ArgumentException("Invalid SQL fragment", "fragment");
+        }
+    }
+
     [WebMethod(Description = "Event Report - Get the details of the selected event")]
     public DataTable GetEventDetails(string language, string codeEVT, int rowsPerPage, int startRowNumber,
                                      string sSorters, string sFilters)
@@ -369,6 +383,8 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 							left join EventThirdPartyAgencies ETA on(ETA.id = EVI.eventThirdPartyAgencyId)
 							where EVI.eventCode = @codeEVT";
 
+        CheckSqlFragment(sFilters);
+        CheckSqlFragment(sSorters);
         sql += !string.IsNullOrEmpty(sFilters) ? " AND " + sFilters : "";
 
         sql += sSorters == null ? " ORDER BY EVI.updateTime DESC " : string.Format(" ORDER BY {0} ", sSorters);
@@ -400,6 +416,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 	            left join WG_USERS U on (EVI.creatorUserId = U.UserId) 
             WHERE EVI.eventCode = @codeEVT";
 
+        CheckSqlFragment(sFilters);
         sql += !string.IsNullOrEmpty(sFilters) ? " AND " + sFilters : "";
 
         dbAccess.ExecuteScalar(sql, ref iResul);
@@ -430,6 +447,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
             left join WG_USERS U on (EVI.creatorUserId = U.UserId) 
             ";
 
+        CheckSqlFragment(sFilters);
         sql += !string.IsNullOrEmpty(sFilters) ? " WHERE " + sFilters : "";
 
         string fromToDates = string.Empty;
@@ -480,6 +498,8 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
         string sql = GetEventsReportQuery();
 
+        CheckSqlFragment(sFilters);
+        CheckSqlFragment(sSorters);
         sql += !string.IsNullOrEmpty(sFilters) ? " WHERE " + sFilters : "";
 
         string fromToDates = string.Empty;
@@ -533,6 +553,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
         string sql = GetEventsReportQuery();
 
+        CheckSqlFragment(sFilters);
         sql += !string.IsNullOrEmpty(sFilters) ? " WHERE " + sFilters : "";
 
         string fromToDates = "";
