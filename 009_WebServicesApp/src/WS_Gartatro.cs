@@ -181,7 +181,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
                 END AS measured
             FROM D_ASN_ARC_PARAM_60 par
 	            LEFT JOIN S_TOPONOM_AUX_ARC_NAMES topo ON (par.ID_ARC = topo.ID_ARC)
-	            JOIN S_ARC AS a ON (topo.ID_ARC = a.ID_ARC)
+	            JOIN S_ARC AS a ON (par.ID_ARC = a.ID_ARC)
             where
 	            par.ID_ARC = " + arcId + @"
 	            and STEP_CODE = @stepCode";
