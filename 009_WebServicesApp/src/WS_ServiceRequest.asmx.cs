@@ -339,9 +339,9 @@ LEFT JOIN A14 ON A1.ServiceRequestID = A14.ServiceRequestID)
                 D_ServiceRequestParameterValues LON ON SR.ServiceRequestID = LON.ServiceRequestID
 				INNER JOIN
 				D_ServiceRequestParameters SRPLon ON LON.ServiceRequestParameterID = SRPLon.ServiceRequestParameterID AND SRPLon.ParameterKey = 'LongitudeX'
-                INNER JOIN ObjectTypes OT ON OT.ObjectTypeID = SR.ObjectTypeID
-                INNER JOIN CameraParameters as cp on cp.ParameterLabel = 'AssetTag'
-                INNER JOIN CameraParameterValues as CPV on CPV.CameraParameterID = cp.CameraParameterID AND CPV.CameraID = SR.ObjectID
+                LEFT JOIN ObjectTypes OT ON OT.ObjectTypeID = SR.ObjectTypeID
+                LEFT JOIN CameraParameters as cp on cp.ParameterLabel = 'AssetTag'
+                LEFT JOIN CameraParameterValues as CPV on CPV.CameraParameterID = cp.CameraParameterID AND CPV.CameraID = SR.ObjectID
                 WHERE SR.ExternalDefectCategory = 'CAT1'
                 AND SR.ObjectTypeID IS NULL
                 AND SR.ObjectID IS NULL
