@@ -280,8 +280,8 @@ public partial class WS_Status2 : WS_Status
         DbManager dbManager = new DbManager(System.Configuration.ConfigurationManager.ConnectionStrings["GartatroDb"].ConnectionString);
         dbManager.CommandType = CommandType.StoredProcedure;
 
-        dtFrom = (dtFrom == null) ? DateTime.MinValue : dtFrom;
-        dtTo = (dtTo == null) ? DateTime.MaxValue : dtTo;
+        dtFrom = (dtFrom == null) ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : dtFrom;
+        dtTo = (dtTo == null) ? System.Data.SqlTypes.SqlDateTime.MaxValue.Value : dtTo;
 
         Page = (Page == 0) ? 1 : Page;
         PageSize = (PageSize == 0) ? 100000 : PageSize;
@@ -680,8 +680,11 @@ public partial class WS_Status2 : WS_Status
 
         dbManager.CommandType = CommandType.Text;
 
+        dbManager.AddParameter("@ControllerAlarmID", controllerAlarmId, SqlDbType.Int);
+
         DataTable dt = dbManager.ExecuteQueryWithPrepare(@"
             select * from D_ControllerAlarmsParameters
+            where ControllerAlarmID = @ControllerAlarmID
         ");
 
         foreach (DataRow drDetail in dt.Rows)
