@@ -244,7 +244,7 @@ public partial class WS_Status2 : WS_Status
 
             dbManager.AddParameter("@GUID", statusAlarmGuid, SqlDbType.NVarChar);
 
-            string sql = string.Format(@"select {0}AlarmID from D_{0}Alarms where [GUID] = @GUID", objectName);
+            string sql = string.Format(@"select {0}AlarmInstanceID from D_{0}Alarms where [GUID] = @GUID", objectName);
 
             DataTable dataTable = dbManager.ExecuteQueryWithPrepare(sql);
 
