@@ -76,7 +76,7 @@ public partial class WS_Topology2 : WS_Topology
 			case when exists (
 				select 1
 					from D_ControllerAlarms
-					where ControllerID = C.ControllerID and AlarmEndTime is not null
+					where ControllerID = C.ControllerID and AlarmEndTime is null
 			) then 1 else 0 end as 'HasAlarms'	
 		from Controllers C
             inner join ControllerTypes CT on CT.ControllerTypeID = C.ControllerTypeID
