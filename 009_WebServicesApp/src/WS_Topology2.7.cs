@@ -166,7 +166,7 @@ LEFT JOIN D_CameraCurrentStatus as DCCS ON P.CameraId = DCCS.CameraId AND DCCS.S
             left join (
 				    select CameraID, sum(ActiveAlarms) as ActiveAlarms from (
 				    select CameraID, isnull(count(1),0) as ActiveAlarms from D_CameraAlarms DCA where " + obj.GetEndDateAlarmFilter(dTo).Replace("{alias}", "DCA") + " " + alarmsTimeFilter + @" group by CameraID
-				    union 
+				    union all
 				    select C.CameraID, isnull(count(1),0) as ActiveAlarms from D_VbidUnitAlarms AV
 				    inner join VbidUnits V on AV.VbidUnitID = V.VbidUnitID
 				    inner join Cameras C on C.CameraID = V.CameraID
