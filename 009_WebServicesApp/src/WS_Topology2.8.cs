@@ -301,7 +301,7 @@ public partial class WS_Topology2 : WS_Topology
         string query =
 @"
            
-            if ( select top(1) datediff(hour, T.MeasureTime, GETDATE()) from TM_EnvironmentMeasurements T) <=1
+            if ( select top(1) datediff(hour, T.MeasureTime, GETDATE()) from TM_EnvironmentMeasurements T where T.EnvironmentSensorID = @EnvironmentSensorID order by T.MeasureTime desc) <=1
 select top 1
                 P.EnvironmentSensorID,  	             
 	            P.ExternalCode as Code,
@@ -322,10 +322,10 @@ select top 1
             --inner join EnvironmentSensorTypes T on
             --T.EnvironmentSensorTypeID = P.EnvironmentSensorTypeID 
             left join D_EnvironmentSensorStatus S on S.EnvironmentSensorID = P.EnvironmentSensorID and 
-            S.StatusTime = (SELECT TOP 1 StatusTime FROM D_EnvironmentSensorStatus WHERE EnvironmentSensorID = H.EnvironmentSensorID  ORDER BY StatusTime DESC)
+            S.StatusTime = (SELECT TOP 1 StatusTime FROM D_EnvironmentSensorStatus WHERE EnvironmentSensorID = H.EnvironmentSensorID " + strFilter1 + @" ORDER BY StatusTime DESC)
             left join EnvironmentSensorStatusList SL on SL.EnvironmentSensorStatusID = S.EnvironmentSensorStatusID
 			LEFT JOIN TM_EnvironmentMeasurements T ON T.EnvironmentSensorID = P.EnvironmentSensorID
-			AND T.MeasureTime = (SELECT TOP 1 MeasureTime FROM TM_EnvironmentMeasurements WHERE EnvironmentSensorID = P.EnvironmentSensorID  ORDER BY MeasureTime DESC)
+			AND T.MeasureTime = (SELECT TOP 1 MeasureTime FROM TM_EnvironmentMeasurements WHERE EnvironmentSensorID = P.EnvironmentSensorID " + strFilter + @" ORDER BY MeasureTime DESC)
             
             where P.EnvironmentSensorID = @EnvironmentSensorID and P.Visible = 1 and P.Deleted = 0  
             order by P.ExternalCode, P.Description
@@ -338,10 +338,10 @@ select top 1
             --inner join EnvironmentSensorTypes T on
             --T.EnvironmentSensorTypeID = P.EnvironmentSensorTypeID 
             left join D_EnvironmentSensorStatus S on S.EnvironmentSensorID = P.EnvironmentSensorID and 
-            S.StatusTime = (SELECT TOP 1 StatusTime FROM D_EnvironmentSensorStatus WHERE EnvironmentSensorID = H.EnvironmentSensorID  ORDER BY StatusTime DESC)
+            S.StatusTime = (SELECT TOP 1 StatusTime FROM D_EnvironmentSensorStatus WHERE EnvironmentSensorID = H.EnvironmentSensorID " + strFilter1 + @" ORDER BY StatusTime DESC)
             left join EnvironmentSensorStatusList SL on SL.EnvironmentSensorStatusID = S.EnvironmentSensorStatusID
 			LEFT JOIN TM_EnvironmentSensorMeasures T ON T.EnvironmentSensorID = P.EnvironmentSensorID
-			AND T.MeasureTime = (SELECT TOP 1 MeasureTime FROM TM_EnvironmentSensorMeasures WHERE EnvironmentSensorID = P.EnvironmentSensorID  ORDER BY MeasureTime DESC)
+			AND T.MeasureTime = (SELECT TOP 1 MeasureTime FROM TM_EnvironmentSensorMeasures WHERE EnvironmentSensorID = P.EnvironmentSensorID " + strFilter + @" ORDER BY MeasureTime DESC)
             
             where P.EnvironmentSensorID = @EnvironmentSensorID and P.Visible = 1 and P.Deleted = 0 
             order by P.ExternalCode, P.Description
