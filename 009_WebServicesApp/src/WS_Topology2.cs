@@ -31,7 +31,7 @@ public partial class WS_Topology2 : WS_Topology
             case "detector":
                 SQL = @"
                         SELECT
-                            ISNULL(I.AreaID,0) AS AreaID
+                            COALESCE(I.AreaID,DUI.AreaID,0) AS AreaID
                         FROM Detectors D
                         LEFT JOIN
                         Intersections I ON D.ControllerID = I.ControllerID
