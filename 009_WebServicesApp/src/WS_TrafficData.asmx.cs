@@ -345,6 +345,7 @@ public class WS_TrafficData : System.Web.Services.WebService
         }
         catch
         {
+            return null;
         }
 
         return _workTable;
@@ -409,6 +410,7 @@ public class WS_TrafficData : System.Web.Services.WebService
         }
         catch
         {
+            return null;
         }
 
         return _workTable;
