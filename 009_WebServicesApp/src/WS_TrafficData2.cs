@@ -660,7 +660,7 @@ public class WS_TrafficData2 : WS_TrafficData
 
         dbm.CommandType = CommandType.Text;
 
-        return dbm.ExecuteNonQueryWithPrepare(@"insert into Mastra_OnLineRequests (RequestID,ReportID,StartDate,EndDate,UserID) select isnull(max(ReportID),0)+1 as newRequestID,@ReportID,@StartDate,@EndDate,@UserID from Mastra_OnLineRequests");
+        return dbm.ExecuteNonQueryWithPrepare(@"insert into Mastra_OnLineRequests (RequestID,ReportID,StartDate,EndDate,UserID) select isnull(max(RequestID),0)+1 as newRequestID,@ReportID,@StartDate,@EndDate,@UserID from Mastra_OnLineRequests");
     }
 
     [WebMethod(Description = "RTD online data generation queue")]
@@ -675,7 +675,7 @@ public class WS_TrafficData2 : WS_TrafficData
 
         dbm.CommandType = CommandType.Text;
 
-        return dbm.ExecuteNonQueryWithPrepare(@"insert into Rtd_OnLineRequests (RequestID,ReportID,StartDate,EndDate,UserID) select isnull(max(ReportID),0)+1 as newRequestID,@ReportID,@StartDate,@EndDate,@UserID from Rtd_OnLineRequests");
+        return dbm.ExecuteNonQueryWithPrepare(@"insert into Rtd_OnLineRequests (RequestID,ReportID,StartDate,EndDate,UserID) select isnull(max(RequestID),0)+1 as newRequestID,@ReportID,@StartDate,@EndDate,@UserID from Rtd_OnLineRequests");
     }
     #endregion
 
@@ -990,7 +990,7 @@ public class WS_TrafficData2 : WS_TrafficData
             {
                 query +=
                     @"
-					SET @sql = REPLACE(@sqlTemp, '<CONTEST>', 'Profile')
+					SET @sql = REPLACE(REPLACE(@sqlTemp, '<CONTEST>', 'Profile'), '<STEP_INDEX>', '-1')
 					INSERT INTO @ret exec(@sql)
 					";
             }
@@ -999,7 +999,7 @@ public class WS_TrafficData2 : WS_TrafficData
         {
             query +=
                 @"
-					SET @sql = REPLACE(@sqlTemp, '<CONTEST>', 'CLASS')
+					SET @sql = REPLACE(REPLACE(@sqlTemp, '<CONTEST>', 'CLASS'), '<STEP_INDEX>', '-1')
 					INSERT INTO @ret exec(@sql)
 					";
         }
