@@ -228,6 +228,8 @@ public partial class WS_Status2 : WS_Status
 			}
 			controllerList = string.Join(",", (string[])listID.ToArray(typeof(string)));
 		}
+		else
+			return (new ObjectEvent[0]);
 
 		WS_StatusSet.VD_SystemEventsDataTable eventList = new WS_StatusSet.VD_SystemEventsDataTable();
 		using (WS_StatusSetTableAdapters.VD_SystemEventsTableAdapter adapter = new WS_StatusSetTableAdapters.VD_SystemEventsTableAdapter())
@@ -333,6 +335,9 @@ public partial class WS_Status2 : WS_Status
 				break;
 			case "AVL":
 				dt = dManager.ExecuteQuery("SRCountAVLAlarms");
+				break;
+			case "TUN":
+				dt = dManager.ExecuteQuery("SRCountTunnelAlarms");
 				break;
 			default:
 				break;
@@ -781,6 +786,7 @@ public partial class WS_Status2 : WS_Status
 			/* Ottengo nel resultset il numero di eventi aperti */
 			selectRowsTotal = string.Format(
 				@"
+			{4}
 			SELECT
 			COUNT(1) AS Num
 			FROM 
@@ -796,7 +802,9 @@ public partial class WS_Status2 : WS_Status
 				{1} 
 			) BASE_TBL
 			{3}
-			", sbCP.ToString(), sb2.ToString(), result, string.IsNullOrEmpty(sWhereClause) ? "" : string.Format("WHERE {0}", sWhereClause)
+
+			DROP TABLE #tmp
+			", sbCP.ToString(), sb2.ToString(), result, string.IsNullOrEmpty(sWhereClause) ? "" : string.Format("WHERE {0}", sWhereClause), optionalDeviceTableHistory
 			);
 		}
 		else
