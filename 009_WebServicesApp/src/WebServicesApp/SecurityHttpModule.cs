@@ -9,6 +9,7 @@ namespace WebServicesApp
     public class SecurityHttpModule : IHttpModule
     {
         private static Dictionary<string, short> _IpAdresses;
+        private static readonly object _IpAdressesLock = new object();
 
         public SecurityHttpModule()
         {
@@ -37,8 +38,10 @@ namespace WebServicesApp
         private Boolean IsValidIpAddress(String ipAddress, HttpContext context)
         {
             if (_IpAdresses == null)
+            lock (_IpAdressesLock)
+            if (_IpAdresses == null)
             {
-                _IpAdresses = new Dictionary<string, short>();
+                var ipAddresses = new Dictionary<string, short>();
                 String ipAddressesPath = context.Server.MapPath("~") + "/ipfilter.conf";
                 if (!File.Exists(ipAddressesPath))
                 {
@@ -58,8 +61,9 @@ namespace WebServicesApp
                         if (comp.Length < 2)
                             continue;
                         
-                        _IpAdresses[comp[0].Trim()] = (short)(comp[1].Trim() == "Allow" ? 1 : 0);
+                        ipAddresses[comp[0].Trim()] = (short)(comp[1].Trim() == "Allow" ? 1 : 0);
                     }
+                _IpAdresses = ipAddresses;
             }
 
             if (_IpAdresses.ContainsKey(ipAddress))
