@@ -139,8 +139,8 @@ using OmniaTDO;
         }
 
         /// <summary>
-        /// Deletes the section row and then its direction rows. Both deletes are attempted even if
-        /// the first fails, and the result is true only if both succeed.
+        /// Deletes the direction rows of the sections and then the section rows. Both deletes are
+        /// attempted even if the first fails, and the result is true only if both succeed.
         /// </summary>
         public bool DeleteRTDSection(int npraNumber)
         {
@@ -148,11 +148,11 @@ using OmniaTDO;
             DbManager db = new DbManager();
             db.CommandType = CommandType.Text;
 
-            string query = "delete from Rtd_Sections where SectionID = @NPRA_Number";
+            string query = "delete RD from Rtd_Directions RD inner join Rtd_Sections RS on RS.SectionID = RD.SectionID and RD.ReportID = RS.ReportID where RS.NPRA_Number = @NPRA_Number";
             db.AddParameter("@NPRA_Number", npraNumber, SqlDbType.Int);
             res &= db.ExecuteNonQuery(query);
 
-            query = "delete from Rtd_Directions where SectionID = @NPRA_Number";
+            query = "delete from Rtd_Sections where NPRA_Number = @NPRA_Number";
             db.AddParameter("@NPRA_Number", npraNumber, SqlDbType.Int);
             res &= db.ExecuteNonQuery(query);
 
