@@ -96,7 +96,7 @@ namespace WebServicesApp
                 LEFT JOIN [dbo].[ObjectTypes] OT on N.ObjectTypeID = OT.ObjectTypeID
 				WHERE 
 					AcknowledgeUserId IS NULL AND 
-				((N.UserID is not null and N.UserID = @UserID) or (N.GroupID is not null and N.GroupID = (select GroupId from dbo.UserGroups UG where UG.UserId = @UserID)))";
+				((N.UserID is not null and N.UserID = @UserID) or (N.GroupID is not null and N.GroupID in (select GroupId from dbo.UserGroups UG where UG.UserId = @UserID)))";
 
             var dt = dbManager.ExecuteQuery(strQuery);
 
@@ -123,6 +123,21 @@ namespace WebServicesApp
 	                            Description
                             FROM " + objectTableName + @"
                             where " + primaryKey + " = " + objectRerferenceKey.Value.ToString());
+
+                    if (objectTableName == "dbo.DetectionUnits" || objectTableName == "dbo.Controllers")
+                    {
+                        DataTable dtIntersection = dbManager.ExecuteQuery(@"
+                            SELECT top(1)
+	                            IntersectionID
+                            FROM " + (objectTableName == "dbo.Controllers" ? "dbo.Intersections" : objectTableName) + @"
+                            where " + primaryKey + " = " + objectRerferenceKey.Value.ToString());
+
+                        if (dtIntersection != null && dtIntersection.Rows != null && dtIntersection.Rows.Count > 0)
+                        {
+                            objectRerferenceKey = Int32.Parse(dtIntersection.Rows[0]["IntersectionID"] == DBNull.Value ? "-1" : dtIntersection.Rows[0]["IntersectionID"].ToString());
+                            primaryKey = "IntersectionID";
+                        }
+                    }
 
                     if (dt2 != null && dt2.Rows != null && dt2.Rows.Count > 0)
                     {
@@ -733,7 +748,7 @@ namespace WebServicesApp
                             SELECT top(1)
 	                            ExternalCode,
 	                            Description,
-                                IntersectionID
+                                " + (objectTableName == "dbo.Controllers" ? "(SELECT top(1) IntersectionID FROM dbo.Intersections I WHERE I.ControllerID = " + objectRerferenceKey.Value.ToString() + ") as IntersectionID" : "IntersectionID") + @"
                             FROM " + objectTableName + @"
                             where " + primaryKey + " = " + objectRerferenceKey.Value.ToString());
 
