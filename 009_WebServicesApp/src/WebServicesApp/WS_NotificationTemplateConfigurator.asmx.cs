@@ -293,7 +293,7 @@ namespace WebServicesApp
                         BEGIN 
                             DECLARE @NewId INT 
                             SET @NewId = (isnull((SELECT MAX(Id) FROM NM_Icons), 0) + 1)
-                            INSERT INTO NM_Icons OUTPUT Inserted.ID VALUES (@NewId, @Name, @Description, @Data)
+                            INSERT INTO NM_Icons (Id, Name, Description, Data, Scope, isDeleted) OUTPUT Inserted.ID VALUES (@NewId, @Name, @Description, @Data, @Scope, 0)
                         END  
                         ELSE  
                         BEGIN  
@@ -303,6 +303,7 @@ namespace WebServicesApp
             conn.AddParameter("Name", data.iconName);
             conn.AddParameter("Description", data.iconDescription);
             conn.AddParameter("Data", img);
+            conn.AddParameter("Scope", (int)NotificationManagerScope.TEMPLATE);
 
 
             conn.CommandType = System.Data.CommandType.Text;
@@ -1251,6 +1252,19 @@ namespace WebServicesApp
 
                 DbManager dbManager = new DbManager();
                 dbManager.CommandType = System.Data.CommandType.Text;
+
+                string delete_parameters = @"DELETE FROM NM_TemplateParameters WHERE TemplateId = @templateId";
+                dbManager.AddParameter("templateId", data.templateId);
+                for (int i = 0; i < data.parameters.Count; i++)
+                {
+                    delete_parameters += (i == 0 ? " AND ParameterKey NOT IN (" : ", ") + "@delKey" + i.ToString();
+                    dbManager.AddParameter("delKey" + i.ToString(), data.parameters[i].parameterKey);
+                }
+                if (data.parameters.Count > 0)
+                {
+                    delete_parameters += ")";
+                }
+                dbManager.ExecuteNonQuery(delete_parameters);
 
                 string insert_parameter = @"UPDATE NM_TemplateParameters SET 
                                             ParameterLabel = @paramLabel
