@@ -223,7 +223,8 @@ using System.Text;
             mDbManager.AddParameter("@DateTimeNow", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             mDbManager.AddParameter("@AlarmId", AlarmId);
 
-            return mDbManager.ExecuteNonQuery("UPDATE D_" + table + "Alarms SET AlarmEndTime = @DateTimeNow WHERE " + table + "AlarmID = @AlarmId");
+            var idColumn = (table == "DetectionUnit" || table == "EnvironmentSensor") ? table + "AlarmInstanceID" : table + "AlarmID";
+            return mDbManager.ExecuteNonQuery("UPDATE D_" + table + "Alarms SET AlarmEndTime = @DateTimeNow WHERE " + idColumn + " = @AlarmId");
         }
 
         [WebMethod(Description = "System Overview Parking Alarms List")]
