@@ -49,10 +49,13 @@ using System.ServiceModel;
 				DataTable dt1 = dbMan.ExecuteQueryWithPrepare(Query);
 				if (dt1 != null && dt1.Rows.Count > 0)
 				{
-					// Only the first matching intersection is used. If none is found, objectId
-					// keeps the controller or roadside unit id but is still treated as an
-					// intersection id from here on.
+					// Only the first matching intersection is used. If none is found, nothing is
+					// written and the method returns false.
 					objectId = Convert.ToInt32(dt1.Rows[0]["IntersectionID"]);
+				}
+				else
+				{
+					return false;
 				}
 				objectType = "Intersection";
 
@@ -170,6 +173,10 @@ using System.ServiceModel;
 				if (dt1 != null && dt1.Rows.Count > 0)
 				{
 					objectId = Convert.ToInt32(dt1.Rows[0]["IntersectionID"]);
+				}
+				else
+				{
+					return;
 				}
 				objectType = "Intersection";
 			}
