@@ -759,13 +759,13 @@ using Classes = WebServicesApp.Classes;
 				for (int i = 0; i < dt.Rows.Count; i++)
 				{
 					DataRow dr = dt.Rows[i];
-					// Column names become element names and values are copied in as raw text. A
-					// value containing markup characters makes LoadXml throw.
+					// Column names become element names and values are copied in as escaped text. A
+					// value containing markup characters is escaped before LoadXml parses it.
 					string xmlString = "<intersection>";
 					foreach (DataColumn dc in dt.Columns)
 					{
 						xmlString += "<" + dc.ColumnName + ">";
-						xmlString += dr[dc.ColumnName].ToString();
+						xmlString += System.Security.SecurityElement.Escape(dr[dc.ColumnName].ToString());
 						xmlString += "</" + dc.ColumnName + ">";
 					}
 					xmlString += "</intersection>";
@@ -906,6 +906,12 @@ using Classes = WebServicesApp.Classes;
 			// objectType.ToUpper throws on a null type before the validity check can return false.
 			if (objectType.ToUpper() == "CONTROLLER" || objectType.ToUpper() == "ROADSIDEUNIT")
 				objectType = "Intersection";
+			if (objectType.ToUpper() == "VMS")
+				objectType = "VariableMessageSign";
+			if (objectType.ToUpper() == "DETECTION_UNIT")
+				objectType = "DetectionUnit";
+			if (objectType.ToUpper() == "TUNNEL")
+				objectType = "Tunnel";
 
 			// Runs after the mapping above, so it checks the name that actually ends up inside the
 			// SQL text. Only ASCII letters, digits and underscore pass, and an empty or null type
