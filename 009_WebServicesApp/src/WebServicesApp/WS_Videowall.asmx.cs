@@ -263,6 +263,7 @@ public class WS_Videowall : System.Web.Services.WebService
         catch (Exception ex)
         {
             Logger.AddExceptionLogString(ex.Message);
+            ret = false;
         }
         return ret;
     }
