@@ -673,8 +673,10 @@ using System.Collections;
             {
 
                 // Convert byte[] to Image
-                System.Drawing.Image image = System.Drawing.Image.FromStream(ms, true);
-                return image;
+                using (System.Drawing.Image image = System.Drawing.Image.FromStream(ms, true))
+                {
+                    return new Bitmap(image);
+                }
             }
         }
 
