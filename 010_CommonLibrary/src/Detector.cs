@@ -36,19 +36,19 @@ namespace CommonLibrary {
                     return strExtendedDescription;
                 }
 
-                if (_strMaintenanceCode.Length > 0)
+                if (!string.IsNullOrEmpty(_strMaintenanceCode))
                 {
                     strExtendedDescription += _strMaintenanceCode;
                 }
-                if (_strTypeDescription.Length > 0) {
+                if (!string.IsNullOrEmpty(_strTypeDescription)) {
                     strExtendedDescription = strExtendedDescription + " (" + _strTypeDescription + ")";
                 }
                 return strExtendedDescription;
             }
         }
         /// <summary>
-        /// Strings read here are never null; the int constructor leaves them null, which makes
-        /// ExtendedDescription throw.
+        /// Strings read here are never null; the int constructor leaves them null, which
+        /// ExtendedDescription treats as empty.
         /// </summary>
         public Detector(string strXml) : base(0) {
             XmlDocument doc = new XmlDocument();
@@ -78,7 +78,7 @@ namespace CommonLibrary {
             string shortDescription = _iProgressID.ToString();
             // The maintenance code is shown only when it adds something beyond the progress
             // number. Example: progress 4, code "4" gives "4"; code "D4" gives "4 'D4'".
-            if (_strMaintenanceCode.ToString().Length > 0 && _strMaintenanceCode != _iProgressID.ToString()) {
+            if (!string.IsNullOrEmpty(_strMaintenanceCode) && _strMaintenanceCode != _iProgressID.ToString()) {
                 shortDescription = shortDescription + " '" + _strMaintenanceCode + "'";
             }
             return shortDescription;
