@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Security;
 
 namespace CommonLibrary {
     [Serializable]
@@ -36,11 +37,13 @@ namespace CommonLibrary {
         }
 
         /// <summary>
-        /// Failures are swallowed, so a partly read object can come back with
-        /// _strControllerDescription still null, which ExtendedDescription does not tolerate.
+        /// Failures are swallowed, so a partly read object can come back; its
+        /// descriptions are then left empty so ExtendedDescription still works.
         /// </summary>
         public Intersection(string strXml) : base(0) {
             XmlDocument doc = new XmlDocument();
+            _strDescription = "";
+            _strControllerDescription = "";
             try {
                 doc.LoadXml(strXml);
                 Init((XmlElement)doc.SelectSingleNode("/Intersection/OmniaUIObject"));
@@ -53,13 +56,13 @@ namespace CommonLibrary {
             }
         }
         /// <summary>
-        /// Description text is not escaped here; a controller description containing markup
-        /// characters breaks the XML read back by the string constructor.
+        /// The controller description is escaped here so markup characters survive the XML
+        /// read back by the string constructor.
         /// </summary>
         public override string ToString() {
             return "<Intersection>" + base.ToString() +
                 "<_iControllerId>" + _iControllerId + "</_iControllerId>" +
-                "<_strControllerDescription>" + _strControllerDescription + "</_strControllerDescription>" +
+                "<_strControllerDescription>" + SecurityElement.Escape(_strControllerDescription) + "</_strControllerDescription>" +
                 "<_iRoadsideUnitId>" + _iRoadsideUnitId + "</_iRoadsideUnitId>" +
                 "<_iAreaId>" + _iAreaId + "</_iAreaId>" +
                 "</Intersection>";
