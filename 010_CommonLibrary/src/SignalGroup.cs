@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Security;
 
 namespace CommonLibrary {
     public class SignalGroup : OmniaUIObject {
@@ -57,7 +58,7 @@ namespace CommonLibrary {
         }
 
         /// <summary>
-        /// The outer description is written without escaping, unlike the CDATA copy inside the base
+        /// The outer description is written as escaped XML text, unlike the CDATA copy inside the base
         /// element.
         /// </summary>
         public override string ToString() {
@@ -65,7 +66,7 @@ namespace CommonLibrary {
                 "<_iControllerId>" + this._iControllerId + "</_iControllerId>" +
                 "<_iProgressId>" + this._iProgressId + "</_iProgressId>" +
                 "<_strMaintenanceCode>" + this._strMaintenanceCode + "</_strMaintenanceCode>" +
-                "<_strDescription>" + this._strDescription + "</_strDescription>" +
+                "<_strDescription>" + SecurityElement.Escape(this._strDescription) + "</_strDescription>" +
                 "</SignalGroup>";
         }
 
