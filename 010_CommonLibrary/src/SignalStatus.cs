@@ -16,9 +16,9 @@ namespace CommonLibrary {
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(strXml);
             Init((XmlElement)doc.SelectSingleNode("/SignalStatus/OmniaUIObject"));
-            // Read back with the culture parser; the round-trip "o" format used by ToString parses
+            // Read back keeping the kind; the round-trip "o" format used by ToString parses
             // back through this call.
-            _DateTime = Convert.ToDateTime(doc.SelectSingleNode("/SignalStatus/_DateTime").InnerText);
+            _DateTime = XmlConvert.ToDateTime(doc.SelectSingleNode("/SignalStatus/_DateTime").InnerText, XmlDateTimeSerializationMode.RoundtripKind);
             _Status = Convert.ToInt32(doc.SelectSingleNode("/SignalStatus/_Status").InnerText);
 
         }
