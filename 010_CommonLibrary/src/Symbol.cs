@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Security;
 
 namespace CommonLibrary {
     /// <summary>
@@ -29,8 +30,8 @@ namespace CommonLibrary {
         public override string ToString() {
             return "<Symbol>" + base.ToString() +
                    "<_SymbolID>" + _objectId.ToString() + "</_SymbolID>" +
-                   "<_SymbolType>" + this._SymbolType.ToString() + "</_SymbolType>" +
-                   "<_LinkName>" + this._LinkName.ToString() + "</_LinkName>" +
+                   "<_SymbolType>" + SecurityElement.Escape(this._SymbolType.ToString()) + "</_SymbolType>" +
+                   "<_LinkName>" + SecurityElement.Escape(this._LinkName.ToString()) + "</_LinkName>" +
                    "</Symbol>";
         }
     }
