@@ -33,7 +33,7 @@ namespace CommonLibrary {
         public string ExtendedDescription {
             get {
                 string strRes = _iProgressId.ToString();
-                if (_strMaintenanceCode.Length > 0) {
+                if (!string.IsNullOrEmpty(_strMaintenanceCode)) {
                     strRes = strRes + " - '" + _strMaintenanceCode + "'";
                 }
                 if (_strDescription.Length > 0) {
@@ -72,7 +72,7 @@ namespace CommonLibrary {
 
         public string getShortDescription() {
             string shortDescription = _iProgressId.ToString();
-            if (_strMaintenanceCode.ToString().Length > 0 && _strMaintenanceCode != _iProgressId.ToString()) {
+            if (!string.IsNullOrEmpty(_strMaintenanceCode) && _strMaintenanceCode != _iProgressId.ToString()) {
                 shortDescription = shortDescription + " '" + _strMaintenanceCode + "'";
             }
             return shortDescription;
