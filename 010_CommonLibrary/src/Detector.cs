@@ -66,7 +66,7 @@ namespace CommonLibrary {
         public override string ToString() {
             return "<Detector>" + base.ToString() +
                    "<_iTypeID>" + this._iTypeID.ToString() + "</_iTypeID>" +
-                   "<_strTypeDescription>" + _strTypeDescription + "</_strTypeDescription>" +
+                   "<_strTypeDescription>" + System.Security.SecurityElement.Escape(_strTypeDescription) + "</_strTypeDescription>" +
                    "<_iControllerID>" + this._iControllerID.ToString() + "</_iControllerID>" +
                    "<_iProgressID>" + this._iProgressID.ToString() + "</_iProgressID>" +
                    "<_iTimeResolution>" + this._iTimeResolution.ToString() + "</_iTimeResolution>" +
