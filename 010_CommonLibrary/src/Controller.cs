@@ -79,7 +79,7 @@ namespace CommonLibrary {
             xml += this._iTypeID.ToString();
             xml += "</_iTypeID>";
             xml += "<_strTypeDescription>";
-            xml += _strTypeDescription;
+            xml += System.Security.SecurityElement.Escape(_strTypeDescription);
             xml += "</_strTypeDescription>";
             xml += "<_mapPosX>";
             xml += _mapPosX.ToString();
