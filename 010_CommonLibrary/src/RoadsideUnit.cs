@@ -45,7 +45,7 @@ namespace CommonLibrary {
         public override string ToString() {
             return "<RoadsideUnit>" + base.ToString() +
                 "<_iTypeID>" + this._iTypeID.ToString() + "</_iTypeID>" +
-                "<_strTypeDescription>" + _strTypeDescription + "</_strTypeDescription>" +
+                "<_strTypeDescription>" + System.Security.SecurityElement.Escape(_strTypeDescription) + "</_strTypeDescription>" +
                 "<_mapPosX>" + _mapPosX.ToString() + "</_mapPosX>" +
                 "<_mapPosY>" + _mapPosY.ToString() + "</_mapPosY>" +
                 "</RoadsideUnit>";
