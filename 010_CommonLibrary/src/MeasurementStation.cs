@@ -24,7 +24,7 @@ namespace CommonLibrary {
         }
         public override string ToString() {
             return "<MeasurementStation>" + base.ToString() +
-                "<_strRoadDescription>" + _strRoadDescription + "</_strRoadDescription>" +
+                "<_strRoadDescription>" + System.Security.SecurityElement.Escape(_strRoadDescription) + "</_strRoadDescription>" +
                 "<_iTimeResolution>" + _iTimeResolution.ToString() + "</_iTimeResolution>" +
                 "</MeasurementStation>";
         }
