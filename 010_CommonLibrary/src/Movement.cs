@@ -43,7 +43,7 @@ namespace CommonLibrary {
                 "<_iMovementID>" + _iMovementID.ToString() + "</_iMovementID>" +
                 "<_iRoadID>" + _iRoadID.ToString() + "</_iRoadID>" +
                 "<_iProgressID>" + _iProgressID.ToString() + "</_iProgressID>" +
-                "<_strMovementDescription>" + _strMovementDescription.ToString() + "</_strMovementDescription>" +
+                "<_strMovementDescription>" + System.Security.SecurityElement.Escape(_strMovementDescription.ToString()) + "</_strMovementDescription>" +
                 "<_strRoadName>" + _strRoadName.ToString() + "</_strRoadName>" +
                 "</Movement>";
         }
