@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Xml;
 using CommonLibrary;
 using SvgLibrary;
@@ -80,6 +81,27 @@ namespace Omnia.Tests
             // 60 columns of 14 units, plus 50 for the group description
             Assert.Equal("890", first.GetAttribute("width"));
             Assert.Equal(first.GetAttribute("height"), second.GetAttribute("height"));
+        }
+
+        [Fact]
+        public void TimeSpaceDiagramDrawsRecordedStatesInTheScriptsColoursEachTimeItIsGenerated()
+        {
+            var t0 = new System.DateTime(2024, 1, 1, 10, 0, 0);
+            var diagram = new CSVGTimeSpaceDiagram { OnTheFlyGeneration = false, Description = "North & South", StartTime = t0, EndTime = t0.AddMinutes(3) };
+            var group = new CSVGLampGroup { Description = "SG <1>", Tooltip = "SG <1> & 2" };
+            group.AddSignalStatus(t0.AddSeconds(10), 32);
+            group.AddSignalStatus(t0.AddSeconds(20), 26);
+            group.AddSignalStatus(t0.AddSeconds(30), 4);
+            var intersection = new CSVGIntersection();
+            intersection.AddGroup(group, CSVGIntersection.DIRECTION_FORWARD);
+            diagram.AddIntersection(intersection);
+
+            diagram.GenerateSVG(false);
+            XmlDocument doc = diagram.GenerateSVG(false);
+
+            var polygons = doc.SelectNodes("//*[@id='g1']/*[local-name()='polygon']");
+            Assert.Equal(new[] { "green", "yellow", "red" }, polygons.Cast<XmlElement>().Select(p => p.GetAttribute("class")));
+            Assert.Contains("North & South - 45 km/h", doc.DocumentElement.InnerText);
         }
     }
 }
