@@ -20,5 +20,15 @@ namespace Omnia.Tests
             Assert.Equal("C7", c._strExternalCode);
             Assert.Equal(3, c._iRoadsideUnitID);
         }
+
+        [Fact]
+        public void DescriptionsWithAnAmpersandComeBackFromXml()
+        {
+            var group = new SignalGroup(5) { _strDescription = "Left & right", _strMaintenanceCode = "SG5" };
+            var intersection = new Intersection(9) { _strDescription = "Main", _strControllerDescription = "North & <east>" };
+
+            Assert.Equal("Left & right", ((SignalGroup)OmniaUIObject.CreateObject(group.ToString()))._strDescription);
+            Assert.Equal("9 - Main (North & <east>)", ((Intersection)OmniaUIObject.CreateObject(intersection.ToString())).ExtendedDescription);
+        }
     }
 }
