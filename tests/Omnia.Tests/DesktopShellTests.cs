@@ -150,6 +150,22 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void EditingATemplateDeletesTheParametersItNoLongerHas()
+        {
+            using (var sql = new TdsRecorder(1433))
+            {
+                string data = "{\"templateId\":4,\"templateName\":\"T\",\"parameters\":[{\"parameterKey\":\"K1\"}],\"actions\":[],\"recipientList\":[],\"escalationReminderList\":[]}";
+                var r = Post(Desktop + "NotificationTemplateConfiguratorHandler.ashx?request=editTemplate", "application/x-www-form-urlencoded",
+                    Encoding.UTF8.GetBytes("data=" + Uri.EscapeDataString(data)), WebHostFixture.Login());
+                Assert.Equal("{\"Error\":\"\",\"Result\":true}", r.Body);
+                // the template keeps K1 only: any other parameter of template 4 goes
+                var delete = Assert.Single(sql.Requests.ToArray(), q => (q.Text ?? "").StartsWith("DELETE FROM NM_TemplateParameters"));
+                Assert.Equal("DELETE FROM NM_TemplateParameters WHERE TemplateId = @templateId AND ParameterKey NOT IN (@delKey0)", delete.Text);
+                Assert.Equal(new[] { "int 4", "nvarchar K1" }, new[] { delete.Parameter("@templateId"), delete.Parameter("@delKey0") });
+            }
+        }
+
+        [Fact]
         public void UploadSavesTheAttachmentInTheAttachmentsFolder()
         {
             string boundary = "----w13";
