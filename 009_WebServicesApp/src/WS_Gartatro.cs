@@ -386,6 +386,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
         var oDBM = new DbManager(m_strConnString);
         oDBM.CommandType = CommandType.Text;
 
+        CheckSqlFragment(sFilters);
         string sSql = @"
 
             SELECT 
@@ -494,6 +495,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
                 ";
         }
 		
+        CheckSqlFragment(sFilters);
 		string sSql = @"
 			SELECT 
 	            " + vmsFields+ @" 
@@ -586,6 +588,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
                 ";
         }
 
+        CheckSqlFragment(sFilters);
         string sSql = @"
 			SELECT 
 	            " + vmsFields + @" 
