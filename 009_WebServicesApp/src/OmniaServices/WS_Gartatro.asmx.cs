@@ -20,6 +20,8 @@ using System.Web;
             culture = (System.Globalization.CultureInfo)culture.Clone();
             culture.NumberFormat.NumberDecimalSeparator = ".";
 
+            CheckSqlFragment(string.Join(" AND ", sFilters));
+            CheckSqlFragment(string.Join(", ", sSorters));
             string sqlString = @"
             
 			IF OBJECT_ID('tempdb..#tableArcs') IS NOT NULL
@@ -222,6 +224,8 @@ using System.Web;
             {
                 return null;
             }
+            CheckSqlFragment(string.Join(" AND ", sFilters));
+            CheckSqlFragment(string.Join(", ", sSorters));
 
             string sqlString = @"
             
