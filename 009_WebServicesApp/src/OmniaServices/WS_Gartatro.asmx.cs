@@ -417,7 +417,7 @@ using System.Web;
 
                 for (int i = 0; i < fieldsToFilter.Length; i++)
                 {
-                    compiledFields[i] = " " + fieldsToFilter[i].Replace("id_arc", "A.id_arc") + " LIKE '%" + roadNameFilter.Replace("'", "''") + "%' ";
+                    compiledFields[i] = " " + QuoteColumnName(fieldsToFilter[i].Replace("id_arc", "A.id_arc")) + " LIKE '%" + roadNameFilter.Replace("'", "''") + "%' ";
                 }
 
                 string sCompiledFields = string.Join(" OR ", compiledFields);
@@ -479,7 +479,7 @@ using System.Web;
 
                 for (int i = 0; i < fieldsToFilter.Length; i++)
                 {
-                    compiledFields[i] = " " + fieldsToFilter[i].Replace("id_arc", "A.id_arc") + " LIKE '%" + roadNameFilter.Replace("'", "''") + "%' ";
+                    compiledFields[i] = " " + QuoteColumnName(fieldsToFilter[i].Replace("id_arc", "A.id_arc")) + " LIKE '%" + roadNameFilter.Replace("'", "''") + "%' ";
                 }
 
                 string sCompiledFields = string.Join(" OR ", compiledFields);
