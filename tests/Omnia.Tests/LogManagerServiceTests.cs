@@ -68,6 +68,7 @@ namespace Omnia.Tests
         [InlineData("MapViewHandler.ashx?target=objoverview&objtype=arcs&x1=9.1&y1=45.4&x2=9.3&y2=45.5&page=1&start=0&limit=25", "SET @coords = '9.1 45.4, 9.3 45.4, 9.3 45.5, 9.1 45.5, 9.1 45.4'", null, "{\"list\":[],\"Count\":0}")]
         // fictitious arcs too: the batch declares the centre their distance is measured from
         [InlineData("MapViewHandler.ashx?target=objoverview&objtype=arcs&x1=9.1&y1=45.4&x2=9.3&y2=45.5&page=1&start=0&limit=25&arcType=normal,fictitious", "DECLARE @center geography", null, "{\"list\":[],\"Count\":0}")]
+        [InlineData("MapViewHandler.ashx?target=objoverview&objtype=zones&x1=9.1&y1=45.4&x2=9.3&y2=45.5&page=1&start=0&limit=25", "WHERE A.coord_X BETWEEN @x1 AND @x2", null, "{\"list\":[],\"Count\":0}")]
         [InlineData("MapViewHandler.ashx?target=layer&layerid=centroids&scenid=3&scid=480&daytypeid=2&enddate=2024-05-06", "LEFT JOIN S_TrfS_TrafficDemand_UI X", "@StepCodeIDEnd int 540", null)]
         [InlineData("MapClusterIconGenerator.ashx?clustertype=centroids&groups=BYUwNmQ&id={0}&scid=480&daytypeid=2&count=2&enddate=2024-05-06", "SELECT ID_ZONE_ORG, ID_ZONE_DST, flow FROM", "@DayTypeID int 2", null)]
         public void HandlerSendsItsQueryAndReadsTheEmptyAnswer(string url, string sent, string parameter, string body)
