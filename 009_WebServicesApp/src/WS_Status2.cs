@@ -218,7 +218,7 @@ public partial class WS_Status2 : WS_Status
 		string strInsert = "AlarmInstanceID";
 		string specification = "";
 
-		if (objectType == "Controller")
+		if (string.Equals(objectType, "controller", StringComparison.OrdinalIgnoreCase))
 		{
 			specification = "ControllerAlarmID";
 		}
