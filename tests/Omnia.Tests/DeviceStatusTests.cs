@@ -194,6 +194,29 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void OverviewClosesOneAlarmInstanceAndTheSignReportAsksForEveryDate()
+        {
+            var ws = WebHostFixture.Proxy<WebDesktopApp.WS_Status.WS_Status2>();
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                // the overview closes a detection unit's alarm by the instance id its grid holds
+                ws.SOCloseObjectAlarm(12, "DetectionUnit");
+                Assert.EndsWith("WHERE DetectionUnitAlarmInstanceID = @AlarmId", sql.Next().Text);
+
+                // the sign report without dates (a pooled GartatroDb connection may fail once)
+                SqlServer.TdsRecorder.Request call = null;
+                for (int i = 0; i < 3 && call == null; i++)
+                {
+                    ws.SRGetVMS(1, 10, "", "", null, null, "", "");
+                    sql.Requests.TryTake(out call, 1000);
+                }
+                Assert.NotNull(call);
+                Assert.Equal(new[] { "datetime 1753-01-01 00:00", "datetime 9999-12-31 23:59" },
+                    new[] { call.Parameter("@p_from_date"), call.Parameter("@p_to_date") });
+            }
+        }
+
+        [Fact]
         public void OverviewExportKeepsTheRowsOfTheAlarmStatusAndBlockedFilters()
         {
             var t = new DataTable();
