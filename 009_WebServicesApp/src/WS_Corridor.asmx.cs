@@ -1391,7 +1391,7 @@ LprUnits c ON c.LprUnitTypeID=ct.LprUnitTypeID where c.LprUnitID = UICO.ObjectID
         left join (
 				select CameraID, sum(ActiveAlarms) as ActiveAlarms from (
 				select CameraID, isnull(count(1),0) as ActiveAlarms from D_CameraAlarms DCA where " + wsConfig.GetEndDateAlarmFilter(dtTo).Replace("{alias}", "DCA") + " " + dateFilterAlarm + @" group by CameraID
-				union 
+				union all
 				select C.CameraID, isnull(count(1),0) as ActiveAlarms from D_VbidUnitAlarms AV
 				inner join VbidUnits V on AV.VbidUnitID = V.VbidUnitID
 				inner join Cameras C on C.CameraID = V.CameraID
