@@ -905,7 +905,17 @@ using Classes = WebServicesApp.Classes;
 			dbm.CommandType = System.Data.CommandType.Text;
 			// objectType.ToUpper throws on a null type before the validity check can return false.
 			if (objectType.ToUpper() == "CONTROLLER" || objectType.ToUpper() == "ROADSIDEUNIT")
+			{
+				// The id is the controller's or roadside unit's: its intersection's id is looked up.
+				dbm.AddParameter("@objectID", objectId, System.Data.SqlDbType.Int);
+				DataTable dt1 = dbm.ExecuteQueryWithPrepare(objectType.ToUpper() == "CONTROLLER"
+					? "SELECT IntersectionID FROM Intersections WHERE ControllerID = @objectID"
+					: "select IntersectionID from Controllers c inner join Intersections i on c.ControllerID = i.ControllerID where c.RoadsideUnitID = @objectID");
+				if (dt1 == null || dt1.Rows.Count == 0)
+					return false;
+				objectId = Convert.ToInt32(dt1.Rows[0]["IntersectionID"]);
 				objectType = "Intersection";
+			}
 			if (objectType.ToUpper() == "VMS")
 				objectType = "VariableMessageSign";
 			if (objectType.ToUpper() == "DETECTION_UNIT")
@@ -939,7 +949,17 @@ using Classes = WebServicesApp.Classes;
 			// intersection row. The mappings compare in upper case, so the client may send any
 			// casing.
 			if (objectType.ToUpper() == "CONTROLLER" || objectType.ToUpper() == "ROADSIDEUNIT")
+			{
+				// The id is the controller's or roadside unit's: its intersection's id is looked up.
+				dbm.AddParameter("@objectID", objectId, System.Data.SqlDbType.Int);
+				DataTable dt1 = dbm.ExecuteQueryWithPrepare(objectType.ToUpper() == "CONTROLLER"
+					? "SELECT IntersectionID FROM Intersections WHERE ControllerID = @objectID"
+					: "select IntersectionID from Controllers c inner join Intersections i on c.ControllerID = i.ControllerID where c.RoadsideUnitID = @objectID");
+				if (dt1 == null || dt1.Rows.Count == 0)
+					return null;
+				objectId = Convert.ToInt32(dt1.Rows[0]["IntersectionID"]);
 				objectType = "Intersection";
+			}
 			if (objectType.ToUpper() == "VMS")
 				objectType = "VariableMessageSign";
 			if (objectType.ToUpper() == "DETECTION_UNIT")
