@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using SqlServer;
 using Xunit;
 
 namespace Omnia.Tests
@@ -65,6 +66,30 @@ namespace Omnia.Tests
             Assert.DoesNotContain("SaveArea", Get(site + "&context=map&objectid=0", cookies).Body);
             Assert.StartsWith("[{\"actionName\":\"Locate and zoom\",\"handlerName\":\"locateAndZoom\"", Get(site + "&context=cor_show&objectid=5", cookies).Body);
             Assert.Equal("[]", Get("WestPanelExtendedHandler.ashx?action=getactions&objecttypeid=undefined&objectareaid=2", cookies).Body);
+        }
+
+        [Fact]
+        public void MovingAControllerWithNoIntersectionWritesNoIntersectionRow()
+        {
+            var cookies = MapSession();
+            using (var sql = new TdsRecorder(1433))
+            {
+                Assert.Equal("false", Get("MapViewHandler.ashx?target=edit&featureId=controller-5&lon=9.19&lat=45.46&lblX=0&lblY=0&lblVis=true&lblCol=000000&arcId=-1", cookies).Body);
+                TdsRecorder.Request q;
+                while (sql.Requests.TryTake(out q))
+                    Assert.DoesNotContain("UI_Intersections", q.Text ?? "");
+            }
+        }
+
+        [Fact]
+        public void DeletingTheRoadOfAMessageSignClearsItsOwnRow()
+        {
+            var cookies = MapSession();
+            using (var sql = new TdsRecorder(1433))
+            {
+                Assert.Equal("{\"result\":true}", Get("MapViewHandler.ashx?target=objoverview&objtype=deleteArcIdRoad&objectIdType=vms-4", cookies).Body);
+                Assert.Equal("UPDATE UI_VariableMessageSigns SET ArcId=NULL WHERE VariableMessageSignID = @objectID", sql.Next().Text);
+            }
         }
 
         [Fact]
