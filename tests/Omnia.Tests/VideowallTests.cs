@@ -72,6 +72,12 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void SendPerspectiveToAnUnknownDisplayReportsFailure()
+        {
+            Assert.Equal("false", Call("SendPerspectiveToDisplay", "IDPerspective=21&displayName=Lobby").Value);
+        }
+
+        [Fact]
         public void UpdatePerspectiveMovesASourceAndReportsTheChange()
         {
             string was = (string)Call("DispletsData", "IDDisplets=34").Descendants("SourceID").Single();
