@@ -199,5 +199,16 @@ namespace Omnia.Tests
             Assert.Equal("datetime 2024-05-01 09:30", call.Parameter("@stopTime"));
             Assert.Contains("<strDataSetTableName>GetDetectorTrafficData</strDataSetTableName>", reply);
         }
+
+        [Fact]
+        public void ArcMeasuresOfAClassRunWithTheirStepIndexFilledIn()
+        {
+            string reply;
+            var call = Call("WS_TrafficData2.asmx", "GetArcMeasures", "<id_arc>4</id_arc><dateFrom>2024-05-01T00:00:00</dateFrom><dateTo>2024-05-02T00:00:00</dateTo>"
+                + "<measureType>0</measureType><profile></profile><classID>2</classID><predictedTableName>P</predictedTableName><asnTableName>A</asnTableName><obsTableName>O</obsTableName>", out reply);
+            // every statement run by exec(@sql) has its <STEP_INDEX> marker replaced first
+            Assert.Equal(1, Regex.Matches(call.Text, @"exec\(@sql\)").Count);
+            Assert.Equal(1, Regex.Matches(call.Text, "'<STEP_INDEX>', '-1'").Count);
+        }
     }
 }
