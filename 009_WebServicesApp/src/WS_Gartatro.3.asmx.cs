@@ -182,6 +182,8 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
     {
         DbManager db = new DbManager(m_strConnString);
         db.CommandType = System.Data.CommandType.Text;
+        CheckSqlFragment(string.Join(" AND ", sFilters));
+        CheckSqlFragment(string.Join(", ", sSorters));
 
         CultureInfo culInfo = (CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
         culInfo.NumberFormat.NumberDecimalSeparator = ".";
