@@ -141,6 +141,17 @@ namespace Omnia.Tests
                 Assert.Equal("int 120", call.Parameter("@TimeWindow"));
                 Assert.Equal("nvarchar 1,2,3,4,5,6,8", call.Parameter("@EventIDList"));
                 Assert.Equal("nvarchar NULL", call.Parameter("@ControllerList"));
+
+                // An intersection without controllers has no events: the system's are not asked for.
+                answer = WebHostFixture.Get(WebHostFixture.Services + "WS_Status2.asmx/IntersectionEvents?intersectionId=3&timeWindow=120");
+                Assert.Contains("<ArrayOfObjectEvent", answer.Body);
+                Assert.Equal("GetControllersFromIntersectionRoadsideUnit", sql.Next().Procedure);
+                Assert.Empty(sql.Requests);
+
+                // The status report's controller count fills the temp table that it counts from.
+                try { WebHostFixture.Proxy<WebDesktopApp.WS_Status.WS_Status2>().SRCountDevices(null, null, null, "SRCountControllers"); }
+                catch (System.Web.Services.Protocols.SoapException) { } // the empty answer has no count row to read
+                Assert.Contains(sql.Requests.ToArray(), r => r.Text != null && r.Text.Contains("COUNT(1) AS Num") && r.Text.Contains("into #tmp"));
             }
         }
     }
