@@ -15,7 +15,8 @@ namespace SqlServer
     /// <summary>
     /// Stands in for SQL Server on a local port as far as SqlClient needs to send its commands:
     /// answers the TDS pre-login and login, records each request (a stored procedure call, an
-    /// sp_executesql or prepared statement call, or a SQL batch) and answers it with an empty result set. With
+    /// sp_executesql or prepared statement call, a SQL batch, or a transaction's begin, commit or rollback)
+    /// and answers it with an empty result set (a transaction with its descriptor). With
     /// otherProcessesOnly it drops the logins of its own process, whose other tests expect no
     /// SQL Server on that port.
     /// </summary>
@@ -129,7 +130,10 @@ namespace SqlServer
                     var r = new BinaryReader(new MemoryStream(data), Encoding.Unicode);
                     r.ReadBytes(r.ReadInt32() - 4); // ALL_HEADERS
                     var request = new Request();
-                    if (type == 1)
+                    int tm = type == 14 ? r.ReadUInt16() : 0; // transaction manager request: begin (5), commit (7), rollback (8)
+                    if (type == 14)
+                        request.Text = tm == 5 ? "BEGIN TRANSACTION" : tm == 7 ? "COMMIT TRANSACTION" : "ROLLBACK TRANSACTION";
+                    else if (type == 1)
                         request.Text = new string(r.ReadChars((data.Length - (int)r.BaseStream.Position) / 2));
                     else
                     {
@@ -160,8 +164,16 @@ namespace SqlServer
                     }
                     to.Requests.Add(request);
                     var reply = new MemoryStream();
-                    EmptyResult(reply);
-                    Done(reply, (byte)(type == 1 ? 0xFD : 0xFE));
+                    if (type == 14)
+                    { // ENVCHANGE: the transaction begun (8), committed (9) or rolled back (10), with its descriptor
+                        reply.WriteByte(0xE3); WriteShort(reply, 11); reply.WriteByte((byte)(tm == 5 ? 8 : tm == 7 ? 9 : 10));
+                        if (tm != 5) reply.WriteByte(0);
+                        reply.WriteByte(8); reply.Write(BitConverter.GetBytes(1L), 0, 8);
+                        if (tm == 5) reply.WriteByte(0);
+                    }
+                    else
+                        EmptyResult(reply);
+                    Done(reply, (byte)(type == 1 || type == 14 ? 0xFD : 0xFE));
                     Write(s, reply.ToArray());
                 }
             }
