@@ -107,6 +107,19 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void MastraSavesItsReportInOneTransaction()
+        {
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                // as Mastra.aspx's SaveReportConfiguration hands the report on
+                Assert.True(WebHostFixture.Proxy<WebDesktopApp.WS_Configuration.WS_Configuration>().UpdateMastraConfigurationForReport(3, "m.csv", "Mastra", 90, 15, 5, new object[0], new object[0], new object[0]));
+                var sent = sql.Requests.Select(r => r.Text).ToList();
+                Assert.Equal(new[] { "BEGIN TRANSACTION", "COMMIT TRANSACTION" }, new[] { sent.First(), sent.Last() });
+                Assert.Contains("delete from Mastra_Sites where ReportID = @ReportID", sent);
+            }
+        }
+
+        [Fact]
         public void GridExportWritesTheRowsItIsGivenIntoAWorkbook()
         {
             string web = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp");
