@@ -898,6 +898,19 @@ using Classes = WebServicesApp.Classes;
 			return false;
 		}
 
+		// The id of a controller or roadside unit is looked up as its intersection's, whose UI row
+		// holds its map data; null where it has none.
+		private static int? IntersectionIdOf(DbManager dbm, int objectId, string objectType)
+		{
+			dbm.AddParameter("@objectID", objectId, System.Data.SqlDbType.Int);
+			DataTable dt1 = dbm.ExecuteQueryWithPrepare(objectType.ToUpper() == "CONTROLLER"
+				? "SELECT IntersectionID FROM Intersections WHERE ControllerID = @objectID"
+				: "select IntersectionID from Controllers c inner join Intersections i on c.ControllerID = i.ControllerID where c.RoadsideUnitID = @objectID");
+			if (dt1 == null || dt1.Rows.Count == 0)
+				return null;
+			return Convert.ToInt32(dt1.Rows[0]["IntersectionID"]);
+		}
+
 		[WebMethod(Description = "Get arcId from UI table")]
 		public bool DeleteArcIdFromUITab(int objectId, string objectType)
 		{
@@ -906,14 +919,10 @@ using Classes = WebServicesApp.Classes;
 			// objectType.ToUpper throws on a null type before the validity check can return false.
 			if (objectType.ToUpper() == "CONTROLLER" || objectType.ToUpper() == "ROADSIDEUNIT")
 			{
-				// The id is the controller's or roadside unit's: its intersection's id is looked up.
-				dbm.AddParameter("@objectID", objectId, System.Data.SqlDbType.Int);
-				DataTable dt1 = dbm.ExecuteQueryWithPrepare(objectType.ToUpper() == "CONTROLLER"
-					? "SELECT IntersectionID FROM Intersections WHERE ControllerID = @objectID"
-					: "select IntersectionID from Controllers c inner join Intersections i on c.ControllerID = i.ControllerID where c.RoadsideUnitID = @objectID");
-				if (dt1 == null || dt1.Rows.Count == 0)
+				int? intersectionId = IntersectionIdOf(dbm, objectId, objectType);
+				if (intersectionId == null)
 					return false;
-				objectId = Convert.ToInt32(dt1.Rows[0]["IntersectionID"]);
+				objectId = intersectionId.Value;
 				objectType = "Intersection";
 			}
 			if (objectType.ToUpper() == "VMS")
@@ -950,14 +959,10 @@ using Classes = WebServicesApp.Classes;
 			// casing.
 			if (objectType.ToUpper() == "CONTROLLER" || objectType.ToUpper() == "ROADSIDEUNIT")
 			{
-				// The id is the controller's or roadside unit's: its intersection's id is looked up.
-				dbm.AddParameter("@objectID", objectId, System.Data.SqlDbType.Int);
-				DataTable dt1 = dbm.ExecuteQueryWithPrepare(objectType.ToUpper() == "CONTROLLER"
-					? "SELECT IntersectionID FROM Intersections WHERE ControllerID = @objectID"
-					: "select IntersectionID from Controllers c inner join Intersections i on c.ControllerID = i.ControllerID where c.RoadsideUnitID = @objectID");
-				if (dt1 == null || dt1.Rows.Count == 0)
+				int? intersectionId = IntersectionIdOf(dbm, objectId, objectType);
+				if (intersectionId == null)
 					return null;
-				objectId = Convert.ToInt32(dt1.Rows[0]["IntersectionID"]);
+				objectId = intersectionId.Value;
 				objectType = "Intersection";
 			}
 			if (objectType.ToUpper() == "VMS")
