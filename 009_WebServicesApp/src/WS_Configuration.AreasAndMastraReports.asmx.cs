@@ -93,8 +93,7 @@ public partial class WS_Configuration : System.Web.Services.WebService
         dbManager.AddParameter("@DeviceID", deviceid);
         dbManager.AddParameter("@NewAreaID", newareaId);
         dbManager.AddParameter("@GartatroDb", initialCatalog);
-        bool updaterecord = dbManager.ExecuteNonQuery("UpdateDeviceArea");
-        return updaterecord;
+        return dbManager.ExecuteNonQuery("UpdateDeviceArea");
     }
 
 
@@ -478,9 +477,7 @@ JOIN area_geom ON
 
 
 
-        bool updatedAreas = dbManager.ExecuteNonQuery(updateDevicesAssociatedArea);
-
-       return updatedAreas;
+        return dbManager.ExecuteNonQuery(updateDevicesAssociatedArea);
     }
 
 

@@ -167,8 +167,7 @@ using OmniaTDO;
 
             string query = "select * from RTD_NPRASections";
 
-            DataTable statistics = db.ExecuteQueryWithPrepare(query);
-            return statistics;
+            return db.ExecuteQueryWithPrepare(query);
         }
 
         [WebMethod(Description = "")]
@@ -178,8 +177,7 @@ using OmniaTDO;
 
             string query = "select VALUE from SystemVariables WHERE [KEY] = 'VERSION'";
 
-            DataTable statistics = db.ExecuteQueryWithPrepare(query);
-            return statistics;
+            return db.ExecuteQueryWithPrepare(query);
         }
 
         /// <summary>
@@ -283,8 +281,7 @@ using OmniaTDO;
             // passed in.
             string query = "select * from GetIntersectionsForUserFilteredByArea(@UserID,@AreaID,@WithInheritance) where ControllerID = @controllerId";
 
-            DataTable statistics = db.ExecuteQueryWithPrepare(query);
-            return statistics;
+            return db.ExecuteQueryWithPrepare(query);
         }
 
         [WebMethod(Description = "Get Controller type list")]

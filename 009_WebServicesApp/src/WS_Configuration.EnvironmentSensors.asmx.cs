@@ -30,8 +30,7 @@ public partial class WS_Configuration : System.Web.Services.WebService
 left join DeviceAlignmentType DAT ON DAT.DeviceAlignmentTypeId = DUT.DeviceAlignmentTypeId
 
 		";
-        DataTable dt = db.ExecuteQuery(query);
-        return dt;
+        return db.ExecuteQuery(query);
     }
 
     [WebMethod(Description = "Get Detection Units")]
@@ -61,9 +60,7 @@ left join DeviceAlignmentType DAT ON DAT.DeviceAlignmentTypeId = DUT.DeviceAlign
 
 			WHERE DU.Deleted = 0 AND DU.DetectionUnitID = " + du_id;
 
-        DataTable dt = db.ExecuteQuery(query);
-
-        return dt;
+        return db.ExecuteQuery(query);
     }
     [WebMethod(Description = "Get Environment Types")]
     public DataTable GetEnvironmentTypes()
@@ -74,8 +71,7 @@ left join DeviceAlignmentType DAT ON DAT.DeviceAlignmentTypeId = DUT.DeviceAlign
             SELECT EnvironmentSensorTypeID, Name
             FROM EnvironmentSensorTypes 
 		";
-        DataTable dt = db.ExecuteQuery(query);
-        return dt;
+        return db.ExecuteQuery(query);
     }
     [WebMethod(Description = "Get Environment Sensors")]
 	public DataTable GetEnvironmentSensors(int es_id)
@@ -99,9 +95,7 @@ left join DeviceAlignmentType DAT ON DAT.DeviceAlignmentTypeId = DUT.DeviceAlign
 			INNER JOIN [dbo].[UI_EnvironmentSensors] ES_DU ON ES_DU.EnvironmentSensorID = ES.EnvironmentSensorID
 			WHERE ES.Deleted = 0 AND ES.EnvironmentSensorID = " + es_id;
 
-        DataTable dt = db.ExecuteQuery(query);
-
-        return dt;
+        return db.ExecuteQuery(query);
     }
     [WebMethod(Description = "Get EnvironmentSensor Parameter Values")]
     public DataTable GetEnvironmentSensorParameterValues(int environmentSensorId)
@@ -128,8 +122,7 @@ left join DeviceAlignmentType DAT ON DAT.DeviceAlignmentTypeId = DUT.DeviceAlign
 			) ESPV ON ESP.EnvironmentSensorParameterID = ESPV.EnvironmentSensorParameterID
         ";
         db.CommandType = CommandType.Text;
-        DataTable dt = db.ExecuteQuery(query);
-        return dt;
+        return db.ExecuteQuery(query);
 	}
 
     [WebMethod(Description = "Get EnvironmentSensor Parameter Values")]
@@ -164,8 +157,7 @@ left join DeviceTypeParameterGroups PG ON  ESP.GroupId = PG.ParameterGroupId
 			 
         ";
         db.CommandType = CommandType.Text;
-        DataTable dt = db.ExecuteQuery(query);
-        return dt;
+        return db.ExecuteQuery(query);
     }
 
 
@@ -209,8 +201,7 @@ left join DeviceTypeParameterGroups PG ON  ESP.GroupId = PG.ParameterGroupId
 			UPDATE EnvironmentSensors SET Deleted = 1, Visible = 0,LastUpdate = GETDATE()
 			WHERE EnvironmentSensorID = " + environmentID.ToString().Trim();
 		db.CommandType = CommandType.Text;
-		bool updated = db.ExecuteNonQuery(query);
-		return updated;
+		return db.ExecuteNonQuery(query);
 	}
     [WebMethod(Description = "Get EnvironmentSensor Parameter ID by Key")]
     public int GetEnvironmentSensorParameterIdByKey(string parameterKey)
@@ -262,9 +253,7 @@ left join DeviceTypeParameterGroups PG ON  ESP.GroupId = PG.ParameterGroupId
 			LEFT JOIN EnvironmentSensorMeasurements esm ON em.EnvironmentMeasurementID = esm.EnvironmentMeasurementID
 			AND esm.EnvironmentSensorID = " + es_id.ToString();
 
-        DataTable dt = db.ExecuteQuery(query);
-
-        return dt;
+        return db.ExecuteQuery(query);
     }
     [WebMethod(Description = "Save EnvironmentSensor MeasurementValue")]
     public bool SaveEnvironmentSensorMeasurementValue(int environmentSensorID, int environmentMeasurementID)
@@ -275,8 +264,7 @@ left join DeviceTypeParameterGroups PG ON  ESP.GroupId = PG.ParameterGroupId
         // sensor id first, then measurement id. Nothing here stops the same pair from being
         // inserted twice.
         string query = "INSERT INTO EnvironmentSensorMeasurements VALUES (" + environmentSensorID.ToString() + "," + environmentMeasurementID.ToString() + ")";
-        bool ret = db.ExecuteNonQuery(query);
-		return ret;
+        return db.ExecuteNonQuery(query);
 	}
     [WebMethod(Description = "delete EnvironmentSensor MeasurementValue")]
     public void DeleteEnvironmentSensorMeasurementValue(int environmentSensorID)
@@ -383,8 +371,6 @@ left join DeviceTypeParameterGroups PG ON  ESP.GroupId = PG.ParameterGroupId
 
 			db.AddParameter("@DeviceID", deviceId);
 
-			DataTable dt = db.ExecuteQuery(query);
-
-			return dt;
+			return db.ExecuteQuery(query);
 		}
 }

@@ -78,9 +78,7 @@ using System.Data;
                 dbm.AddParameter("@ControllerParameterID", controllerParameterId, System.Data.SqlDbType.Int);
                 dbm.AddParameter("@ParameterValue", value, System.Data.SqlDbType.NVarChar, 400);
 
-                var result = dbm.ExecuteNonQueryWithPrepare("AddControllerParameterValue");
-
-                return result;
+                return dbm.ExecuteNonQueryWithPrepare("AddControllerParameterValue");
             }
             catch (Exception)
             {
@@ -101,9 +99,7 @@ using System.Data;
                 dbm.AddParameter("@ControllerID", controllerId, System.Data.SqlDbType.Int);
                 dbm.AddParameter("@ControllerParameterID", controllerParameterID, System.Data.SqlDbType.Int);
 
-                var result = dbm.ExecuteNonQueryWithPrepare("UpdateControllerParameterValue");
-
-                return result;
+                return dbm.ExecuteNonQueryWithPrepare("UpdateControllerParameterValue");
             }
             catch (Exception)
             {

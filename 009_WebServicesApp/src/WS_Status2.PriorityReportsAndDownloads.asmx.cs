@@ -384,8 +384,7 @@ public partial class WS_Status2 : WS_Status
         DbManager dbManager = new DbManager();
         dbManager.CommandType = System.Data.CommandType.Text;
         string sQuery = "SELECT paramValue FROM SystemParameters WHERE ParamName = 'FtpUrlDownload'";
-        string ftpUrl = dbManager.ExecuteQuery(sQuery).Rows[0].ItemArray.First().ToString();
-        return ftpUrl;
+        return dbManager.ExecuteQuery(sQuery).Rows[0].ItemArray.First().ToString();
     }
 
     [WebMethod(Description = "Downloads Export Excel - Select Path Url in SystemParameters")]
@@ -394,8 +393,7 @@ public partial class WS_Status2 : WS_Status
         DbManager dbManager = new DbManager();
         dbManager.CommandType = System.Data.CommandType.Text;
         string sQuery = "SELECT paramValue FROM SystemParameters WHERE ParamName = 'PathUrlDownload'";
-        string pathUrl = dbManager.ExecuteQuery(sQuery).Rows[0].ItemArray.First().ToString();
-        return pathUrl;
+        return dbManager.ExecuteQuery(sQuery).Rows[0].ItemArray.First().ToString();
     }
 
 

@@ -611,16 +611,14 @@ using System.Text;
         {
             DbManager mDbManager = new DbManager();
             mDbManager.AddParameter("@cameraId", cameraID);
-            DataTable dataTable = mDbManager.ExecuteQuery("VPGetCameraByCameraId");
-            return dataTable;
+            return mDbManager.ExecuteQuery("VPGetCameraByCameraId");
         }
 
         [WebMethod(Description = "Get Camera List")]
         public DataTable VPGetCameraList()
         {
             DbManager mDbManager = new DbManager();
-            DataTable dataTable = mDbManager.ExecuteQuery("VPGetCameraList");
-            return dataTable;
+            return mDbManager.ExecuteQuery("VPGetCameraList");
         }
 
         [WebMethod(Description = "System Overview Environment Sensors List")]
