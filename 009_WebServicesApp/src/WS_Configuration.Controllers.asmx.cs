@@ -107,15 +107,15 @@ using OmniaTDO;
             db.CommandType = CommandType.Text;
 
             string query = "SELECT NPRA_Number FROM dbo.Rtd_Sections";
-            DataTable statistics = db.ExecuteQueryWithPrepare(query);
+            DataTable rtdSections = db.ExecuteQueryWithPrepare(query);
 
-            for (int i = 0; i < statistics.Rows.Count; i++)
+            for (int i = 0; i < rtdSections.Rows.Count; i++)
             {
-                var row = statistics.Rows[i];
+                var row = rtdSections.Rows[i];
 
                 // The column is parsed through its string form, so a NULL NPRA_Number gives an
                 // empty string and int.Parse throws.
-                int npraNumber = int.Parse(statistics.Rows[i][0].ToString());
+                int npraNumber = int.Parse(rtdSections.Rows[i][0].ToString());
 
 
                 // A new DbManager is made for each row so the @NPRA_Number parameter from the
@@ -125,10 +125,10 @@ using OmniaTDO;
                 string query2 = "SELECT Number FROM Rtd_NPRASections WHERE Number = @NPRA_Number";
                 db1.AddParameter("@NPRA_Number", npraNumber, SqlDbType.Int);
 
-                var time_usage = db1.ExecuteQueryWithPrepare(query2);
+                var npraSections = db1.ExecuteQueryWithPrepare(query2);
 
                 // No matching NPRA row means the section is orphaned.
-                if (time_usage.Rows.Count == 0)
+                if (npraSections.Rows.Count == 0)
                 {
                     res &= DeleteRTDSection(npraNumber);
                 }
