@@ -1,9 +1,0 @@
-using System.Web;
-using System.Web.SessionState;
-
-namespace WebDesktopApp
-{
-    public partial class LogbookHandler : IHttpHandler, IRequiresSessionState
-    {
-    }
-}
