@@ -38,7 +38,7 @@ namespace WebDesktopApp
                 // This column must not be null, because int.Parse fails on the empty text of
                 // DBNull. -1 marks an operator request, and any other value is shown as a vehicle
                 // request.
-                if (int.Parse(r["RequestTypeID"].ToString()) == -1)
+                if (int.Parse(r["RequestTypeID"].ToString()) == (int)EmergencyReports.RequestType.Notification)
                     emergency.RequestTypeID = HttpContext.GetGlobalResourceObject("EmergencyOverview", "Operator").ToString();
                 else
                     emergency.RequestTypeID = HttpContext.GetGlobalResourceObject("EmergencyOverview", "Vehicle").ToString();

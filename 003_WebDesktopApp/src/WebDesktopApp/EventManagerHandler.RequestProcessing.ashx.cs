@@ -469,7 +469,7 @@ namespace WebDesktopApp
                         var eventCode = context.Request["eventCode"];
 
                         DataTable dtEventLock = new DataTable();
-                        int objType = 18; //18: Event
+                        int objType = (int)OmniaUserRights.OBJECT_TYPE.EVENT;
 
                         if (_context.Request["objectTypeID"] != null) {
                             int.TryParse(_context.Request["objectTypeID"], out objType);
@@ -489,7 +489,7 @@ namespace WebDesktopApp
                         DataTable dtEventUnlock = new DataTable();
 
                         wa = new WebDesktopApp.WS_Access.WS_Access2();
-                        objType = 18; //18: Event
+                        objType = (int)OmniaUserRights.OBJECT_TYPE.EVENT;
 
                         if (_context.Request["objectTypeID"] != null) {
                             int.TryParse(_context.Request["objectTypeID"], out objType);
@@ -532,7 +532,7 @@ namespace WebDesktopApp
                         DataTable dtEventUser = new DataTable();
 
                         wa = new WebDesktopApp.WS_Access.WS_Access2();
-                        objType = 18; //18: Event
+                        objType = (int)OmniaUserRights.OBJECT_TYPE.EVENT;
 
                         resultBool = wa.GetObjectLockFromAnotherUser(objType, eventCodeRo, sessionUser._iUserID).Rows.Count == 1;
 
@@ -563,7 +563,7 @@ namespace WebDesktopApp
                         DataTable dtEventUserTR = new DataTable();
 
                         wa = new WebDesktopApp.WS_Access.WS_Access2();
-                        objType = 18; //18: Event
+                        objType = (int)OmniaUserRights.OBJECT_TYPE.EVENT;
 
                         dtEventUserTR = wa.UpdateLockTimeObjectLocked(objType, eventCodeTR, sessionUser._iUserID);
 
