@@ -97,7 +97,7 @@ namespace WebDesktopApp
         private int GetIndexByStepCode(int stepcode)
         {
             // Integer division truncates, so 150 gives 2.
-            return (int)(stepcode / 60);
+            return stepcode / 60;
         }
 
         private bool PostCentroids(int scenarioID, int stepcodeID, List<WS_Gartatro.Centroid> data)
