@@ -76,16 +76,15 @@ namespace WebDesktopApp
                         {
                             // multiple values
                             {
-                                var withBlock = f;
                                 var loopTo1 = (int)(filterConditions[i]["value"].Count - 1);
                                 for (int j = 0; j <= loopTo1; j++)
                                 {
                                     // The first value is assigned directly so the joined string
                                     // has no leading comma, e.g. [3, 7, 9] gives "3,7,9".
-                                    if (withBlock.Value == null)
+                                    if (f.Value == null)
                                         f.Value = filterConditions[i]["value"][j];
                                     else
-                                        withBlock.Value += "," + filterConditions[i]["value"][j];
+                                        f.Value += "," + filterConditions[i]["value"][j];
                                 }
                             }
                         }
