@@ -223,8 +223,8 @@ namespace WebDesktopApp
                         result = JsonConvert.SerializeObject(rootArray);
                         break;
                     case "arcbyareacoords":
-                        string _float = context.Request["coords"];
-                        DataTable dataTablearcbyarea = ws.GetArcByArea(_float);
+                        string coords = context.Request["coords"];
+                        DataTable dataTablearcbyarea = ws.GetArcByArea(coords);
 
                         if (dataTablearcbyarea != null && dataTablearcbyarea.Rows.Count > 0)
                         {
@@ -1033,10 +1033,10 @@ namespace WebDesktopApp
                             }
                         }
 
-                        JObject bjU = new JObject();
-                        bjU.Add("result", resultInstanceUpdate);
-                        bjU.Add("instanceResult", JToken.FromObject(resultInstanceU));
-                        rootArray.Add(bjU);
+                        JObject updateObject = new JObject();
+                        updateObject.Add("result", resultInstanceUpdate);
+                        updateObject.Add("instanceResult", JToken.FromObject(resultInstanceU));
+                        rootArray.Add(updateObject);
                         result = JsonConvert.SerializeObject(rootArray);
                         break;
                     case "eventBookmarks":
