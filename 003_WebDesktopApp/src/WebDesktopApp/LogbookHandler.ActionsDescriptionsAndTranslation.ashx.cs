@@ -28,8 +28,8 @@ namespace WebDesktopApp
             User currentUser = (User)System.Web.HttpContext.Current.Session["currentUser"];
             String stringSortSQL = GetSortConditions(stringSort);
             String stringFilterSQL = GetFilterConditions(stringFilter);
-            WebDesktopApp.WS_Access.WS_Access2 ws_test = new WebDesktopApp.WS_Access.WS_Access2();
-            DataTable dt = ws_test.GetUserDescriptions(currentUser._iUserID, from, to, stringFilterSQL, stringSortSQL);
+            WebDesktopApp.WS_Access.WS_Access2 wsa = new WebDesktopApp.WS_Access.WS_Access2();
+            DataTable dt = wsa.GetUserDescriptions(currentUser._iUserID, from, to, stringFilterSQL, stringSortSQL);
             
 
             dynamic obj = new ExpandoObject();
@@ -77,8 +77,8 @@ namespace WebDesktopApp
         private object GetUserActions(String stringSort)
         {
             String stringSortSQL = GetSortConditions(stringSort);
-            WebDesktopApp.WS_Access.WS_Access2 ws_test = new WebDesktopApp.WS_Access.WS_Access2();
-            DataTable dt = ws_test.GetUserActions(stringSortSQL);
+            WebDesktopApp.WS_Access.WS_Access2 wsa = new WebDesktopApp.WS_Access.WS_Access2();
+            DataTable dt = wsa.GetUserActions(stringSortSQL);
 
             dynamic obj = new ExpandoObject();
             obj.rows = new List<ExpandoObject>();
