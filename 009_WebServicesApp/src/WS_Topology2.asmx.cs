@@ -16,7 +16,6 @@ using System.Text.RegularExpressions;
 [WebService(Namespace = "http://omnia.elvovia.it/")]
 public partial class WS_Topology2 : WS_Topology
 {
-    // #8377
     [WebMethod(Description = "")]
     public string GetExternalAssetMapping(string ObjectType)
     {
@@ -91,7 +90,6 @@ public partial class WS_Topology2 : WS_Topology
         return string.Empty;
     }
 
-    // #8372
     [WebMethod(Description = "")]
     public bool ExportExcelInsertRequest(string reportCode, DataTable parameters, int userID, string outputColumns, string outputColumnsTranslated, string noDataImage)
     {
@@ -107,7 +105,7 @@ public partial class WS_Topology2 : WS_Topology
     }
 
     /// <summary>
-    /// FEATURE #7092: Gartatro Panels
+    /// Gartatro Panels
     /// </summary>
     [WebMethod(Description = "Get equivalent VMS id of Gartatro")]
     public int GetGartatroPanelId(int vmsId)
@@ -131,7 +129,7 @@ public partial class WS_Topology2 : WS_Topology
         return iOutput;
     }
 
-    // START #7084 Workflow
+    // START Workflow
     [WebMethod(Description = "")]
     public DataTable GetWorkflowTaskToDoList(string request, int assigneeId, string sourceId, int sourceTypeId, string filterString, string sortString, bool alsoCompletedTasks, bool alsoOtherUserTasks, int page, int pageSize)
     {
@@ -179,5 +177,5 @@ public partial class WS_Topology2 : WS_Topology
         else
             return false;
     }
-    // END #7084 Workflow
+    // END Workflow
 }
