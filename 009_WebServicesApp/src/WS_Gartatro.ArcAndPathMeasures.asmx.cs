@@ -81,8 +81,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
         db.AddParameter("@arcId", arcId, SqlDbType.Int);
 
         var queryString = "SELECT road_name FROM S_TOPONOM_AUX_ARC_NAMES WHERE id_arc=@arcId";
-        var res = db.ExecuteQuery(queryString);
-        return res;
+        return db.ExecuteQuery(queryString);
 
     }
     #endregion

@@ -19,8 +19,6 @@ public partial class WS_Topology2 : WS_Topology
 
         string SQL = @"select * from Areas where AreaType = @AreaType";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 }

@@ -46,9 +46,7 @@ public partial class WS_Topology2 : WS_Topology
 		-- drop table dbo.#tmpLastValues
 		";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 
     [WebMethod(Description = "")]
@@ -92,8 +90,6 @@ public partial class WS_Topology2 : WS_Topology
         order by ControllerExternalCode, IntersectionDescription
 		";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 }

@@ -73,9 +73,7 @@ public partial class WS_Topology2 : WS_Topology
 		ORDER BY P.ExternalCode, P.Description
         ";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
     [WebMethod(Description = "")]
     public DataTable WGetServiceRequest(int userId, int areaId,string statusId)
@@ -86,8 +84,6 @@ public partial class WS_Topology2 : WS_Topology
         DB.AddParameter("@AreaID", areaId, System.Data.SqlDbType.Int, null);
         var obj = new WS_Configuration();
         string SQL = @"SELECT IncidentID,StatusID, StatusDate, AssetNumber,ExternalFrameZone,LatitudeY, LongitudeX,ChangedBy, ChangeDate FROM D_ServiceRequestAssetFault";
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 }

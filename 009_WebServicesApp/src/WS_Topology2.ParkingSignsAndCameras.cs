@@ -70,9 +70,7 @@ public partial class WS_Topology2 : WS_Topology
             order by P.ExternalCode, P.Description
         ";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 
     [WebMethod(Description = "")]
@@ -84,9 +82,7 @@ public partial class WS_Topology2 : WS_Topology
         DB.AddParameter("@AreaID", areaId, System.Data.SqlDbType.Int, null);
         string SQL = "";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 
 
@@ -193,9 +189,7 @@ LEFT JOIN D_CameraCurrentStatus as DCCS ON P.CameraId = DCCS.CameraId AND DCCS.S
             order by P.ExternalCode, P.Description
         ";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 
 }

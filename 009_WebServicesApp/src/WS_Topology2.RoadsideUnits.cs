@@ -34,9 +34,7 @@ public partial class WS_Topology2 : WS_Topology
             RoadsideUnitExternalCode
         ";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 
     [WebMethod(Description = "")]
@@ -107,9 +105,7 @@ public partial class WS_Topology2 : WS_Topology
                 RoadsideUnitExternalCode
         ";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 
 }

@@ -35,9 +35,7 @@ public partial class WS_Topology2 : WS_Topology
 
         ";
 
-        DataTable ret = DB.ExecuteQueryWithPrepare(SQL);
-
-        return ret;
+        return DB.ExecuteQueryWithPrepare(SQL);
     }
 
 }

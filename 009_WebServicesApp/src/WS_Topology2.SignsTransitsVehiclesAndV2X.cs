@@ -141,9 +141,7 @@ public partial class WS_Topology2 : WS_Topology
 
         string q = @"SELECT PanelId FROM S_VMS_PANELS WHERE GUID=@GUID";
 
-        DataTable dt = gartatroUsr.ExecuteQuery(q);
-
-        return dt;
+        return gartatroUsr.ExecuteQuery(q);
     }
     #endregion VMSMethods 
 
@@ -211,8 +209,7 @@ public partial class WS_Topology2 : WS_Topology
         ";
         #endregion
 
-        DataTable dt = u.ExecuteQueryWithPrepare(q);
-        return dt;
+        return u.ExecuteQueryWithPrepare(q);
     }
     #endregion LprTransitMethods 
 
@@ -319,8 +316,7 @@ public partial class WS_Topology2 : WS_Topology
         ";
         #endregion
 
-        DataTable dt = u.ExecuteQueryWithPrepare(q);
-        return dt;
+        return u.ExecuteQueryWithPrepare(q);
     }
     #endregion EventMethods 
 
@@ -397,8 +393,7 @@ public partial class WS_Topology2 : WS_Topology
         ";
         #endregion
 
-        DataTable dt = u.ExecuteQueryWithPrepare(q);
-        return dt;
+        return u.ExecuteQueryWithPrepare(q);
     }
     #endregion AvlMethods 
 
@@ -496,8 +491,7 @@ public partial class WS_Topology2 : WS_Topology
         ";
         #endregion
 
-        DataTable dt = u.ExecuteQueryWithPrepare(q);
-        return dt;
+        return u.ExecuteQueryWithPrepare(q);
     }
 
     /// <summary>
@@ -520,8 +514,7 @@ public partial class WS_Topology2 : WS_Topology
         ";
         #endregion
 
-        DataTable dt = u.ExecuteQueryWithPrepare(q);
-        return dt;
+        return u.ExecuteQueryWithPrepare(q);
     }
 
     /// <summary>
@@ -544,8 +537,7 @@ public partial class WS_Topology2 : WS_Topology
         ";
         #endregion
 
-        DataTable dt = u.ExecuteQueryWithPrepare(q);
-        return dt;
+        return u.ExecuteQueryWithPrepare(q);
     }
     #endregion V2X
 }

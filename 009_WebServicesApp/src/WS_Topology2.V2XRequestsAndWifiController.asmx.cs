@@ -442,8 +442,7 @@ using System.Web.Services.Protocols;
 			DROP TABLE dbo.#tmpLastValues
 		";
             
-            DataTable dst = db.ExecuteQueryWithPrepare(SQL);
-            return dst;
+            return db.ExecuteQueryWithPrepare(SQL);
         }
 
         [WebMethod(Description = "")]
@@ -467,8 +466,7 @@ using System.Web.Services.Protocols;
 	                    INNER JOIN DetectionUnitTypes DUT ON DU.DetectionUnitTypeID = DUT.DetectionUnitTypeID
 	                    WHERE D.DetectionUnitID = @DetectionUnitID and D.Visible = 1 and D.Deleted = 0
 	                    ORDER BY D.ProgressID";
-            DataTable dst = db.ExecuteQueryWithPrepare(SQL);
-            return dst;
+            return db.ExecuteQueryWithPrepare(SQL);
         }
 
         [WebMethod(Description = "")]
