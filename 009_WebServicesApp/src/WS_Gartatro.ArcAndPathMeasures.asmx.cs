@@ -209,13 +209,13 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
             {
                 case ("PRE"):
 
-                    string[] shebbrsPre = aStepCode.Split('_');
+                    string[] stepCodeParts = aStepCode.Split('_');
                     int minutesPre = 5;
-                    if (shebbrsPre != null && shebbrsPre.Length > 0)
-                        int.TryParse(shebbrsPre.Last(), out minutesPre);
-                    int seconddddPredictive = minutesPre * 60;
+                    if (stepCodeParts != null && stepCodeParts.Length > 0)
+                        int.TryParse(stepCodeParts.Last(), out minutesPre);
+                    int secondsPre = minutesPre * 60;
 
-                    offsettedTime = RoundUpDateByCustomPeriod(offsettedTime, seconddddPredictive);
+                    offsettedTime = RoundUpDateByCustomPeriod(offsettedTime, secondsPre);
 
                     // predictive view
                     if (!string.IsNullOrWhiteSpace(predictedPeriod) && maxStepIndex > 0)
@@ -249,13 +249,13 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
                     break;
 
                 case ("ASN"):
-                    string[] shebbrsAsn = preTableName.Split('_');
+                    string[] preTableNameParts = preTableName.Split('_');
                     int minutesAsn = 5;
-                    if (shebbrsAsn != null && shebbrsAsn.Length > 0)
-                        int.TryParse(shebbrsAsn.Last(), out minutesAsn);
-                    int seconddddasn = minutesAsn * 60;
+                    if (preTableNameParts != null && preTableNameParts.Length > 0)
+                        int.TryParse(preTableNameParts.Last(), out minutesAsn);
+                    int secondsAsn = minutesAsn * 60;
 
-                    offsettedTime = RoundUpDateByCustomPeriod(offsettedTime, seconddddasn);
+                    offsettedTime = RoundUpDateByCustomPeriod(offsettedTime, secondsAsn);
                     break;
 
                 default:
@@ -484,14 +484,14 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
         int offsetDatetimeInSeconds = wsConfig.GetPathMeasureOffset();
         string tableName = wsConfig.GetPathMeasureTableName("OBS");
       
-        string[] shebbrs = tableName.Split('_');
+        string[] tableNameParts = tableName.Split('_');
         int minutes = 5;
-        if (shebbrs != null && shebbrs.Length > 0)
-            int.TryParse(shebbrs.Last(), out minutes);
+        if (tableNameParts != null && tableNameParts.Length > 0)
+            int.TryParse(tableNameParts.Last(), out minutes);
 
-        int seconddddszzz = minutes * 60;
+        int seconds = minutes * 60;
 
-        DateTime measurementDateTime = RoundUpDateByCustomPeriod(whenDate, seconddddszzz);
+        DateTime measurementDateTime = RoundUpDateByCustomPeriod(whenDate, seconds);
 
         DbManager db = new DbManager(m_strConnString);
         db.CommandType = System.Data.CommandType.Text;
@@ -538,7 +538,7 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
             
                 if not exists(SELECT ID_PATH, obs_t_time, obs_speed, [date] as measureDate 
 								                FROM ' + @tableName + '
-								                WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconddddszzz})
+								                WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconds})
 									                and ([date] is not null and cast(convert(varchar(10), [date], 110) as datetime) = 
                                                             cast(convert(varchar(10), @measDate, 110) as datetime)))
 		         begin
@@ -554,7 +554,7 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
 		            LEFT JOIN
 		                (SELECT ID_PATH, obs_t_time, obs_speed, [date] as measureDate 
                             FROM ' + @tableName + '
-		                    WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconddddszzz})) AS M 
+		                    WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconds})) AS M 
                                 ON M.ID_PATH = P.ID_PATH 
                                 AND M.ID_PATH = ' + @pathIdText + '
                                 and (
@@ -577,14 +577,14 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
         WS_Configuration wsConfig = new WS_Configuration();
         int offsetDatetimeInSeconds = wsConfig.GetPathMeasureOffset();
         string tableName = wsConfig.GetPathMeasureTableName("PRE");
-        string[] shebbrs = tableName.Split('_');
+        string[] tableNameParts = tableName.Split('_');
         int minutes = 15;
-        if (shebbrs != null && shebbrs.Length > 0)
-            int.TryParse(shebbrs.Last(), out minutes);
+        if (tableNameParts != null && tableNameParts.Length > 0)
+            int.TryParse(tableNameParts.Last(), out minutes);
 
-        int seconddddszzz = minutes * 60;
+        int seconds = minutes * 60;
 
-        DateTime measurementDateTime = RoundUpDateByCustomPeriod(whenDate, seconddddszzz);
+        DateTime measurementDateTime = RoundUpDateByCustomPeriod(whenDate, seconds);
         int stepIndex = wsConfig.GetPathMeasureStepIndex();
 
         DbManager db = new DbManager(m_strConnString);
@@ -634,7 +634,7 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
 
                 if not exists(SELECT ID_PATH, t_time, speed, [date] as measureDate 
 								        FROM ' + @tableName + '
-								        WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconddddszzz})
+								        WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconds})
                                             and STEP_INDEX = {stepIndex}
 									        and ([date] is not null and cast(convert(varchar(10), [date], 110) as datetime) = 
                                                     cast(convert(varchar(10), @measDate, 110) as datetime)))
@@ -653,7 +653,7 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
 		        LEFT JOIN
 		            (SELECT ID_PATH, t_time, speed, flow, dens, [date] as measureDate 
                         FROM ' + @tableName + '
-		                WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconddddszzz}) and STEP_INDEX = {stepIndex}
+		                WHERE STEP_CODE = dbo.fnGetStepCode(@measDate, {seconds}) and STEP_INDEX = {stepIndex}
                     ) AS M 
                         ON M.ID_PATH = P.ID_PATH 
                         AND M.ID_PATH = ' + @pathIdText + '
