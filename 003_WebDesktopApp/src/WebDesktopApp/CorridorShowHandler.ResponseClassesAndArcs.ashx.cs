@@ -418,7 +418,7 @@ namespace WebDesktopApp
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    DataRow currRow = (DataRow)dt.Rows[i];
+                    DataRow currRow = dt.Rows[i];
 
                     DataTable negOffsetDT = new DataTable();
 
@@ -454,7 +454,7 @@ namespace WebDesktopApp
                             // a second "NegativeOffset" key.
                             for (int j = 0; j < negOffsetDT.Rows.Count; j++)
                             {
-                                DataRow currRowN = (DataRow)negOffsetDT.Rows[j];
+                                DataRow currRowN = negOffsetDT.Rows[j];
                                 jsonObjRowT.Add("NegativeOffset", currRowN["ParamValue"] as string);
                             }
                         }
@@ -504,7 +504,7 @@ namespace WebDesktopApp
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    DataRow currRow = (DataRow)dt.Rows[i];
+                    DataRow currRow = dt.Rows[i];
 
                     JObject jsonObjRowSt = new JObject();
                     jsonObjRowSt.Add("ArcID", currRow["ID_ARC"] as string);
@@ -542,7 +542,7 @@ namespace WebDesktopApp
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    DataRow currRow = (DataRow)dt.Rows[i];
+                    DataRow currRow = dt.Rows[i];
 
                     JObject jsonObjRowSt = new JObject();
                     // ColorID and ConfigurationID must be non-null, because Convert.ToInt32 throws
@@ -594,7 +594,7 @@ namespace WebDesktopApp
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        DataRow currRow = (DataRow)dt.Rows[i];
+                        DataRow currRow = dt.Rows[i];
 
                         DistinctArc singleArc = new DistinctArc();
 
@@ -644,7 +644,7 @@ namespace WebDesktopApp
                             for (int j = 0; j < arcsInDistincArcDt.Rows.Count; j++)
                             {
 
-                                DataRow a = (DataRow)arcsInDistincArcDt.Rows[j];
+                                DataRow a = arcsInDistincArcDt.Rows[j];
                                 SingleArc arc = new SingleArc();
                                 // A turn point is always turnable. Any other arc is turnable only
                                 // when it is neither first nor last. Example with 4 arcs and no
@@ -749,7 +749,7 @@ namespace WebDesktopApp
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    DataRow currRow = (DataRow)dt.Rows[i];
+                    DataRow currRow = dt.Rows[i];
                     CollapsedArc singleArc = new CollapsedArc();
 
                     singleArc.ConfigurationID = Convert.ToInt32(currRow["ConfigurationID"]);
