@@ -482,9 +482,7 @@ public partial class _Default : System.Web.UI.Page
         {
             notifierBody.Append("</ul></td><td style=\"text-align:center;\"><span id=\"btnNext\" onclick=\"javascript:btnNextClick(actualSelected)\" style=\"cursor: pointer;\"><img src=\"Img/1rightarrow16x16.png\" /></span></td></tr></table>");
         }
-        string tmp = notifierBody.ToString();
-        tmp = tmp.Replace("<", "{0}").Replace(">", "{1}");
-        return tmp;
+        return notifierBody.ToString().Replace("<", "{0}").Replace(">", "{1}");
     }
 
     [WebMethod]

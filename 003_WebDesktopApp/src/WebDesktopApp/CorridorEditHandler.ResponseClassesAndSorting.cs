@@ -301,9 +301,7 @@ namespace WebDesktopApp
                         continue;
                     }
 
-                    string aa = property + " " + direction;
-
-                    SortList.Add(aa);
+                    SortList.Add(property + " " + direction);
                 }
             }
             if (SortList.Count == 0)
