@@ -596,9 +596,9 @@ public partial class TimeSpacePage : OMNIAPage
 					// Signal states are requested from five minutes before the window to five
 					// minutes after it. Example: start 10:00 with _ShowMinutes 3 gives a window up
 					// to 10:03, so states from 09:55 to 10:08 are requested.
-					foreach (string aaa in ws1.GetSignalStates(grp.Controller, grp.ID, StartTime.AddMinutes(-5), EndTime.AddMinutes(5)))
+					foreach (string signalState in ws1.GetSignalStates(grp.Controller, grp.ID, StartTime.AddMinutes(-5), EndTime.AddMinutes(5)))
 					{
-						CommonLibrary.SignalStatus ss = new CommonLibrary.SignalStatus(aaa);
+						CommonLibrary.SignalStatus ss = new CommonLibrary.SignalStatus(signalState);
 						grp.AddSignalStatus(ss._DateTime, ss._Status);
 					}
 				}
