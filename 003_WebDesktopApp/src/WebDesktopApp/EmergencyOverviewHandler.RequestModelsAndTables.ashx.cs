@@ -8,7 +8,7 @@ using System.Dynamic;
 namespace WebDesktopApp
 {
     /// <summary>
-    /// Summary description for desktopEmergencyOverview
+    /// Summary description for EmergencyOverviewHandler
     /// </summary>
     public partial class EmergencyOverviewHandler : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
