@@ -31,12 +31,12 @@ namespace WebDesktopApp
                     // UpdateEnvironmentSensor, UpdateLPR and UpdatePath.
                     switch (obj.objecttypeid)
                     {
-                        case 3:
+                        case (int)OmniaLayerItem.ITEM_TYPE.CONTROLLER:
                             // Both calls assign rez, so only the ControllerPlan result is kept.
                             rez = wscorridor.CreateNewObjectParameter(newobjectid, "OperativeMode", obj.OperativeMode.ToString());
                             rez = wscorridor.CreateNewObjectParameter(newobjectid, "ControllerPlan", obj.ControllerPlan.ToString());
                             break;
-                        case 12:
+                        case (int)OmniaLayerItem.ITEM_TYPE.DETECTION_UNIT:
                             // Each dictionary entry becomes one parameter named by its key. A null
                             // dictionary writes no type-specific parameters.
                             if (obj.AssociatedDetector != null)
@@ -47,13 +47,13 @@ namespace WebDesktopApp
                                 }
                             }
                             break;
-                        case 16:
+                        case (int)OmniaLayerItem.ITEM_TYPE.CAMERA:
                             rez = wscorridor.CreateNewObjectParameter(newobjectid, "Snapshot", Convert.ToString(obj.Snapshot));
                             break;
-                        case 15:
+                        case (int)OmniaLayerItem.ITEM_TYPE.VMS:
                             rez = wscorridor.CreateNewObjectParameter(newobjectid, "MessageSign", Convert.ToString(obj.MessageSign));
                             break;
-                        case 23:
+                        case (int)OmniaLayerItem.ITEM_TYPE.ENVIRONMENTSENSOR:
                             if (obj.EnvironmentMeasurement != null)
                             {
                                 foreach (var item in obj.EnvironmentMeasurement)
@@ -62,13 +62,13 @@ namespace WebDesktopApp
                                 }
                             }
                             break;
-                        case 24:
+                        case (int)OmniaLayerItem.ITEM_TYPE.LPRUNIT:
                             rez = true;
                             break;
                         // Each Path parameter is written only if the previous write returned true.
                         // The first failure stops the rest of the chain. A null LeftOrRight or
                         // TurnOrEntry is stored as an empty string.
-                        case 37:
+                        case (int)OmniaLayerItem.ITEM_TYPE.PATH:
                             rez = wscorridor.CreateNewObjectParameter(newobjectid, "ShowRoadNames", obj.ShowRoadNames.ToString());
                             if (rez == true)
                             {
@@ -145,19 +145,19 @@ namespace WebDesktopApp
             // Type ids without a dedicated updater are reported as saved without any write.
             switch (obj.objecttypeid)
             {
-                case 3:
+                case (int)OmniaLayerItem.ITEM_TYPE.CONTROLLER:
                     return UpdateController(obj);
-                case 12:
+                case (int)OmniaLayerItem.ITEM_TYPE.DETECTION_UNIT:
                     return UpdateDetectionUnit(obj);
-                case 16:
+                case (int)OmniaLayerItem.ITEM_TYPE.CAMERA:
                     return UpdateCamera(obj);
-                case 15:
+                case (int)OmniaLayerItem.ITEM_TYPE.VMS:
                     return UpdateVMS(obj);
-                case 23:
+                case (int)OmniaLayerItem.ITEM_TYPE.ENVIRONMENTSENSOR:
                     return UpdateEnvironmentSensor(obj);
-                case 24:
+                case (int)OmniaLayerItem.ITEM_TYPE.LPRUNIT:
                     return UpdateLPR(obj);
-                case 37:
+                case (int)OmniaLayerItem.ITEM_TYPE.PATH:
                     return UpdatePath(obj);
                 default:
                     return true;

@@ -320,7 +320,7 @@ namespace WebDesktopApp
             // values through GetFeatureDetails, which reads the same request parameters.
             switch (ObjectTypeID)
             {
-                case 15:
+                case (int)OmniaLayerItem.ITEM_TYPE.VMS:
                     queryResult = ws_corridor.GetVMSDetails(CorridorID, CorridorObjectID);
                     if (queryResult != null)
                     {
@@ -375,7 +375,7 @@ namespace WebDesktopApp
                         _context.Response.End();
                     }
                     break;
-                case 16:
+                case (int)OmniaLayerItem.ITEM_TYPE.CAMERA:
                     queryResult = ws_corridor.GetCameraDetails(CorridorID, CorridorObjectID);
                     if (queryResult != null)
                     {
@@ -550,28 +550,28 @@ namespace WebDesktopApp
 
             switch (ObjectTypeID)
             {
-                case 3:
+                case (int)OmniaLayerItem.ITEM_TYPE.CONTROLLER:
                     queryResult = ws_corridor.GetControllerFeatureDetails(CorridorID, CorridorObjectID);
                     break;
-                case 12:
+                case (int)OmniaLayerItem.ITEM_TYPE.DETECTION_UNIT:
                     GetDetectionUnitsObjectDetails();
                     // This case returns rather than breaks because the detection-unit helper
                     // writes its own response. Falling through would reach the generic writer
                     // below.
                     return;
-                case 24:
+                case (int)OmniaLayerItem.ITEM_TYPE.LPRUNIT:
                     queryResult = ws_corridor.GetALPRFeatureDetails(CorridorID, CorridorObjectID);
                     break;
                 // Cases 15, 16 and 23 break after their helper runs. Response.End in the helper
                 // stops the request, so control only falls through when the helper's lookup
                 // returned null. In that case the still-empty queryResult below writes "[]".
-                case 15:
+                case (int)OmniaLayerItem.ITEM_TYPE.VMS:
                     GetVMSDetails();
                     break;
-                case 16:
+                case (int)OmniaLayerItem.ITEM_TYPE.CAMERA:
                     GetCameraDetails();
                     break;
-                case 23:
+                case (int)OmniaLayerItem.ITEM_TYPE.ENVIRONMENTSENSOR:
                     GetEnvironmentSensorObjectDetails();
                     break;
                 

@@ -39,7 +39,7 @@ namespace WebDesktopApp
                 // InvalidCastException.
                 objDynT.ObjectID = (int)r["ObjectID"];
                 // Only type 25 is labelled as a vehicle; any other type becomes an operator.
-                if ((int)r["ObjectTypeID"] == 25)
+                if ((int)r["ObjectTypeID"] == (int)OmniaLayerItem.ITEM_TYPE.VEHICLE)
                     objDynT.ObjectTypeID = HttpContext.GetGlobalResourceObject("EmergencyOverview", "Vehicle").ToString();
                 else
                     objDynT.ObjectTypeID = HttpContext.GetGlobalResourceObject("EmergencyOverview", "Operator").ToString();

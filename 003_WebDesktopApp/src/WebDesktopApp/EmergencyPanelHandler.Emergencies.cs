@@ -59,7 +59,7 @@ namespace WebDesktopApp
                     // type 25 win over the user entry.
                     if (dataRow["VehicleExternalCode"] != DBNull.Value)
                     {
-                        row.ObjectTypeID = 25;
+                        row.ObjectTypeID = (int)OmniaLayerItem.ITEM_TYPE.VEHICLE;
                         row.Code = dataRow["VehicleExternalCode"] as string;
                     }
 
@@ -127,7 +127,7 @@ namespace WebDesktopApp
                         row.Details = dataRow["Details"].ToString();
                         // Only vehicle rows have Details translated, with the text used as a key
                         // into the DBResources global resources.
-                        if (((IDictionary<string, object>)row).ContainsKey("ObjectTypeID") && row.ObjectTypeID == 25)
+                        if (((IDictionary<string, object>)row).ContainsKey("ObjectTypeID") && row.ObjectTypeID == (int)OmniaLayerItem.ITEM_TYPE.VEHICLE)
                         {
                             if (!string.IsNullOrEmpty(row.Details))
                             {

@@ -41,7 +41,7 @@ namespace WebDesktopApp
                 {
                     obj.ObjectTypeID = HttpContext.GetGlobalResourceObject("EmergencyOverview", "Vehicle").ToString();
                     obj.Code = row["VehicleExternalCode"] as string;
-                    detailSign = 25;
+                    detailSign = (int)OmniaLayerItem.ITEM_TYPE.VEHICLE;
                 }
 
                 if (row["Description"] != DBNull.Value)
@@ -84,7 +84,7 @@ namespace WebDesktopApp
 
                     // detailSign is 25 only when the vehicle branch ran, so only vehicle details
                     // are looked up as resource keys.
-                    if (detailSign == 25 && !string.IsNullOrEmpty(obj.Details))
+                    if (detailSign == (int)OmniaLayerItem.ITEM_TYPE.VEHICLE && !string.IsNullOrEmpty(obj.Details))
                     {
                         // A missing resource returns null and ToString throws; the catch keeps the
                         // raw database text instead.
