@@ -230,13 +230,13 @@ namespace WebServicesApp
         [WebMethod(Description = "Get event notifications")]
         public DataTable GetEventNotifications(bool notAssigned = true)
         {
-            var bedo = new WS_Configuration();
+            var wsConfig = new WS_Configuration();
 
             TrafficEventManagerWebClient tmClient = TrafficEventManagerWebClient.Instance;
 
             if (!tmClient.IsInitialized)
             {
-                var pars = bedo.GetSystemParametersBySection("TrafficEventManager").AsEnumerable();
+                var pars = wsConfig.GetSystemParametersBySection("TrafficEventManager").AsEnumerable();
                 Crypter crypter = new Crypter();
 
                 OAuthConfig config = new OAuthConfig(pars.First(x => x.Field<string>("ParamName").Equals("Username")).Field<string>("ParamValue"),
