@@ -159,11 +159,11 @@ namespace WebServicesApp.Classes
                                 // DisplayInBox is used as an index into a two-slot array, so its
                                 // underlying value must be 0 or 1 or an IndexOutOfRangeException
                                 // escapes this method.
-                                arrowString[(int)signalGroup.DisplayInBox] += GetUTurnGraphic(ref arrowIdentify, entryArm, signalGroup.Type);
+                                arrowString[signalGroup.DisplayInBox] += GetUTurnGraphic(ref arrowIdentify, entryArm, signalGroup.Type);
                             }
                             else
                             {
-                                arrowString[(int)signalGroup.DisplayInBox] += GetArrowGraphic(ref arrowIdentify, entryArm, exitArm, signalGroup.Type);
+                                arrowString[signalGroup.DisplayInBox] += GetArrowGraphic(ref arrowIdentify, entryArm, exitArm, signalGroup.Type);
                             }
                         }
                     }
