@@ -1284,43 +1284,43 @@ public class WS_Access2 : WS_Access
 
             switch (area)
             {
-                case (1):
+                case (int)OmniaAreaTypes.TRAFFICCONTROL:
                     access = "TRAFFIC_CONTROL";
                     break;
-                case (2):
+                case (int)OmniaAreaTypes.MAINTENANCE:
                     access = "MAINTENANCE";
                     break;
-                case (3):
+                case (int)OmniaAreaTypes.CCTV:
                     access = "CCTV";
                     break;
-                case (4):
+                case (int)OmniaAreaTypes.VMS:
                     access = "VMS";
                     break;
-                case (5):
+                case (int)OmniaAreaTypes.LPR:
                     access = "LPR";
                     break;
-                case (7):
+                case (int)OmniaAreaTypes.PUBLICTRANSPORT:
                     access = "PUBLIC_TRANSPORT";
                     break;
-                case (8):
+                case (int)OmniaAreaTypes.PARKINGS:
                     access = "PARKINGS";
                     break;
-                case (9):
+                case (int)OmniaAreaTypes.ENVIRONMENT:
                     access = "ENVIRONMENT";
                     break;
-                case (10):
+                case (int)OmniaAreaTypes.AVL:
                     access = "AVL";
                     break;
-                case (11):
+                case (int)OmniaAreaTypes.GREEN_STREETS:
                     access = "GREEN_STREETS";
                     break;
-                case (12):
+                case (int)OmniaAreaTypes.EVENTS:
                     access = "EVENTS";
                     break;
-                case (13):
+                case (int)OmniaAreaTypes.NETWORKS:
                     access = "NETWORKS";
                     break;
-                case (14):
+                case (int)OmniaAreaTypes.TUNNEL:
                     access = "TUNNEL";
                     break;
                 default:
@@ -1367,40 +1367,40 @@ public class WS_Access2 : WS_Access
 
             switch (area)
             {
-                case (1):
+                case (int)OmniaAreaTypes.TRAFFICCONTROL:
                     access = "TRAFFIC_CONTROL";
                     break;
-                case (2):
+                case (int)OmniaAreaTypes.MAINTENANCE:
                     access = "MAINTENANCE";
                     break;
-                case (3):
+                case (int)OmniaAreaTypes.CCTV:
                     access = "CCTV";
                     break;
-                case (4):
+                case (int)OmniaAreaTypes.VMS:
                     access = "VMS";
                     break;
-                case (5):
+                case (int)OmniaAreaTypes.LPR:
                     access = "LPR";
                     break;
-                case (7):
+                case (int)OmniaAreaTypes.PUBLICTRANSPORT:
                     access = "PUBLIC_TRANSPORT";
                     break;
-                case (8):
+                case (int)OmniaAreaTypes.PARKINGS:
                     access = "PARKINGS";
                     break;
-                case (9):
+                case (int)OmniaAreaTypes.ENVIRONMENT:
                     access = "ENVIRONMENT";
                     break;
-                case (10):
+                case (int)OmniaAreaTypes.AVL:
                     access = "AVL";
                     break;
-                case (11):
+                case (int)OmniaAreaTypes.GREEN_STREETS:
                     access = "GREEN_STREETS";
                     break;
-                case (12):
+                case (int)OmniaAreaTypes.EVENTS:
                     access = "EVENTS";
                     break;
-                case (13):
+                case (int)OmniaAreaTypes.NETWORKS:
                     access = "NETWORKS";
                     break;
                 default:
