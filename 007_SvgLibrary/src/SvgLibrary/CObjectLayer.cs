@@ -216,14 +216,14 @@ namespace SvgLibrary
         {
             System.Xml.XmlElement xnew;
             System.Xml.XmlElement InitGroup;
-            System.Xml.XmlElement spieseTest = _xSVG.CreateElement("g");
-            spieseTest.SetAttribute("id", "lampsGroup");
-            _xSVG.SelectSingleNode("//svg[@id='mapSVG']").AppendChild(spieseTest);
+            System.Xml.XmlElement lampsGroup = _xSVG.CreateElement("g");
+            lampsGroup.SetAttribute("id", "lampsGroup");
+            _xSVG.SelectSingleNode("//svg[@id='mapSVG']").AppendChild(lampsGroup);
             InitGroup = _xSVG.CreateElement("g");
             // group_0 is always created. A signal group with objectId 0 then produces a second
             // element with the same id.
             InitGroup.SetAttribute("id", "group_0");
-            spieseTest.AppendChild(InitGroup);
+            lampsGroup.AppendChild(InitGroup);
             for (int i = 0; i < _vSignalGroups.Length; i++)
             {
                 xnew = _xSVG.CreateElement("g");
@@ -233,7 +233,7 @@ namespace SvgLibrary
                 xnew.SetAttribute("prgId", "group_" + _vSignalGroups[i]._iProgressId);
                 xnew.SetAttribute("controllerId", "" + _vSignalGroups[i]._iControllerId);
 
-                spieseTest.AppendChild(xnew);
+                lampsGroup.AppendChild(xnew);
 
             }
 
