@@ -265,9 +265,9 @@ namespace SvgLibrary
         }
         protected void AddRoadsideUnits()
         {
-            System.Xml.XmlElement groupController = _xSVG.CreateElement("g");
-            groupController.SetAttribute("id", "roadsideUnitsGroup");
-            _xSVG.SelectSingleNode("//svg[@id='mapSVG']").AppendChild(groupController);
+            System.Xml.XmlElement groupRoadsideUnit = _xSVG.CreateElement("g");
+            groupRoadsideUnit.SetAttribute("id", "roadsideUnitsGroup");
+            _xSVG.SelectSingleNode("//svg[@id='mapSVG']").AppendChild(groupRoadsideUnit);
             for (int i = 0; i < _vRoadsideUnits.Length; i++)
             {
                 CommonLibrary.RoadsideUnit obj = _vRoadsideUnits[i];
@@ -286,7 +286,7 @@ namespace SvgLibrary
                     System.Xml.XmlAttribute srcAtt = _xSVG.CreateAttribute("xlink", "href", "http://www.w3.org/1999/xlink");
                     srcAtt.Value = "../Symbols/rsus/roadsideUnit_noinfo.png";
                     xnew.Attributes.Append(srcAtt);
-                    groupController.AppendChild(xnew);
+                    groupRoadsideUnit.AppendChild(xnew);
                 }
             }
         }
