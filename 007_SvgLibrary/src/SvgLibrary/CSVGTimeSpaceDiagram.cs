@@ -736,12 +736,12 @@ namespace SvgLibrary {
                     rr += "<g>";
                     rr = rr + "<title>" + tooltip + "</title>";
                     switch (intersection.GetGroupDirection(g)){
-                        case(1):
+                        case(CSVGIntersection.DIRECTION_FORWARD):
                             glampxpos = colpos + 10 - 30 - 1;
                             rr += "<image id='g" + (glampcount + 1) + "lamp' xlink:href='" + _Path + "Img" + (forPrint ? "\\" : @"/") + "groupnone.jpg' x='" + ToDoubleString(glampxpos) + "' y='61' width='20' height='8' transform='rotate(360," + ToDoubleString(glampxpos + 10) + "," + ToDoubleString(65) + @")'/>";
                             rr = rr + "<text text-anchor='end' x='" + this.ToDoubleString(colpos + 10 + 20 - 30 - 1 - 3) + "' y='81' font-family='Arial' font-size='8'>" + glampname + @"</text>";
                             break;
-                        case(2):
+                        case(CSVGIntersection.DIRECTION_BACKWARD):
                             glampxpos = colpos + 60 - 30 + 1;
                             rr += "<image id='g" + (glampcount + 1) + "lamp' xlink:href='" + _Path + "Img" + (forPrint ? "\\" : @"/") + "groupnone.jpg' x='" + ToDoubleString(glampxpos) + "' y='21' width='20' height='8' transform='rotate(180," + ToDoubleString(glampxpos + 10) + "," + ToDoubleString(25) + @")'/>";
                             rr = rr + "<text text-anchor='start' x='" + this.ToDoubleString(colpos + 60 - 30 - 1 + 3) + "' y='13' font-family='Arial' font-size='8'>" + glampname + @"</text>";
@@ -754,9 +754,9 @@ namespace SvgLibrary {
                 // The later checks override the earlier ones. With both directions present, cr.gif
                 // is used; with none, crossimg stays empty and the image points at the Img folder
                 // itself.
-                if (intersection.HasGroupWithDirection(1)) { crossimg = @"cr_right.gif"; }
-                if (intersection.HasGroupWithDirection(2)) { crossimg = @"cr_left.gif"; }
-                if (intersection.HasGroupWithDirection(1) && intersection.HasGroupWithDirection(2)) { crossimg = @"cr.gif"; }
+                if (intersection.HasGroupWithDirection(CSVGIntersection.DIRECTION_FORWARD)) { crossimg = @"cr_right.gif"; }
+                if (intersection.HasGroupWithDirection(CSVGIntersection.DIRECTION_BACKWARD)) { crossimg = @"cr_left.gif"; }
+                if (intersection.HasGroupWithDirection(CSVGIntersection.DIRECTION_FORWARD) && intersection.HasGroupWithDirection(CSVGIntersection.DIRECTION_BACKWARD)) { crossimg = @"cr.gif"; }
 
                 rr += @"
                     <image xlink:href='" + _Path + "Img" + (forPrint ? "\\" : @"/") + crossimg + "' x='" + ToDoubleString((colpos - _RoadSpace)) + @"' y='0' width='90' height='90'/>
@@ -945,7 +945,7 @@ namespace SvgLibrary {
                                 double targetx=0;
                                 switch (currentgroupdirection)
                                 {
-                                    case (1):
+                                    case (CSVGIntersection.DIRECTION_FORWARD):
                                         expandednext = GetPointToNextGroup(statey, distance);
                                         targetx = (distance * _PixelForMeter);
                                         // The band is a parallelogram. It keeps the green duration
@@ -955,7 +955,7 @@ namespace SvgLibrary {
                                                     <polygon class='forwardband' points='0," + ToDoubleString(statey) + " " + ToDoubleString(targetx) + "," + ToDoubleString(expandednext) + " " + ToDoubleString(targetx) + "," + ToDoubleString(expandednext + (nextstatey - statey)) + " 0," + ToDoubleString(nextstatey) + @"'/>
                                                 ";
                                         break;
-                                    case (2):
+                                    case (CSVGIntersection.DIRECTION_BACKWARD):
                                         expandednext = GetPointToNextGroup(statey, distance);
                                         targetx = -(distance * _PixelForMeter);
                                         // Backward bands point left. _GroupSpace is added so the
@@ -1019,7 +1019,7 @@ namespace SvgLibrary {
                     // Backward groups are placed at the right edge of the road column and forward
                     // groups at its left edge. The id "g" + (gl+1) is the one the script looks up.
                     area = @"
-                        <g id='g" + (gl + 1).ToString() + "' transform='translate(" + ToDoubleString((intersection.GetGroupDirection(g) == 2 ? groupline + _RoadSpace - _SignalSpace - 1 : groupline)) + "," + (_TopSpace) + @")'>
+                        <g id='g" + (gl + 1).ToString() + "' transform='translate(" + ToDoubleString((intersection.GetGroupDirection(g) == CSVGIntersection.DIRECTION_BACKWARD ? groupline + _RoadSpace - _SignalSpace - 1 : groupline)) + "," + (_TopSpace) + @")'>
                     ";
 
                     if (!this._OnTheFlyGeneration){
@@ -1186,7 +1186,7 @@ namespace SvgLibrary {
                     int sidetotal = 0;
                     switch (int1.GetGroupDirection(g))
                     {
-                        case (1):
+                        case (CSVGIntersection.DIRECTION_FORWARD):
                             // Forward groups look ahead: add up the distances of the following
                             // intersections until one with a forward group is found. Example:
                             // distances 0, 120, 80 and a forward group only at the third gives 200
@@ -1194,18 +1194,18 @@ namespace SvgLibrary {
                             for (int j = i + 1; j < _Intersections.Count; j++){
                                 CSVGIntersection int2 = (CSVGIntersection)_Intersections[j];
                                 sidetotal += int2.Distance;
-                                if (int2.HasGroupWithDirection(1)){
+                                if (int2.HasGroupWithDirection(CSVGIntersection.DIRECTION_FORWARD)){
                                     targetdistance = sidetotal;
                                     break;
                                 }
                             }
                             break;
-                        case (2):
+                        case (CSVGIntersection.DIRECTION_BACKWARD):
                             // Backward groups look back; the distance of intersection j+1 is the
                             // gap between j and j+1, so it is added before j is tested.
                             for (int j = i - 1; j >= 0; j--){
                                 sidetotal += ((CSVGIntersection)_Intersections[j+1]).Distance;
-                                if (((CSVGIntersection)_Intersections[j]).HasGroupWithDirection(2)){
+                                if (((CSVGIntersection)_Intersections[j]).HasGroupWithDirection(CSVGIntersection.DIRECTION_BACKWARD)){
                                     targetdistance = sidetotal;
                                     break;
                                 }
@@ -1250,10 +1250,10 @@ namespace SvgLibrary {
                         mydist += fwdintsec.Distance;
                     }
                     switch (mydir){
-                        case (1):
+                        case (CSVGIntersection.DIRECTION_FORWARD):
                             BottomDistances.Add(mydist + dist);
                             break;
-                        case (2):
+                        case (CSVGIntersection.DIRECTION_BACKWARD):
                             TopDistances.Add(mydist + dist);
                             break;
                     }
