@@ -1957,7 +1957,7 @@ namespace SvgLibrary
             switch (MagnifierRatio)
             {
                 case enmManifierRation.second:
-                    current_duration_in_decimal = (int)truncated;
+                    current_duration_in_decimal = truncated;
                     break;
                 case enmManifierRation.midsecond:
                     current_duration_in_decimal = (int)(aduration*2);
@@ -1971,7 +1971,7 @@ namespace SvgLibrary
             // its own width.
             if (current_duration_in_decimal >= row_to_locate)
             {
-                return ((int)current_duration_in_decimal - row_to_locate) / 2;
+                return (current_duration_in_decimal - row_to_locate) / 2;
             }
             else
             {

@@ -654,7 +654,7 @@ namespace SvgLibrary {
 
             string grid="";
             double diaHeight = (_TopSpace + (_Seconds * _PixelForSecond)) + _GraphBottomSpace + _RoadHeight;
-            this.ViewBoxHeight = (double)System.Math.Ceiling(diaHeight);
+            this.ViewBoxHeight = System.Math.Ceiling(diaHeight);
             
             grid += @"
             <g id='hlines'>
@@ -687,7 +687,7 @@ namespace SvgLibrary {
             grid+=@"
             </g>
             ";
-            this._ViewBoxWidth = (double)System.Math.Ceiling(emptyWidth);
+            this._ViewBoxWidth = System.Math.Ceiling(emptyWidth);
             return grid;
         }
         
@@ -1295,7 +1295,7 @@ namespace SvgLibrary {
             // 12 m/s.
             double v = (velocity * 1000) / 3600.0; // ex: 45 km/h = m*1000 / h*3600 [m/s]
             double t = s / v; //seconds = space/velocity
-            double ny = (double)(p1y - (t * _PixelForSecond));
+            double ny = p1y - (t * _PixelForSecond);
             return ny;
         }
 
