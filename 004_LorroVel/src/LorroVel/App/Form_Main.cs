@@ -91,7 +91,7 @@ namespace LorroVel.App
             // define log file name
             _LogFileName = string.Format("LorroVel_{0:yyyyMMdd_HHmm}.log", dateNow);
             // init log file (overwrite existent log file)
-            oLog = new CLog(_LogFileName, 10000000, 3, true);
+            oLog = new CLog(_LogFileName, CLog.DEFAULT_MAX_LEN_LOG, CLog.DEBUG_1_LOG_LEVEL, true);
             oLog.Trace("LorroVel Started");
             PopulateOmnia();
         }
