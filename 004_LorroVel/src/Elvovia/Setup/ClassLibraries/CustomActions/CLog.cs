@@ -14,7 +14,7 @@ namespace Elvovia.Setup.ClassLibraries.CustomActions
 
         string m_strFileForTrace = "";
         int m_iLogMaxDim = DEFAULT_MAX_LEN_LOG;
-        int m_iLogLevel = 0;
+        int m_iLogLevel = DEFAULT_LOG_LEVEL;
 
 
 
