@@ -74,7 +74,7 @@ namespace JalneTia.Programmability
             {
                 // Holds whatever was last assigned; reading before any assignment finds no
                 // SqlInt32 there, so the cast throws.
-                return (SqlInt32)((SqlInt32)base.pParameters[1].Value);
+                return (SqlInt32)base.pParameters[1].Value;
             }
             set
             {

@@ -74,7 +74,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[1].Value);
+                return (SqlInt32)base.pParameters[1].Value;
             }
             set
             {
@@ -88,7 +88,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[2].Value);
+                return (SqlInt32)base.pParameters[2].Value;
             }
             set
             {
@@ -102,7 +102,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[3].Value);
+                return (SqlInt32)base.pParameters[3].Value;
             }
             set
             {
@@ -116,7 +116,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[4].Value);
+                return (SqlInt32)base.pParameters[4].Value;
             }
             set
             {

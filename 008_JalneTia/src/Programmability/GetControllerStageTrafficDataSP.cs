@@ -77,7 +77,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[1].Value);
+                return (SqlInt32)base.pParameters[1].Value;
             }
             set
             {
@@ -91,7 +91,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[2].Value);
+                return (SqlInt32)base.pParameters[2].Value;
             }
             set
             {
@@ -105,7 +105,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[3].Value);
+                return (SqlInt32)base.pParameters[3].Value;
             }
             set
             {
@@ -122,7 +122,7 @@ namespace JalneTia.Programmability
                 // The start and stop times are passed through unchanged; whether the range
                 // includes its ends, and what happens when start comes after stop, is left to the
                 // procedure.
-                return (SqlDateTime)((SqlDateTime)base.pParameters[4].Value);
+                return (SqlDateTime)base.pParameters[4].Value;
             }
             set
             {
@@ -136,7 +136,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlDateTime)((SqlDateTime)base.pParameters[5].Value);
+                return (SqlDateTime)base.pParameters[5].Value;
             }
             set
             {

@@ -65,7 +65,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[1].Value);
+                return (SqlInt32)base.pParameters[1].Value;
             }
             set
             {

@@ -69,7 +69,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[1].Value);
+                return (SqlInt32)base.pParameters[1].Value;
             }
             set
             {
@@ -83,7 +83,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[2].Value);
+                return (SqlInt32)base.pParameters[2].Value;
             }
             set
             {
@@ -97,7 +97,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[3].Value);
+                return (SqlInt32)base.pParameters[3].Value;
             }
             set
             {

@@ -74,7 +74,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[1].Value);
+                return (SqlInt32)base.pParameters[1].Value;
             }
             set
             {
@@ -88,7 +88,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlInt32)((SqlInt32)base.pParameters[2].Value);
+                return (SqlInt32)base.pParameters[2].Value;
             }
             set
             {
@@ -104,7 +104,7 @@ namespace JalneTia.Programmability
             {
                 // Index 3 is start and index 4 is stop; keep these in step with the constructor's
                 // array.
-                return (SqlDateTime)((SqlDateTime)base.pParameters[3].Value);
+                return (SqlDateTime)base.pParameters[3].Value;
             }
             set
             {
@@ -118,7 +118,7 @@ namespace JalneTia.Programmability
         {
             get
             {
-                return (SqlDateTime)((SqlDateTime)base.pParameters[4].Value);
+                return (SqlDateTime)base.pParameters[4].Value;
             }
             set
             {
