@@ -294,42 +294,42 @@ namespace LorroVel.App
                         // Write new OMNIA keys
                         if (strOldDATABASE_NAME != null)
                         {
-                            rk.SetValue("DATABASE_NAME", tbOmniaDbName.Text.ToString());
+                            rk.SetValue("DATABASE_NAME", tbOmniaDbName.Text);
                         }
                         // Only the registry receives the encrypted password. web.config and
                         // map.ini receive the password as typed.
-                        string password = Security.Crypt(tbOmniaDatabasePassword.Text.ToString());
+                        string password = Security.Crypt(tbOmniaDatabasePassword.Text);
                         if (strOldDATABASE_PASSWORD != null)
                         {
                             rk.SetValue("DATABASE_PASSWORD", password);
                         }
                         if (strOldDATABASE_SERVER != null)
                         {
-                            rk.SetValue("DATABASE_SERVER", tbOmniaDataSource.Text.ToString());
+                            rk.SetValue("DATABASE_SERVER", tbOmniaDataSource.Text);
                         }
                         if (strOldDATABASE_USERNAME != null)
                         {
-                            rk.SetValue("DATABASE_USERNAME", tbOmniaDatabaseUsername.Text.ToString());
+                            rk.SetValue("DATABASE_USERNAME", tbOmniaDatabaseUsername.Text);
                         }
                         oLog.Trace(string.Format("OMNIA keys: {0} {1} {2} {3} ", tbOmniaDataSource.Text, tbOmniaDatabaseUsername.Text, "****", tbOmniaDbName.Text));
 
                         // Write new GARTATRO Keys
                         if (strOldGARTATRO_DATABASE_NAME != null)
                         {
-                            rk.SetValue("GARTATRO_DATABASE_NAME", tbGartatroDbName.Text.ToString());
+                            rk.SetValue("GARTATRO_DATABASE_NAME", tbGartatroDbName.Text);
                         }
-                        string misticpwd = Security.Crypt(tbGartatroDatabasePassword.Text.ToString());
+                        string misticpwd = Security.Crypt(tbGartatroDatabasePassword.Text);
                         if (misticpwd != null)
                         {
                             rk.SetValue("GARTATRO_DATABASE_PASSWORD", misticpwd);
                         }
                         if (strOldGARTATRO_DATABASE_SERVER != null)
                         {
-                            rk.SetValue("GARTATRO_DATABASE_SERVER", tbGartatroDataSource.Text.ToString());
+                            rk.SetValue("GARTATRO_DATABASE_SERVER", tbGartatroDataSource.Text);
                         }
                         if (strOldGARTATRO_DATABASE_USERNAME != null)
                         {
-                            rk.SetValue("GARTATRO_DATABASE_USERNAME", tbGartatroDatabaseUsername.Text.ToString());
+                            rk.SetValue("GARTATRO_DATABASE_USERNAME", tbGartatroDatabaseUsername.Text);
                         }
                         oLog.Trace(string.Format("Gartatro keys: {0} {1} {2} {3}", tbGartatroDataSource.Text, tbGartatroDbName.Text, tbGartatroDatabaseUsername.Text, "****"));
 

@@ -37,7 +37,7 @@ namespace LorroVel.App
                 //// Prossimo
                 tmpi = tmpi + 2;
             }
-            return new string(phrase).ToString();
+            return new string(phrase);
         }
     }
 }
