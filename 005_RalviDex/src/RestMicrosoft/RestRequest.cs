@@ -181,9 +181,9 @@ namespace RalviDex.RestMicrosoft
                     sb.Append("&");
                 }
 
-                sb.Append(Uri.EscapeDataString(parameter.Key?.ToString() ?? string.Empty));
+                sb.Append(Uri.EscapeDataString(parameter.Key ?? string.Empty));
                 sb.Append("=");
-                sb.Append(Uri.EscapeDataString(parameter.Value?.ToString() ?? string.Empty));
+                sb.Append(Uri.EscapeDataString(parameter.Value ?? string.Empty));
                 ++iterations;
             }
 
