@@ -35,8 +35,8 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
             // "hbck" drives hideBCK (blocked) and "hack" drives hideACK (acknowledged) in
             // parseAlarm. Convert.ToBoolean accepts only "true" or "false" in any case; other text
             // throws FormatException.
-            bool hack = Convert.ToBoolean(Request.QueryString["hbck"] != null ? Request.QueryString["hbck"] : "false");
-            bool bck = Convert.ToBoolean(Request.QueryString["hack"] != null ? Request.QueryString["hack"] : "false");
+            bool hideBCK = Convert.ToBoolean(Request.QueryString["hbck"] != null ? Request.QueryString["hbck"] : "false");
+            bool hideACK = Convert.ToBoolean(Request.QueryString["hack"] != null ? Request.QueryString["hack"] : "false");
             bool isObject = Convert.ToBoolean(Request.QueryString["isobject"] != null ? Request.QueryString["isobject"] : "false");
             if (sort != null && sort.ToLowerInvariant().Contains("severity"))
             {
@@ -56,7 +56,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                     // device lists and Time for detection units.
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hack, bck);
+                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "controller":
@@ -108,7 +108,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                 case "gridVideoAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetCameraAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hack, bck);
+                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVideoCameraId":
@@ -121,7 +121,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                 case "gridEnvironmentSensorAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetEnvironmentSensorAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hack, bck);
+                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridEnvironmentSensorId":
@@ -141,7 +141,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                 case "gridVmsAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetVmsAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hack, bck);
+                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVmsId":
@@ -154,7 +154,7 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                 case "gridLprAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetLprUnitAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hack, bck);
+                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridLprId":
@@ -167,13 +167,13 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                 case "gridServiceAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetServiceAlarms();
-                    dt = parseAlarm((DataTable)dt, where, sort, hack, bck);
+                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVehicleAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetVehicleAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hack, bck);
+                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVehicleId":
