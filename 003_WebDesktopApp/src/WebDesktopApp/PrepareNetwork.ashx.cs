@@ -88,7 +88,7 @@ namespace WebDesktopApp
                     // The reply must carry a boolean success and a message field, or the request
                     // fails with an error text.
                     bool result = (bool)call.success;
-                    string straaaaa = call.message.ToString();
+                    string message = call.message.ToString();
 
                     JObject resl = new JObject();
                     if (result)
