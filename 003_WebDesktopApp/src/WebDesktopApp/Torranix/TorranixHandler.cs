@@ -73,7 +73,7 @@ namespace WebDesktopApp.Torranix {
                 };
                 cookieContainer.Add(new Uri(baseAddress), userCookie);
 
-                var songPost = new FormUrlEncodedContent(data);
+                var formContent = new FormUrlEncodedContent(data);
                 var httpClient2 = new HttpClient(httpClientHandler)
                 {
                     BaseAddress = new Uri(baseAddress),
@@ -87,7 +87,7 @@ namespace WebDesktopApp.Torranix {
                 {
                     httpResponse = httpClient2.GetAsync(baseAddress + apiURL);
                 } else if (method == "POST") {
-                    httpResponse = httpClient2.PostAsync(baseAddress + apiURL, songPost);
+                    httpResponse = httpClient2.PostAsync(baseAddress + apiURL, formContent);
                 }
                 JObject httpResponseJson = JObject.Parse(httpResponse.Result.Content.ReadAsStringAsync().Result);
                 additionalInfo = httpResponseJson;
