@@ -1135,7 +1135,7 @@ public class DataExport
                         body.latitude = eventCoord.Latitude;
                         body.longitude = eventCoord.Longitude;
 
-                        Bitmap eventEmbassy = new Bitmap(_context.Server.MapPath("./UI/images/types/gartatro/events/")+imageType +".gif");
+                        Bitmap eventIcon = new Bitmap(_context.Server.MapPath("./UI/images/types/gartatro/events/")+imageType +".gif");
 
                         // The WMS 1.1.1 GetMap bbox order is minX, minY, maxX, maxY, which here is
                         // longitude before latitude.
@@ -1144,7 +1144,7 @@ public class DataExport
 
                         // Superimpose places the icon's top-left corner at the given point. A
                         // 600x400 map puts it at (300,200), the map centre.
-                        Bitmap superimpose = Superimpose(imgMap, eventEmbassy, (Convert.ToInt32(body.width)) / 2, (Convert.ToInt32(body.height)) / 2);
+                        Bitmap superimpose = Superimpose(imgMap, eventIcon, (Convert.ToInt32(body.width)) / 2, (Convert.ToInt32(body.height)) / 2);
                         string mapBase64 = Convert.ToBase64String(ImageToByte(superimpose));
                         // The map row is made taller because the map picture is drawn at double
                         // size (isMap).
