@@ -433,11 +433,11 @@ namespace WebDesktopApp
                 if (eventcode != "")
                 {
                     //rollback merge
-                    bool resRollbackForum = _trafficEventManagerClient.RollBackMerge(eventcode);
+                    bool resRollbackMerge = _trafficEventManagerClient.RollBackMerge(eventcode);
 
                     // The merged event is terminated only after the rollback reports success, so a
                     // failed rollback leaves it untouched.
-                    if (resRollbackForum)
+                    if (resRollbackMerge)
                     {
                         //terminate merged event
                         _trafficEventManagerClient.Terminate(eventcode, 'C', 1);
