@@ -132,18 +132,18 @@ public partial class SearchInstances : OMNIAPage
                 {
                     if (i++ >= MaximumRows)
                         break;
-					DataRow sgistotti = dtResult.Rows[j];
+					DataRow row = dtResult.Rows[j];
 					DataRow[] foundRows;					
 					// The window is inclusive, spans one minute either side and also matches the
 					// row itself. For 10:15:30 it covers 10:14:30 to 10:16:30. Replace turns a
 					// culture time separator of "." into ":".
-					foundRows = dtResult.Select("StartTime >= '" + String.Format("{0:yyyy-MM-dd HH:mm:ss}", ((DateTime)sgistotti["StartTime"]).AddMinutes(-1)).Replace(".",":") + "' AND StartTime <= '" + String.Format("{0:yyyy-MM-dd HH:mm:ss}", ((DateTime)sgistotti["StartTime"]).AddMinutes(1)).Replace(".",":") + "'");
+					foundRows = dtResult.Select("StartTime >= '" + String.Format("{0:yyyy-MM-dd HH:mm:ss}", ((DateTime)row["StartTime"]).AddMinutes(-1)).Replace(".",":") + "' AND StartTime <= '" + String.Format("{0:yyyy-MM-dd HH:mm:ss}", ((DateTime)row["StartTime"]).AddMinutes(1)).Replace(".",":") + "'");
 					
                     RS rs = new RS();
                     // ID is the absolute row index, not the position within the page.
                     rs.ID = j.ToString();
-                    rs.StartTime = (DateTime)sgistotti["StartTime"];
-                    rs.StartTimeString = String.Format("{0:yyyy-MM-dd HH:mm:ss}", (DateTime)sgistotti["StartTime"]).Replace(".",":");
+                    rs.StartTime = (DateTime)row["StartTime"];
+                    rs.StartTimeString = String.Format("{0:yyyy-MM-dd HH:mm:ss}", (DateTime)row["StartTime"]).Replace(".",":");
 					rs.AdjacentOccurences = "";
 					foreach(DataRow val in foundRows)
 					{
