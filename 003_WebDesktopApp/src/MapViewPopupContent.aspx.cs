@@ -1478,13 +1478,13 @@ public partial class MapViewPopupContent : OMNIAPage
 					string value4 = (string)omniaLayerItem7.Data["controllerurl"];
 					ArrayList arrayList = new ArrayList();
 					ArrayList arrayList2 = GetExternalAppForObject(Session);
-					Hashtable factoryImplementations3 = GetExternalApplications(Session);
+					Hashtable externalApplications3 = GetExternalApplications(Session);
 					foreach (Hashtable item in arrayList2)
 					{
 						int num2 = int.Parse(item["ObjectTypeID"].ToString());
 						if ((num2 == 3 && item["ObjectID"].ToString() == value2) || (num2 == 2 && item["ObjectID"].ToString() == value3))
 						{
-							Hashtable hashtable8 = (Hashtable)factoryImplementations3[item["ApplicationKey"]];
+							Hashtable hashtable8 = (Hashtable)externalApplications3[item["ApplicationKey"]];
 							Hashtable hashtable9 = (Hashtable)item.Clone();
 							hashtable9.Add("Description", hashtable8["Description"]);
 							hashtable9.Add("ObjectDescription", Request["description"].ToString().Replace("'", "").Replace("\\", ""));
@@ -1537,12 +1537,12 @@ public partial class MapViewPopupContent : OMNIAPage
 					}
 					ArrayList arrayList5 = new ArrayList();
 					ArrayList arrayList6 = GetExternalAppForObject(Session);
-					Hashtable factoryImplementations5 = GetExternalApplications(Session);
+					Hashtable externalApplications5 = GetExternalApplications(Session);
 					foreach (Hashtable item4 in arrayList6)
 					{
 						if (int.Parse(item4["ObjectTypeID"].ToString()) == 15 && item4["ObjectID"].ToString() == iD3)
 						{
-							Hashtable hashtable12 = (Hashtable)factoryImplementations5[item4["ApplicationKey"]];
+							Hashtable hashtable12 = (Hashtable)externalApplications5[item4["ApplicationKey"]];
 							Hashtable hashtable13 = (Hashtable)item4.Clone();
 							hashtable13.Add("Description", hashtable12["Description"]);
 							hashtable13.Add("ObjectDescription", Request["description"].ToString().Replace("'", "").Replace("\\", ""));
@@ -1581,12 +1581,12 @@ public partial class MapViewPopupContent : OMNIAPage
 					string iD2 = omniaLayerItem3.ID;
 					ArrayList arrayList3 = new ArrayList();
 					ArrayList arrayList4 = GetExternalAppForObject(Session);
-					Hashtable factoryImplementations4 = GetExternalApplications(Session);
+					Hashtable externalApplications4 = GetExternalApplications(Session);
 					foreach (Hashtable item2 in arrayList4)
 					{
 						if (int.Parse(item2["ObjectTypeID"].ToString()) == 17 && item2["ObjectID"].ToString() == iD2)
 						{
-							Hashtable hashtable8 = (Hashtable)factoryImplementations4[item2["ApplicationKey"]];
+							Hashtable hashtable8 = (Hashtable)externalApplications4[item2["ApplicationKey"]];
 							Hashtable hashtable9 = (Hashtable)item2.Clone();
 							hashtable9.Add("Description", hashtable8["Description"]);
 							hashtable9.Add("ObjectDescription", Request["description"].ToString().Replace("'", "").Replace("\\", ""));
@@ -1633,13 +1633,13 @@ public partial class MapViewPopupContent : OMNIAPage
 					}
 					ArrayList arrayList = new ArrayList();
 					ArrayList arrayList2 = GetExternalAppForObject(Session);
-					Hashtable factoryImplementations2 = GetExternalApplications(Session);
+					Hashtable externalApplications2 = GetExternalApplications(Session);
 					foreach (Hashtable item in arrayList2)
 					{
 						int num2 = int.Parse(item["ObjectTypeID"].ToString());
 						if ((num2 == 16 || num2 == 32) && item["ObjectID"].ToString() == text26)
 						{
-							Hashtable hashtable7 = (Hashtable)factoryImplementations2[item["ApplicationKey"]];
+							Hashtable hashtable7 = (Hashtable)externalApplications2[item["ApplicationKey"]];
 							if (hashtable7 != null && hashtable7.Count > 0)
 							{
 								Hashtable hashtable8 = (Hashtable)item.Clone();
@@ -1685,12 +1685,12 @@ public partial class MapViewPopupContent : OMNIAPage
 					}
 					ArrayList arrayList7 = new ArrayList();
 					ArrayList arrayList8 = GetExternalAppForObject(Session);
-					Hashtable factoryImplementations6 = GetExternalApplications(Session);
+					Hashtable externalApplications6 = GetExternalApplications(Session);
 					foreach (Hashtable item5 in arrayList8)
 					{
 						if (int.Parse(item5["ObjectTypeID"].ToString()) == 24 && item5["ObjectID"].ToString() == Request["objectid"])
 						{
-							Hashtable hashtable15 = (Hashtable)factoryImplementations6[item5["ApplicationKey"]];
+							Hashtable hashtable15 = (Hashtable)externalApplications6[item5["ApplicationKey"]];
 							if (hashtable15 != null && hashtable15.Count > 0)
 							{
 								Hashtable hashtable16 = (Hashtable)item5.Clone();
