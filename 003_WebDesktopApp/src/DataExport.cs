@@ -1464,7 +1464,7 @@ public class DataExport
         {
             int modulo = (dividend - 1) % 26;
             columnName = Convert.ToChar(65 + modulo).ToString() + columnName;
-            dividend = (int)((dividend - modulo) / 26);
+            dividend = (dividend - modulo) / 26;
         }
         return columnName;
     }

@@ -549,7 +549,7 @@ public partial class IntersectionView : OMNIAPage
         OmniaUIObject[] vOmniaObjects = new OmniaUIObject[_ctrlObjects.Length];
         for (int i = 0; i < _ctrlObjects.Length; i++)
         {
-            OmniaUIObject ctrlObj = (OmniaUIObject)OmniaUIObject.CreateObject(_ctrlObjects[i]);
+            OmniaUIObject ctrlObj = OmniaUIObject.CreateObject(_ctrlObjects[i]);
             vOmniaObjects[i] = ctrlObj;
         }
 
@@ -588,7 +588,7 @@ public partial class IntersectionView : OMNIAPage
 
             for (int j = 0; j < wsObjects.Length; j++)
             {
-                OmniaUIObject ctrlObj = (OmniaUIObject)OmniaUIObject.CreateObject(wsObjects[j]);
+                OmniaUIObject ctrlObj = OmniaUIObject.CreateObject(wsObjects[j]);
                 vOmniaObjects[j] = ctrlObj;
 
                 bool add = true;

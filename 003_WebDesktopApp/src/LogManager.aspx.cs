@@ -302,11 +302,11 @@ public class LogManagerOmnia : OMNIAPage
             {
                 if (previousRow == null)
                 {
-                    previousRow = (DataRow) tempInputTable.Rows[nTabApp];
+                    previousRow = tempInputTable.Rows[nTabApp];
                 }
                 else
                 {
-                    DataRow thisRow = (DataRow) tempInputTable.Rows[nTabApp];
+                    DataRow thisRow = tempInputTable.Rows[nTabApp];
                     int actFw = -1;
                     int actLw = -1;
                     int preFw = -1;
@@ -372,7 +372,7 @@ public class LogManagerOmnia : OMNIAPage
                         inpAmount--;
                         nTabApp--;
                     }
-                    previousRow = (DataRow)tempInputTable.Rows[nTabApp];
+                    previousRow = tempInputTable.Rows[nTabApp];
                 }
             } //rof
 
@@ -466,11 +466,11 @@ public class LogManagerOmnia : OMNIAPage
             {
                 if (previousRow == null)
                 {
-                    previousRow = (DataRow) tempOutputTable.Rows[nTabApp];
+                    previousRow = tempOutputTable.Rows[nTabApp];
                 }
                 else
                 {
-                    DataRow thisRow = (DataRow) tempOutputTable.Rows[nTabApp];
+                    DataRow thisRow = tempOutputTable.Rows[nTabApp];
                     int actFw = -1;
                     int actLw = -1;
                     int preFw = -1;
@@ -536,7 +536,7 @@ public class LogManagerOmnia : OMNIAPage
                         inpAmount--;
                         nTabApp--;
                     }
-                    previousRow = (DataRow)tempOutputTable.Rows[nTabApp];
+                    previousRow = tempOutputTable.Rows[nTabApp];
                 }
             } //rof
 

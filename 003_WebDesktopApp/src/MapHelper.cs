@@ -330,7 +330,7 @@ public class MapHelper
             // objectid "" means no single object and is sent as -1. Any other value must be
             // numeric, or int.Parse throws FormatException. The road name found here is attached
             // to every item in the layer.
-            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
             if (roadNameTable != null && roadNameTable.Rows.Count > 0)
             {
@@ -418,7 +418,7 @@ public class MapHelper
 
             objectType = "ParkingHouse";
 
-            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
             if (roadNameTable != null && roadNameTable.Rows.Count > 0)
             {
@@ -638,7 +638,7 @@ public class MapHelper
 
             objectType = "ParkingSign";
 
-            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
             if (roadNameTable != null && roadNameTable.Rows.Count > 0)
             {
@@ -767,7 +767,7 @@ public class MapHelper
 
             objectType = "Tunnel";
 
-            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
             if (roadNameTable != null && roadNameTable.Rows.Count > 0)
             {
@@ -856,7 +856,7 @@ public class MapHelper
 
             objectType = "Camera";
 
-            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
             if (roadNameTable != null && roadNameTable.Rows.Count > 0)
             {
@@ -1016,7 +1016,7 @@ public class MapHelper
 
             objectType = "EnvironmentSensor";
 
-            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
             if (roadNameTable != null && roadNameTable.Rows.Count > 0)
             {
@@ -1127,7 +1127,7 @@ public class MapHelper
             {
                 objectType = "vms";
 
-                DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+                DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
                 if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                 {
@@ -1250,7 +1250,7 @@ public class MapHelper
 
             objectType = "LprUnit";
 
-            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+            DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
             if (roadNameTable != null && roadNameTable.Rows.Count > 0)
             {
@@ -2101,7 +2101,7 @@ public class MapHelper
                     // This lambda writes the shared locals objectData and arcID. The request
                     // thread does not read them until WaitAll returns, so nothing else touches
                     // them while the task runs.
-                    DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? (int)-1 : int.Parse(objectid)), objectType);
+                    DataTable roadNameTable = tc_topology.GetArcIdFromUITab((objectid == "" ? -1 : int.Parse(objectid)), objectType);
 
                     if (roadNameTable != null && roadNameTable.Rows.Count > 0)
                     {

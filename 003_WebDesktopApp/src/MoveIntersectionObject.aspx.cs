@@ -18,12 +18,12 @@ public partial class MgFunctions_MoveIntersectionObject : System.Web.UI.Page
 
 	public string ObjectType {
 		get { return (string)ViewState["ObjectType"]; }
-		set { ViewState["ObjectType"] = (string)value; }
+		set { ViewState["ObjectType"] = value; }
 	}
 
 	public string ImageURL {
 		get { return (string)ViewState["ImageURL"]; }
-		set { ViewState["ImageURL"] = (string)value; }
+		set { ViewState["ImageURL"] = value; }
 	}
 
 
@@ -31,39 +31,39 @@ public partial class MgFunctions_MoveIntersectionObject : System.Web.UI.Page
 		get {
 			return (int)(ViewState["MoveStep"] == null ? Session["MoveStepMax"] != null ? (int)Session["MoveStepMax"] : 1200 : ViewState["MoveStep"]);
 		}
-		set { ViewState["MoveStep"] = (int)value; }
+		set { ViewState["MoveStep"] = value; }
 	}
 
 	public int Rotation {
 		get {
 			return (int)(ViewState["Rotation"] == null ? 0 : ViewState["Rotation"]);
 		}
-		set { ViewState["Rotation"] = (int)value; }
+		set { ViewState["Rotation"] = value; }
 	}
 
 	public double Width {
 		get { return (double)(ViewState["Width"] == null ? 0d : ViewState["Width"]); }
-		set { ViewState["Width"] = (double)value; }
+		set { ViewState["Width"] = value; }
 	}
 
 	public double Height {
 		get { return (double)(ViewState["Height"] == null ? 0d : ViewState["Height"]); }
-		set { ViewState["Height"] = (double)value; }
+		set { ViewState["Height"] = value; }
 	}
 
 	public double OriginalWidth {
 		get { return (double)(ViewState["OriginalWidth"] == null ? 0d : ViewState["OriginalWidth"]); }
-		set { ViewState["OriginalWidth"] = (double)value; }
+		set { ViewState["OriginalWidth"] = value; }
 	}
 
 	public double OriginalHeight {
 		get { return (double)(ViewState["OriginalHeight"] == null ? 0d : ViewState["OriginalHeight"]); }
-		set { ViewState["OriginalHeight"] = (double)value; }
+		set { ViewState["OriginalHeight"] = value; }
 	}
 
 	public string CurrentObjectID {
 		get { return (string)ViewState["CurrentObjectID"]; }
-		set { ViewState["CurrentObjectID"] = (string)value; }
+		set { ViewState["CurrentObjectID"] = value; }
 	}
 
 	#endregion Proprietà

@@ -96,8 +96,8 @@ public class OmniaUserRights
 				for(int i = 0 ; i < objs.Count ; i++ )
 				{
 					int[] objectpair = (int[]) objs[i];
-					int area = (int) objectpair[0];
-					int objecttype = (int) objectpair[1];
+					int area = objectpair[0];
+					int objecttype = objectpair[1];
 					if( area == areaid && ( objecttype == (int) OBJECT_TYPE.SYSTEM || objecttype == (int) OBJECT_TYPE.CONTROLLER ) )
 					{
 						if( ! res.Contains(key) )
@@ -126,7 +126,7 @@ public class OmniaUserRights
 				int[] systemfunc = (int[])areasId[i]; //int[0] == arera_id, int[1] == object_type
 				int arera_id = systemfunc[0];
 
-				int arType = (int)systemfunc[1];
+				int arType = systemfunc[1];
 				
 				if (arType == (int)objecttype)
 				{
@@ -190,7 +190,7 @@ public class OmniaUserRights
 
 			int[] func = { area_id, obj_type_id };
 			arrFunc.Add(func);
-			rights[(string)(row["FunctionCode"].ToString())] = arrFunc;
+			rights[row["FunctionCode"].ToString()] = arrFunc;
 		}
 	}
 

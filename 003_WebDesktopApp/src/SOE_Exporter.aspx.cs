@@ -56,37 +56,37 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                     // device lists and Time for detection units.
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
+                    dt = parseAlarm(dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "controller":
                     sort = sort != null ? sort : "StatusTime DESC";
                     dt = ws.SOGetControllers(area);
-                    dt = parseController((DataTable)dt, where, sort);
+                    dt = parseController(dt, where, sort);
                     break;
 
                 case "roadsideunit":
                     sort = sort != null ? sort : "StatusTime DESC";
                     dt = ws.SOGetRoadsideUnits(area);
-                    dt = parseRsu((DataTable)dt, where, sort);
+                    dt = parseRsu(dt, where, sort);
                     break;
 
                 case "detector":
                     sort = sort != null ? sort : "StatusTime DESC";
                     dt = ws.SOGetDetectors(area);
-                    dt = parseDetector((DataTable)dt, where, sort);
+                    dt = parseDetector(dt, where, sort);
                     break;
 
                 case "service":
                     sort = sort != null ? sort : "StatusTime DESC";
                     dt = ws.SOGetServices();
-                    dt = parseService((DataTable)dt, where, sort);
+                    dt = parseService(dt, where, sort);
                     break;
 
                 case "gridParkingAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetParkingAlarms(area);
-                    dt = parseParkingAlarms((DataTable)dt, where, sort);
+                    dt = parseParkingAlarms(dt, where, sort);
                     break;
 
                 case "gridParkingHouseId":
@@ -95,98 +95,98 @@ public partial class SystemOverviewExporter : System.Web.UI.Page
                     // Parking houses are rebuilt from the derived occupancy and free-place text
                     // instead of the raw service table.
                     DataTable dtParkingHouse = getParkingHousesDataTable(area);
-                    dt = parseObject((DataTable)dtParkingHouse, where, sort, tabella);
+                    dt = parseObject(dtParkingHouse, where, sort, tabella);
                     break;
 
                 case "gridParkingSignId":
                     sort = sort != null ? sort : "StatusTime DESC";
 
                     DataTable dtParkingSigns = ws.SOGetParkingSigns(area);
-                    dt = parseObject((DataTable)dtParkingSigns, where, sort, tabella);
+                    dt = parseObject(dtParkingSigns, where, sort, tabella);
                     break;
 
                 case "gridVideoAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetCameraAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
+                    dt = parseAlarm(dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVideoCameraId":
                     sort = sort != null ? sort : "StatusTime DESC";
 
                     DataTable dtVideoCamera = ws.SOGetCameras(area);
-                    dt = parseObject((DataTable)dtVideoCamera, where, sort, tabella);
+                    dt = parseObject(dtVideoCamera, where, sort, tabella);
                     break;
 
                 case "gridEnvironmentSensorAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetEnvironmentSensorAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
+                    dt = parseAlarm(dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridEnvironmentSensorId":
                     sort = sort != null ? sort : "StatusTime DESC";
 
                     DataTable dtEnvironmentSensor = ws.SOGetEnvironmentSensors(area);
-                    dt = parseObject((DataTable)dtEnvironmentSensor, where, sort, tabella);
+                    dt = parseObject(dtEnvironmentSensor, where, sort, tabella);
                     break;
 
                 case "gridVbidUnitId":
                     sort = sort != null ? sort : "StatusTime DESC";
 
                     DataTable dtVbidUnit = ws.SOGetVbidUnits(area);
-                    dt = parseObject((DataTable)dtVbidUnit, where, sort, tabella);
+                    dt = parseObject(dtVbidUnit, where, sort, tabella);
                     break;
 
                 case "gridVmsAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetVmsAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
+                    dt = parseAlarm(dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVmsId":
                     sort = sort != null ? sort : "StatusTime DESC";
 
                     DataTable dtVms = ws.SOGetVms(area, Util.GetVMSStatusTranslated());
-                    dt = parseObject((DataTable)dtVms, where, sort, tabella);
+                    dt = parseObject(dtVms, where, sort, tabella);
                     break;
 
                 case "gridLprAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetLprUnitAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
+                    dt = parseAlarm(dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridLprId":
                     sort = sort != null ? sort : "StatusTime DESC";
 
                     DataTable dtLpr = ws.SOGetLprUnits(area);
-                    dt = parseObject((DataTable)dtLpr, where, sort, tabella);
+                    dt = parseObject(dtLpr, where, sort, tabella);
                     break;
 
                 case "gridServiceAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetServiceAlarms();
-                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
+                    dt = parseAlarm(dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVehicleAlarmId":
                     sort = sort != null ? sort : "AlarmTime DESC";
                     dt = ws.SOGetVehicleAlarms(area);
-                    dt = parseAlarm((DataTable)dt, where, sort, hideBCK, hideACK);
+                    dt = parseAlarm(dt, where, sort, hideBCK, hideACK);
                     break;
 
                 case "gridVehicleId":
                     sort = sort != null ? sort : "StatusTime DESC";
 
                     DataTable dtVehicle = ws.SOGetVehicles(area);
-                    dt = parseObject((DataTable)dtVehicle, where, sort, tabella);
+                    dt = parseObject(dtVehicle, where, sort, tabella);
                     break;
 
                 case "detectionUnit":
                     sort = sort != null ? sort : "Time DESC";
                     dt = ws.SOGetDetectionUnits(area);
-                    dt = parseDetectionUnit((DataTable)dt, where, sort);
+                    dt = parseDetectionUnit(dt, where, sort);
                     break;
 
             }

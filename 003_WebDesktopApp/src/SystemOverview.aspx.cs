@@ -2423,32 +2423,32 @@ public class SystemOverview : OMNIAPage
         Int32 iVal = 0;
         if (Int32.TryParse(row["ActiveAlarms"]?.ToString(), out iVal))
         {
-            objCamera.ActiveAlarms = (Int32)iVal;
+            objCamera.ActiveAlarms = iVal;
         }
 
         if (Int32.TryParse(row["ActiveAckAlarms"]?.ToString(), out iVal))
         {
-            objCamera.ActiveAckAlarms = (Int32)iVal;
+            objCamera.ActiveAckAlarms = iVal;
         }
 
         if (Int32.TryParse(row["ActiveWorkOnSite"]?.ToString(), out iVal))
         {
-            objCamera.ActiveWorkOnSite = (Int32)iVal;
+            objCamera.ActiveWorkOnSite = iVal;
         }
 
         if (Int32.TryParse(row["LastWorkOnSiteID"]?.ToString(), out iVal))
         {
-            objCamera.LastWorkOnSiteID = (Int32)iVal;
+            objCamera.LastWorkOnSiteID = iVal;
         }
 
         if (Int32.TryParse(row["BlockedAlarms"]?.ToString(), out iVal))
         {
-            objCamera.BlockedAlarms = (Int32)iVal;
+            objCamera.BlockedAlarms = iVal;
         }
 
         if (Int32.TryParse(row["CameraID"]?.ToString(), out iVal))
         {
-            objCamera.ObjectID = (Int32)iVal;
+            objCamera.ObjectID = iVal;
         }
        
         objCamera.ObjectAlarmID = objectAlarmID;
@@ -3399,32 +3399,32 @@ public class SystemOverview : OMNIAPage
         Int32 iVal = 0;
         if (Int32.TryParse(row["ActiveAlarms"]?.ToString(), out iVal))
         {
-            objVMS.ActiveAlarms = (Int32)iVal;
+            objVMS.ActiveAlarms = iVal;
         }
 
         if (Int32.TryParse(row["ActiveAckAlarms"]?.ToString(), out iVal))
         {
-            objVMS.ActiveAckAlarms = (Int32)iVal;
+            objVMS.ActiveAckAlarms = iVal;
         }
 
         if (Int32.TryParse(row["ActiveWorkOnSite"]?.ToString(), out iVal))
         {
-            objVMS.ActiveWorkOnSite = (Int32)iVal;
+            objVMS.ActiveWorkOnSite = iVal;
         }
 
         if (Int32.TryParse(row["LastWorkOnSiteID"]?.ToString(), out iVal))
         {
-            objVMS.LastWorkOnSiteID = (Int32)iVal;
+            objVMS.LastWorkOnSiteID = iVal;
         }
 
         if (Int32.TryParse(row["BlockedAlarms"]?.ToString(), out iVal))
         {
-            objVMS.BlockedAlarms = (Int32)iVal;
+            objVMS.BlockedAlarms = iVal;
         }
 
         if (Int32.TryParse(row["VariableMessageSignID"]?.ToString(), out iVal))
         {
-            objVMS.ObjectID = (Int32)iVal;
+            objVMS.ObjectID = iVal;
         }
        
         objVMS.ObjectAlarmID = objectAlarmID;

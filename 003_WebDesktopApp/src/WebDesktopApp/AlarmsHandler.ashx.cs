@@ -531,7 +531,7 @@ namespace WebDesktopApp
                     item.Add("AlarmDescription",                                (String)(row["AlarmDescription"] != DBNull.Value ? row["AlarmDescription"] : ""));
                     // A DBNull type id is stored as -1, which is the marker the "Unknown" test
                     // below relies on.
-                    item.Add("ControllerErrorTypeID",                           (Int32)(row["ControllerErrorTypeID"] != DBNull.Value ? row["ControllerErrorTypeID"] : (Int32)(-1)));
+                    item.Add("ControllerErrorTypeID",                           (Int32)(row["ControllerErrorTypeID"] != DBNull.Value ? row["ControllerErrorTypeID"] : -1));
 
                     String errorType = "";
                     if (row["ControllerErrorTypeID"] != DBNull.Value)
@@ -560,7 +560,7 @@ namespace WebDesktopApp
                     item.Add("IsBlocked",                                       (Int32)row["IsBlocked"]);
                     // Defaults to 0 and becomes 1 only when an expiration time exists and has
                     // already passed. A block with no expiration time never reports as expired.
-                    item.Add("IsExpired",                                       (Int32)0);
+                    item.Add("IsExpired",                                       0);
 
                     item.Add("Username",                                        null);
                     if (row["Username"] != DBNull.Value)
@@ -617,7 +617,7 @@ namespace WebDesktopApp
                     item.Add("ExternalCode",                                (String)row["ExternalCode"]);
                     item.Add("Description",                                 (row["ObjectDescription"] != DBNull.Value ? row["ObjectDescription"].ToString() : String.Empty));
                     item.Add("AlarmDescription",                            (row["ObjectAlarmDescription"] != DBNull.Value ? row["ObjectAlarmDescription"].ToString() : String.Empty));
-                    item.Add("ObjectAlarmTypeID",                           (Int32)(row["ObjectAlarmTypeID"] != DBNull.Value ? row["ObjectAlarmTypeID"] : (Int32)(-1)));
+                    item.Add("ObjectAlarmTypeID",                           (Int32)(row["ObjectAlarmTypeID"] != DBNull.Value ? row["ObjectAlarmTypeID"] : -1));
 
                     String errorType = "";
                     if (row["ObjectAlarmTypeID"] != DBNull.Value)

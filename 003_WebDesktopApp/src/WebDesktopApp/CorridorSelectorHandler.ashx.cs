@@ -133,7 +133,7 @@ namespace WebDesktopApp
                 // only that cell unchanged.
                 try
                 {
-                    DataRow row = eventReport.Rows[iRow] as DataRow;
+                    DataRow row = eventReport.Rows[iRow];
                     row["ActivityType"] = HttpContext.GetGlobalResourceObject("UserActivitiesReport", row["ActivityType"].ToString().Trim()).ToString();
                 }
                 catch
@@ -141,7 +141,7 @@ namespace WebDesktopApp
                 }
                 try
                 {
-                    DataRow row = eventReport.Rows[iRow] as DataRow;
+                    DataRow row = eventReport.Rows[iRow];
                     // Null or empty action names are left as they are.
                     if (row["ActionName"] != DBNull.Value && row["ActionName"].ToString().Length > 0)
                         row["ActionName"] = HttpContext.GetGlobalResourceObject("UserActivitiesReport", row["ActionName"].ToString().Trim()).ToString();
@@ -152,7 +152,7 @@ namespace WebDesktopApp
 
                 try
                 {
-                    DataRow row = eventReport.Rows[iRow] as DataRow;
+                    DataRow row = eventReport.Rows[iRow];
                     row["ActivityDescription"] = HttpContext.GetGlobalResourceObject("SystemSettings", row["ActivityDescription"].ToString().Trim()).ToString();
                 }
                 catch

@@ -68,15 +68,15 @@ namespace WebDesktopApp
                             JObject obj = new JObject();
                             obj.Add("idAttribute", (int)dr["attributeId"]);
                             obj.Add("HasEnumValue", (int)dr["hasEnum"]);
-                            obj.Add("defaultFormat", (string)(dr["defaultFormat"] as string));
-                            obj.Add("Name", (string)(dr["attrName"] as string));
-                            obj.Add("Description", (string)(dr["attrDescription"] as string));
-                            obj.Add("Value", (string)(dr["value"] as string));
-                            obj.Add("ValueDescription", (string)(dr["ValueDescription"] as string));
-                            obj.Add("SelectedValue", (string)(dr["value"] as string));
+                            obj.Add("defaultFormat", dr["defaultFormat"] as string);
+                            obj.Add("Name", dr["attrName"] as string);
+                            obj.Add("Description", dr["attrDescription"] as string);
+                            obj.Add("Value", dr["value"] as string);
+                            obj.Add("ValueDescription", dr["ValueDescription"] as string);
+                            obj.Add("SelectedValue", dr["value"] as string);
                             obj.Add("SelectedUnit", (int)dr["unitid"]);
 
-                            obj.Add("Saved", (bool)true);
+                            obj.Add("Saved", true);
                             obj.Add("idType", (int)dr["eventTypeId"]);
                             obj.Add("idSubType", (int)dr["eventSubtypeId"]);
                             if (value != null)
@@ -129,11 +129,11 @@ namespace WebDesktopApp
                             JObject obj = new JObject();
                             obj.Add("idAttribute", (int)dr["attributeId"]);
                             obj.Add("HasEnumValue", (int)dr["hasEnum"]);
-                            obj.Add("defaultFormat", (string)(dr["defaultFormat"] as string));
-                            obj.Add("Name", (string)(dr["attrName"] as string));
-                            obj.Add("Description", (string)(dr["attrDescription"] as string));
+                            obj.Add("defaultFormat", dr["defaultFormat"] as string);
+                            obj.Add("Name", dr["attrName"] as string);
+                            obj.Add("Description", dr["attrDescription"] as string);
 
-                            obj.Add("Saved", (bool)true);
+                            obj.Add("Saved", true);
 
                             DataTable value = gartatro.GetEventAttributeValues((int)dr["attributeId"], lang);
                             DataTable unit = gartatro.GetEventAttributeUnits((int)dr["attributeId"], lang);

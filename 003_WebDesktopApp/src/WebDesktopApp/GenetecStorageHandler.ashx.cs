@@ -1402,7 +1402,7 @@ namespace WebDesktopApp
             string condizione = "(0 = 0)";
             for (int i = 0; i < filters.Length; i++)
             {
-                object[] filter = (object[])filters[i];
+                object[] filter = filters[i];
                 string columnName = filter[0].ToString();
                 Dictionary<string, object> data = (Dictionary<string, object>)filter[1];
                 string fieldContentType = data["type"].ToString();

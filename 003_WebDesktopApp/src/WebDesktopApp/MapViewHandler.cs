@@ -688,8 +688,8 @@ namespace WebDesktopApp
                             var Result = WS_Gartatro_SetProfile.SetProfile(context.Request["profile"], 1);
                             var xresponsepp = new
                             {
-                                success = (((int)Result) != -1),
-                                profile_id = ((int)Result)
+                                success = (Result != -1),
+                                profile_id = Result
                             };
 
                             context.Response.Write(JsonConvert.SerializeObject(xresponsepp));
