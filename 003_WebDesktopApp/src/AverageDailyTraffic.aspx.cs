@@ -64,7 +64,6 @@ public partial class AverageDailyTraffic : OMNIAPage
             allData.Add(data);
         }
 
-        object[][] returnData = allData.ToArray(typeof(object[])) as object[][];
-        return returnData;
+        return allData.ToArray(typeof(object[])) as object[][];
     }
 }

@@ -136,8 +136,7 @@ public partial class CommandsOverview : OMNIAPage
         DateTime date;
         if (DateTime.TryParse(text, out date))
         {
-            DateTime? converted = date;
-            return converted;
+            return date;
         }
         return null;
     }

@@ -227,8 +227,7 @@ public partial class IntersectionView : OMNIAPage
             }
         }
 
-        object[] returnArray = (object[])(object[][])lampList.ToArray(typeof(object[]));
-        return returnArray;
+        return (object[])(object[][])lampList.ToArray(typeof(object[]));
     }
 
     /// <summary>

@@ -430,8 +430,7 @@ public class WorkflowHandler : OmniaBaseHandler
         private string GetNotes(HttpRequest request)
         {
             var stream = new System.IO.StreamReader(request.InputStream);
-            var stringJSON = stream.ReadToEnd();
-            return stringJSON;
+            return stream.ReadToEnd();
         }
 
         private List<ExpandoObject> GetData(int userId, string sRequest, int assigneeId, string sourceId, int sourceTypeId, int page, int pageSize, string filterString, string sortString,

@@ -1694,8 +1694,7 @@ namespace WebDesktopApp
                 return false;
             }
             WS_Access.WS_Access2 wsAccess = new WS_Access.WS_Access2();
-            bool deleted = wsAccess.DeleteCameraBookmark(bookmarkID);
-            return deleted;
+            return wsAccess.DeleteCameraBookmark(bookmarkID);
         }
 
         private CameraInfo DataRowToCameraInfo(DataRow row)

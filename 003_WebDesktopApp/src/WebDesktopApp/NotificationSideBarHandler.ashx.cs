@@ -413,8 +413,7 @@ namespace WebDesktopApp
                     return string.Empty;
                 }
 
-                string strHTML = "data:image/jpeg;base64," + strBase64;
-                return strHTML;
+                return "data:image/jpeg;base64," + strBase64;
             }
 
             /// <summary>

@@ -30,8 +30,7 @@ namespace WebDesktopApp.Classes
 
                 WebDesktopApp.WS_Topology.WS_Topology2 xls = new WS_Topology.WS_Topology2();
 
-                Boolean success = xls.ExportExcelInsertRequest(reportCode.ToString(), dtParameters, user._iUserID, outputColumns, outputColumnsTranslated, noDataImage);
-                return success;
+                return xls.ExportExcelInsertRequest(reportCode.ToString(), dtParameters, user._iUserID, outputColumns, outputColumnsTranslated, noDataImage);
             }
             catch (Exception)
             {

@@ -257,8 +257,7 @@ namespace Omnia.WebApi.Controllers
             {
                 WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient client = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
                 Guid p = new Guid(guid);
-                bool val = client.RequestControllerStatus(p);
-                return val;
+                return client.RequestControllerStatus(p);
             }
             catch { }
             return false;
