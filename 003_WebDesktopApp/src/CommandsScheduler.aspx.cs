@@ -165,7 +165,7 @@ public partial class CommandsScheduler : OMNIAPage
                         RSUType = row["RoadsideUnitType"].ToString();
                     String RSUDescription = RSUId.Trim() + " ("
                                                 + RSUType.Trim() + ") ";
-                    obj[2] = (int)row["ObjectTypes"] == 3 ? intersection : RSUDescription;
+                    obj[2] = (int)row["ObjectTypes"] == (int)StaticWebObjectType.INTERSECTION ? intersection : RSUDescription;
                     string statusDesc = "";
                     if (row["ProgressID"] != DBNull.Value) statusDesc = statusDesc + row["ProgressID"].ToString() + " - ";
                     if (row["Description"] != DBNull.Value)

@@ -1482,7 +1482,7 @@ public partial class MapViewPopupContent : OMNIAPage
 					foreach (Hashtable item in arrayList2)
 					{
 						int num2 = int.Parse(item["ObjectTypeID"].ToString());
-						if ((num2 == 3 && item["ObjectID"].ToString() == value2) || (num2 == 2 && item["ObjectID"].ToString() == value3))
+						if ((num2 == (int)StaticWebObjectType.INTERSECTION && item["ObjectID"].ToString() == value2) || (num2 == (int)StaticWebObjectType.ROADSIDEUNIT && item["ObjectID"].ToString() == value3))
 						{
 							Hashtable hashtable8 = (Hashtable)externalApplications3[item["ApplicationKey"]];
 							Hashtable hashtable9 = (Hashtable)item.Clone();
@@ -1540,7 +1540,7 @@ public partial class MapViewPopupContent : OMNIAPage
 					Hashtable externalApplications5 = GetExternalApplications(Session);
 					foreach (Hashtable item4 in arrayList6)
 					{
-						if (int.Parse(item4["ObjectTypeID"].ToString()) == 15 && item4["ObjectID"].ToString() == iD3)
+						if (int.Parse(item4["ObjectTypeID"].ToString()) == (int)StaticWebObjectType.VMS && item4["ObjectID"].ToString() == iD3)
 						{
 							Hashtable hashtable12 = (Hashtable)externalApplications5[item4["ApplicationKey"]];
 							Hashtable hashtable13 = (Hashtable)item4.Clone();
@@ -1584,7 +1584,7 @@ public partial class MapViewPopupContent : OMNIAPage
 					Hashtable externalApplications4 = GetExternalApplications(Session);
 					foreach (Hashtable item2 in arrayList4)
 					{
-						if (int.Parse(item2["ObjectTypeID"].ToString()) == 17 && item2["ObjectID"].ToString() == iD2)
+						if (int.Parse(item2["ObjectTypeID"].ToString()) == (int)StaticWebObjectType.PARKINGHOUSE && item2["ObjectID"].ToString() == iD2)
 						{
 							Hashtable hashtable8 = (Hashtable)externalApplications4[item2["ApplicationKey"]];
 							Hashtable hashtable9 = (Hashtable)item2.Clone();
@@ -1688,7 +1688,7 @@ public partial class MapViewPopupContent : OMNIAPage
 					Hashtable externalApplications6 = GetExternalApplications(Session);
 					foreach (Hashtable item5 in arrayList8)
 					{
-						if (int.Parse(item5["ObjectTypeID"].ToString()) == 24 && item5["ObjectID"].ToString() == Request["objectid"])
+						if (int.Parse(item5["ObjectTypeID"].ToString()) == (int)StaticWebObjectType.LPRUNIT && item5["ObjectID"].ToString() == Request["objectid"])
 						{
 							Hashtable hashtable15 = (Hashtable)externalApplications6[item5["ApplicationKey"]];
 							if (hashtable15 != null && hashtable15.Count > 0)

@@ -418,7 +418,7 @@ namespace WebDesktopApp
                             jNode.Add("id", "controllers_folder_controller_" + controllerId.ToString());
                             jNode.Add("areaid", (int)r["AreaID"]);
                             jNode.Add("iconCls", "icon-intersection");
-                            jNode.Add("objecttypeid", (int)3);
+                            jNode.Add("objecttypeid", (int)StaticWebObjectType.INTERSECTION);
                             jNode.Add("objectid", controllerId);
                             jNode.Add("objecturl", r["ControllerUrl"] != DBNull.Value ? r["ControllerUrl"].ToString() : "");
                             jNode.Add("searchable", true);
@@ -513,7 +513,7 @@ namespace WebDesktopApp
                             jNode.Add("id", "controllers_folder_controller_" + nId.ToString());
                             jNode.Add("areaid", (int)r["AreaID"]);
                             jNode.Add("iconCls", "icon-intersection");
-                            jNode.Add("objecttypeid", (int)3);
+                            jNode.Add("objecttypeid", (int)StaticWebObjectType.INTERSECTION);
                             jNode.Add("objectid", nId);
                             jNode.Add("objecturl", r["ControllerUrl"] != DBNull.Value ? r["ControllerUrl"].ToString() : "");
                             jNode.Add("searchable", true);
@@ -616,7 +616,7 @@ namespace WebDesktopApp
                             jNode.Add("id", "controllers_folder_controller_" + nId.ToString());
                             jNode.Add("areaid", (int)r["AreaID"]);
                             jNode.Add("iconCls", "icon-intersection");
-                            jNode.Add("objecttypeid", (int)3);
+                            jNode.Add("objecttypeid", (int)StaticWebObjectType.INTERSECTION);
                             jNode.Add("objectid", nId);
                             jNode.Add("objecturl", r["ControllerUrl"] != DBNull.Value ? r["ControllerUrl"].ToString() : "");
                             jNode.Add("searchable", true);
@@ -647,7 +647,7 @@ namespace WebDesktopApp
                                     jNodeChildren.Add("areaid", areaId);
                                     jNodeChildren.Add("iconCls", "icon-signalgroup");
                                     jNodeChildren.Add("leaf", true);
-                                    jNodeChildren.Add("objecttypeid", (int)8);
+                                    jNodeChildren.Add("objecttypeid", (int)StaticWebObjectType.SIGNAL_GROUP);
                                     jNodeChildren.Add("objectid", (int)sg["SignalGroupID"]);
                                     jNodeChildren.Add("progressid", (int)sg["ProgressID"]);
 
@@ -753,7 +753,7 @@ namespace WebDesktopApp
                             jNode.Add("id", "controllers_folder_controller_" + controllerId.ToString());
                             jNode.Add("areaid", (int)r["AreaID"]);
                             jNode.Add("iconCls", "icon-intersection");
-                            jNode.Add("objecttypeid", (int)3);
+                            jNode.Add("objecttypeid", (int)StaticWebObjectType.INTERSECTION);
                             jNode.Add("objectid", controllerId);
                             jNode.Add("objecturl", r["ControllerUrl"] != DBNull.Value ? r["ControllerUrl"].ToString() : "");
                             jNode.Add("searchable", true);
@@ -784,7 +784,7 @@ namespace WebDesktopApp
                                     jNodeChildren.Add("areaid", areaId);
                                     jNodeChildren.Add("iconCls", "icon-signalgroup");
                                     jNodeChildren.Add("leaf", true);
-                                    jNodeChildren.Add("objecttypeid", (int)8);
+                                    jNodeChildren.Add("objecttypeid", (int)StaticWebObjectType.SIGNAL_GROUP);
                                     jNodeChildren.Add("objectid", (int)sg["SignalGroupID"]);
                                     jNodeChildren.Add("progressid", (int)sg["ProgressID"]);
 
