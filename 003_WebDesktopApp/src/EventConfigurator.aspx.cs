@@ -33,7 +33,7 @@ public class EventConfigurator : OMNIAPage
     /// <summary>
     /// Overwritten from MAP_SERVER_TYPE in PreRender before any map branch reads it.
     /// </summary>
-    private int mapServerType = 1;
+    private int mapServerType = (int)Global.MapServer.MAPGUIDE;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -209,7 +209,7 @@ public class EventConfigurator : OMNIAPage
         master.RegisterClientScriptResourceInHeader("UI/resources/openlayers/closure-library/closure/goog/base.js");
         // Only types 1, 3 and 20 register provider-specific variables. Any other value registers
         // none of them.
-        if (this.mapServerType == 1)
+        if (this.mapServerType == (int)Global.MapServer.MAPGUIDE)
         {
             var javaScriptSerializer = new JavaScriptSerializer();
             if (omniaSettings["MAP_COORDINATES_SYSTEM"] != null)
@@ -256,12 +256,12 @@ public class EventConfigurator : OMNIAPage
             else
                 master.RegisterClientScriptResourceInHeader("var mapGuideTileUrl = '';", false);
         }
-        if (this.mapServerType == 3)
+        if (this.mapServerType == (int)Global.MapServer.GMAP)
         {
             master.RegisterClientScriptResourceInHeader("var sGoogleAPIKey = '" + (ConfigurationManager.AppSettings["GoogleAPIKey"] != null ? ConfigurationManager.AppSettings["GoogleAPIKey"] : "YOUR_GOOGLE_API_KEY") + "';", false);
             master.RegisterClientScriptResourceInHeader("https://maps.googleapis.com/maps/api/js?v=3&key=" + (ConfigurationManager.AppSettings["GoogleAPIKey"] != null ? ConfigurationManager.AppSettings["GoogleAPIKey"] : "YOUR_GOOGLE_API_KEY"));
         }
-        if (this.mapServerType == 20)
+        if (this.mapServerType == (int)Global.MapServer.BING)
             master.RegisterClientScriptResourceInHeader("var sBingAPIKey = '" + (ConfigurationManager.AppSettings["BingAPIKey"] != null ? ConfigurationManager.AppSettings["BingAPIKey"] : "YOUR_BING_API_KEY") + "';", false);
         // A missing caller is passed as an empty string.
         string str2_1 = Request["caller"] == null ? "" : Request["caller"].ToString();

@@ -112,13 +112,13 @@ public partial class TrafficScenarios : OMNIAPage
 
             // Only type 3 loads the Google Maps script. Type 20 only exposes the Bing key as a
             // variable.
-            if (mapServerType == 3)
+            if (mapServerType == (int)Global.MapServer.GMAP)
             {
                 mpage.RegisterClientScriptResourceInHeader("var sGoogleAPIKey = '" + (System.Configuration.ConfigurationManager.AppSettings["GoogleAPIKey"] != null ? System.Configuration.ConfigurationManager.AppSettings["GoogleAPIKey"] : "YOUR_GOOGLE_API_KEY") + "';", false);
 
                 mpage.RegisterClientScriptResourceInHeader("https://maps.googleapis.com/maps/api/js?v=3&key=" + (System.Configuration.ConfigurationManager.AppSettings["GoogleAPIKey"] != null ? System.Configuration.ConfigurationManager.AppSettings["GoogleAPIKey"] : "YOUR_GOOGLE_API_KEY"));
             }
-            if (mapServerType == 20)
+            if (mapServerType == (int)Global.MapServer.BING)
             {
                 mpage.RegisterClientScriptResourceInHeader("var sBingAPIKey = '" + (System.Configuration.ConfigurationManager.AppSettings["BingAPIKey"] != null ? System.Configuration.ConfigurationManager.AppSettings["BingAPIKey"] : "YOUR_BING_API_KEY") + "';", false);
             }
