@@ -36,7 +36,7 @@ public partial class ActiveUsers : OMNIAPage
             master.RegisterClientScriptResourceInHeader(" var OmniaVersion = " + version.ToString() + ";", false);
             master.RegisterClientScriptResourceInHeader("JavaScriptHandler.ashx?fileId=i18nOmniaGrid.js");
             master.RegisterClientScriptResourceInHeader("JavaScriptHandler.ashx?fileId=OmniaGrid.js");
-            if ((CurrentUser._intFileExport == 2) &&
+            if ((CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL) &&
          (!string.IsNullOrEmpty(CurrentUser._strEMail)))
             {
                 master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);

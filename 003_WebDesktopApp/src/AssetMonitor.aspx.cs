@@ -43,7 +43,7 @@ public partial class AssetMonitor : OMNIAPage
             master.RegisterClientScriptResourceInHeader("JavaScriptHandler.ashx?fileId=OmniaGrid.js");
 
             // Either branch defines downloadManagerUseEmail, so client scripts can always read it.
-            if (CurrentUser._intFileExport == 2 && !String.IsNullOrEmpty(CurrentUser._strEMail))
+            if (CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !String.IsNullOrEmpty(CurrentUser._strEMail))
             {
                 master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
             }

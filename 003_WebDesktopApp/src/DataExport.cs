@@ -1170,7 +1170,7 @@ public class DataExport
 
             // An export setting of 2 with a non-empty address mails the file. Otherwise the
             // browser is redirected to it.
-            if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "")
+            if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "")
             {
                 WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient webService = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
                 Byte[] bytes = File.ReadAllBytes(outputFile.FullName);
@@ -1387,7 +1387,7 @@ public class DataExport
 
             User user = ((User)HttpContext.Current.Session["currentUser"]);
 
-            if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "")
+            if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "")
             {
                 WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient webService = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
                 Byte[] bytes = File.ReadAllBytes(outputFile.FullName);

@@ -86,7 +86,7 @@ public partial class EmergencyReports : OMNIAPage
             mast.RegisterClientScriptResourceInHeader(cmdSetCurrentSQueryDates, false);
 
             
-            if (this.CurrentUser._intFileExport == 2 && !String.IsNullOrEmpty(this.CurrentUser._strEMail))
+            if (this.CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !String.IsNullOrEmpty(this.CurrentUser._strEMail))
             {
                 mast.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
             }

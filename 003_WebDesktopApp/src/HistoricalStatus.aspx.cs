@@ -94,7 +94,7 @@ public partial class HistoricalStatus : OMNIAPage
         if (!this.IsPostBack)
         {
             OMNIA master = (OMNIA)this.Master;
-            if ((CurrentUser._intFileExport == 2) &&
+            if ((CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL) &&
          (!string.IsNullOrEmpty(CurrentUser._strEMail)))
             {
                 master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);

@@ -109,7 +109,7 @@ public partial class LiveStatus : OMNIAPage
         if (!IsPostBack)
         {
             OMNIA master = (OMNIA)this.Master;
-            if ((CurrentUser._intFileExport == 2) &&
+            if ((CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL) &&
          (!string.IsNullOrEmpty(CurrentUser._strEMail)))
             {
                 master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);

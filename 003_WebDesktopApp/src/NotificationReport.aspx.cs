@@ -34,7 +34,7 @@ public class NotificationReport : OMNIAPage
 
             // E-mail delivery is chosen only when _intFileExport is 2 and the user has an e-mail
             // address; otherwise false.
-            if(CurrentUser._intFileExport == 2 && !String.IsNullOrEmpty(CurrentUser._strEMail))
+            if(CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !String.IsNullOrEmpty(CurrentUser._strEMail))
             {
                 master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
             }

@@ -66,7 +66,7 @@ public class PriorityReport : OMNIAPage
 		{
 			OMNIA o = (OMNIA)Master;
 			// For variable "downloadManagerUseEmail" a new declaration is needed to perform more checks.
-			if (CurrentUser._intFileExport == 2 && !string.IsNullOrEmpty(CurrentUser._strEMail))
+			if (CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !string.IsNullOrEmpty(CurrentUser._strEMail))
 			{
 				o.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
 			}

@@ -38,7 +38,7 @@ public partial class ResponsePlanGrid : OMNIAPage
 
            // The e-mail download mode needs both export mode 2 and a known e-mail address. The
            // else branch makes sure the variable is always defined.
-           if (CurrentUser._intFileExport == 2 && !String.IsNullOrEmpty(CurrentUser._strEMail))
+           if (CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !String.IsNullOrEmpty(CurrentUser._strEMail))
            {
                master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
            }

@@ -1100,7 +1100,7 @@ public partial class Controls_SVGGroupStatusDiagram : System.Web.UI.UserControl
 
 		// Export mode 2 with a non-empty address e-mails the file and records "1" or "0" in
 		// Session["SendMailOK"]. Otherwise the file is streamed back as an attachment.
-		if (currUser._intFileExport == 2 && (currUser._strEMail != null && currUser._strEMail != ""))
+		if (currUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && (currUser._strEMail != null && currUser._strEMail != ""))
 		{
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient client = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
 			byte[] fileBytes = File.ReadAllBytes(fileConPath);

@@ -73,7 +73,7 @@ public class SystemOverview : OMNIAPage
 
             OMNIA master = (OMNIA)base.Master;
 
-            if (CurrentUser._intFileExport == 2 && !string.IsNullOrEmpty(CurrentUser._strEMail))
+            if (CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !string.IsNullOrEmpty(CurrentUser._strEMail))
             {
                 master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
             }

@@ -30,7 +30,7 @@ public partial class TestGrid : OMNIAPage
            master.RegisterClientScriptResourceInHeader("JavaScriptHandler.ashx?fileId=OmniaGrid.js");
 
 
-           if (CurrentUser._intFileExport == 2 && !String.IsNullOrEmpty(CurrentUser._strEMail))
+           if (CurrentUser._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && !String.IsNullOrEmpty(CurrentUser._strEMail))
            {
                master.RegisterClientScriptResourceInHeader(" var downloadManagerUseEmail = true; ", false);
            }

@@ -552,7 +552,7 @@ public class TrafficDataReport : OMNIAPage
 
                 // An export mode of 2 with an e-mail address sends the file by mail instead of
                 // returning a link.
-                if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "")
+                if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "")
                 {
                     WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient server = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
                     byte[] binaryOutput = File.ReadAllBytes(output.FullName);
@@ -566,7 +566,7 @@ public class TrafficDataReport : OMNIAPage
         }
         catch (Exception e)
         {
-            if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "") return "0";
+            if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "") return "0";
             else Logger.Debug("Excel Export Failed - " + e.ToString());
             return "";
         }
@@ -653,7 +653,7 @@ public class TrafficDataReport : OMNIAPage
 
                 excel.SaveAs(output);
 
-                if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "")
+                if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "")
                 {
                     WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient server = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
                     byte[] binaryOutput = File.ReadAllBytes(output.FullName);
@@ -667,7 +667,7 @@ public class TrafficDataReport : OMNIAPage
         }
         catch (Exception e)
         {
-            if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "") return "0";
+            if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "") return "0";
             else Logger.Debug("Excel Export Failed - " + e.ToString());
             return "";
         }
@@ -1419,7 +1419,7 @@ public class TrafficDataReport : OMNIAPage
                 excel.SaveAs(output);
                 SaveLog(user._iUserID);
 
-                if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "")
+                if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "")
                 {
                     WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient server = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
                     byte[] binaryOutput = File.ReadAllBytes(output.FullName);
@@ -1432,7 +1432,7 @@ public class TrafficDataReport : OMNIAPage
         }
         catch (Exception e)
         {
-            if (user._intFileExport == 2 && user._strEMail != null && user._strEMail != "") return "0";
+            if (user._intFileExport == (int)USERREQUESTFILEEXPORT.MAIL && user._strEMail != null && user._strEMail != "") return "0";
             else Logger.Debug("Excel Export Failed - " + e.ToString());
             return "";
         }
