@@ -154,6 +154,19 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void GridStructureRunsItsQueryOnlyForALoggedInUser()
+        {
+            string url = D + "OmniaGridHandler.ashx?action=structure&db=omniadb&start=0&limit=25&sql=" + Uri.EscapeDataString("SELECT CorridorID, CorridorName FROM Corridors");
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                Assert.Equal(401, WebHostFixture.Get(url).Status);
+                Assert.Empty(sql.Requests);
+                Assert.Equal(200, WebHostFixture.Get(url, WebHostFixture.Login()).Status);
+                Assert.Equal("SELECT CorridorID, CorridorName FROM Corridors", sql.Requests.Single().Text);
+            }
+        }
+
+        [Fact]
         public void TrafficDataSelectionIsKeptPerUser()
         {
             string Call(CookieContainer user, string measure) => Post(D + "Trafficdata.aspx/GetIFrameParameters",

@@ -45,6 +45,10 @@ namespace WebDesktopApp
                     //Create structure
                     if (this._context.Request["action"].Equals("structure"))
                     {
+                        // The grid's query runs only for a logged-in user, as the other handlers' base class checks.
+                        if (context.Session["currentUser"] == null)
+                            Util.ReturnUnauthorized(context);
+
                         if (this._context.Request["sql"] != null && this._context.Request["db"] != null)
                         {
                             string strSQL = this._context.Request["sql"];
