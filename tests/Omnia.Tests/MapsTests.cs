@@ -144,6 +144,27 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void ATileTheTileServerDidNotGiveIsNotKeptInTheCache()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            string cached = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp", "tiles", "8");
+            try
+            {
+                // nothing answers at the tile server's address: the tile is asked again next time
+                Get("Map/tms.ashx?tms=" + Uri.EscapeDataString("http://127.0.0.1:" + port + "/osm/") + "&image=8/3/5.png");
+                Assert.False(File.Exists(Path.Combine(cached, "3", "5.png")));
+            }
+            finally
+            {
+                if (Directory.Exists(cached)) Directory.Delete(cached, true);
+            }
+        }
+
+        [Fact]
         public void ClusterIconBlinksAsAnAnimatedGif()
         {
             byte[] gif;

@@ -53,9 +53,10 @@ namespace WebDesktopApp
                     {
                         try
                         {
+                            // encoded before the cache file is made: a tile not downloaded (null) leaves no empty file
+                            img.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                             using (var file = new FileStream(tilePath, FileMode.Create, FileAccess.ReadWrite))
                             {
-                                img.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                                 imagebytes = ms.ToArray();
                                 file.Write(imagebytes, 0, imagebytes.Length);
                                 file.Close();
