@@ -93,6 +93,26 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void TheScheduledWithinEventFilterSetsOnlyThePlanningInterval()
+        {
+            var cookies = MapSession();
+            using (var sql = new TdsRecorder(1433))
+            {
+                Func<string, string> set = name =>
+                {
+                    Assert.Equal("[]", Get("LayerSwitcherHandler.ashx?typeFilterEvent=eventsScheduledWithin&days=7&systemParameterName=" + name, cookies).Body);
+                    string sent = "";
+                    TdsRecorder.Request q;
+                    while (sql.Requests.TryTake(out q, 1000))
+                        if ((q.Text ?? "").Contains("UPDATE SystemParameters")) sent += q.Parameter("@ParameterName") + "=" + q.Parameter("@ParameterValue") + ";";
+                    return sent;
+                };
+                Assert.Equal("nvarchar MapEventPlanningInterval=nvarchar 604800;nvarchar TypeFilterEvents=nvarchar eventsScheduledWithin;", set("MapEventPlanningInterval"));
+                Assert.Equal("", set("TypeFilterEvents"));
+            }
+        }
+
+        [Fact]
         public void TmsTilesAreFetchedFromTheTileServerOnceThenServedFromTheCache()
         {
             int port;

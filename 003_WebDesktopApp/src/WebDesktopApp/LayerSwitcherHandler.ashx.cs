@@ -662,7 +662,8 @@ namespace WebDesktopApp
                         myWS_Configuration.UpdateSystemParameterValue("TypeFilterEvents", "onGoingEvents");
                         break;
                     case "eventsScheduledWithin":
-                        if (context.Request["days"] != null)
+                        // the window's length goes only to the parameter that GetDaysPlannedInterval reads back
+                        if (context.Request["days"] != null && context.Request["systemParameterName"] == "MapEventPlanningInterval")
                         {
                             //calculo del rango
                             int daysEvent = -1;
