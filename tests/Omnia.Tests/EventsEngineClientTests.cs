@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Braroro.Elvovia.EventsEngineClient;
+using EventsEngineClient.Dto;
 using Xunit;
 
 namespace Omnia.Tests
@@ -63,6 +64,31 @@ namespace Omnia.Tests
                 Assert.Equal(2, tokens);
                 Assert.Equal(120.5, info.Infos.Single().panelToEventDistance);
                 Assert.Equal(new[] { "/api/events/panels?eventCode=EV1&token=tk1", "/api/events/panels?eventCode=EV2&token=tk1", "/api/events/panels?eventCode=EV3&token=tk2" }, seen);
+            }
+        }
+
+        [Fact]
+        public void TheCertificateBypassLeavesTheOtherConnectionsOfTheProcessChecked()
+        {
+            int port = TestPorts.Free();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                listener.Start();
+                // asked while a client with the bypass waits for its answer: the check of the process's other connections stays as it was
+                var bypassedDuringRequest = Task.Run(() =>
+                {
+                    var ctx = listener.GetContext();
+                    bool bypassed = ServicePointManager.ServerCertificateValidationCallback != null;
+                    var bytes = Encoding.UTF8.GetBytes("{\"Infos\":[]}");
+                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    ctx.Response.Close();
+                    return bypassed;
+                });
+
+                var client = HttpClientFactory.Get(string.Empty, true);
+                Assert.Empty(client.GetWithJsonResponse<EventPanelInfosDto>($"http://127.0.0.1:{port}/api/events/panels", true, null).Infos);
+                Assert.False(bypassedDuringRequest.Result);
             }
         }
     }

@@ -11,8 +11,6 @@ namespace Braroro.Elvovia.EventsEngineClient
     public static class NewtonsoftHttpClientExtensions
     {
         private static readonly object _lockObj = new object();
-        private static readonly RemoteCertificateValidationCallback _cbBypassCertificateValidation
-            = (Sender, Certificate, Chain, SslPolicyError) => true;
 
         public static T PostWithJsonResponse<T>(this HttpClient httpClient, string baseUri, bool bypassCertificateValidation, Dictionary<string, string> parameters, HttpContent httpContent, JsonSerializerSettings settings = default(JsonSerializerSettings), System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
@@ -23,9 +21,7 @@ namespace Braroro.Elvovia.EventsEngineClient
                 if (parameters != null && parameters.Any())
                     uri = baseUri + "?" + string.Join("&", parameters.Select(kvp => System.Uri.EscapeDataString(kvp.Key) + "=" + System.Uri.EscapeDataString(kvp.Value ?? string.Empty)));
 
-                // Bypass Self-Certificate SslException - allow HTTPS client connect to the desired URL, using self-signed certificate
-                if (bypassCertificateValidation)
-                    ServicePointManager.ServerCertificateValidationCallback += _cbBypassCertificateValidation;
+                // Bypass Self-Certificate SslException: set on the client's own handler by HttpClientFactory.Get, for its requests only
 
                 var actualSecurityProtocol = ServicePointManager.SecurityProtocol;
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -37,7 +33,6 @@ namespace Braroro.Elvovia.EventsEngineClient
                 }
                 finally
                 {
-                    ServicePointManager.ServerCertificateValidationCallback -= _cbBypassCertificateValidation;
                     ServicePointManager.SecurityProtocol = actualSecurityProtocol;
                 }
 
@@ -56,9 +51,7 @@ namespace Braroro.Elvovia.EventsEngineClient
                 if (parameters != null && parameters.Any())
                     uri = baseUri + "?" + string.Join("&", parameters.Select(kvp => System.Uri.EscapeDataString(kvp.Key) + "=" + System.Uri.EscapeDataString(kvp.Value ?? string.Empty)));
 
-                // Bypass Self-Certificate SslException - allow HTTPS client connect to the desired URL, using self-signed certificate
-                if (bypassCertificateValidation)
-                    ServicePointManager.ServerCertificateValidationCallback += _cbBypassCertificateValidation;
+                // Bypass Self-Certificate SslException: set on the client's own handler by HttpClientFactory.Get, for its requests only
 
                 var actualSecurityProtocol = ServicePointManager.SecurityProtocol;
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -70,7 +63,6 @@ namespace Braroro.Elvovia.EventsEngineClient
                 }
                 finally
                 {
-                    ServicePointManager.ServerCertificateValidationCallback -= _cbBypassCertificateValidation;
                     ServicePointManager.SecurityProtocol = actualSecurityProtocol;
                 }
 
