@@ -176,6 +176,9 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
 
     #region "Arc measures methods"
 
+    /// <summary>The columns of the arc measures that their list filters and sorts on.</summary>
+    private static readonly string[] ArcMeasuresColumns = { "Distance", "id_arc", "road_name", "length", "NodeA", "NodeB", "startx", "starty", "endx", "endy", "flow", "t_time", "speed", "dens", "cong_level", "anom_level", "load_level", "x", "y", "the_geom", "id_arc_vendor", "funcRoundClass", "flow_profile", "t_time_profile", "speed_profile" };
+
     [WebMethod(Description = "Paged Arc measures List")]
     public DataTable GetMapArcMeasuresByBounds(int pageNum, int rowsPerPage, int startRowNumber, float x1, float y1, float x2, float y2, string[] sFilters, string[] sSorters, string mapDate, string context, string dayType, string predictedPeriod, string caller)
     {
@@ -452,8 +455,8 @@ FROM Areas a WHERE (Geom.STEquals(@geom) = 1 Or Geom.STIntersects(@geom) = 1)  A
 					    INNER JOIN 
 					    @tbMeas M ON (M.id_arc = A.id_arc)
             ) arcs
-            { (sFilters.Length > 0 ? " WHERE " + string.Join(" AND ", sFilters) : "") }
-			ORDER BY " + string.Join(", ", sSorters) + @"
+            { (sFilters.Length > 0 ? " WHERE " + GetParameterizedSql(db, "@filter", string.Join(" AND ", sFilters), ArcMeasuresColumns) : "") }
+			ORDER BY " + GetParameterizedSql(db, "@sorter", string.Join(", ", sSorters), ArcMeasuresColumns) + @"
 					
             DECLARE @TotalCount AS INT
 			SET @TotalCount = (SELECT COUNT(ID_ARC) FROM @tbMeasForOrder)

@@ -6,6 +6,9 @@ using System.Linq;
 using System.Web;
     public partial class WS_Gartatro : System.Web.Services.WebService
     {
+        /// <summary>The columns of the arcs that the arc lists filter and sort on.</summary>
+        private static readonly string[] ArcsColumns = { "ID_ARC", "Description", "length", "NodeA", "NodeB", "startx", "starty", "endx", "endy", "x", "y", "the_geom", "the_node_geom", "the_zone_geom", "ArcType", "id_arc_vendor", "Distance", "funcRoundClass" };
+
         /// <summary>
         /// Arc List
         /// </summary>
@@ -178,8 +181,8 @@ using System.Web;
                 " : "")
                 + @"
 			) arcs
-            " + (sFilters.Length > 0? " WHERE " + string.Join(" AND ", sFilters) : "") + @"
-			ORDER BY " + string.Join(", ", sSorters) + @"
+            " + (sFilters.Length > 0? " WHERE " + GetParameterizedSql(db, "@filter", string.Join(" AND ", sFilters), ArcsColumns) : "") + @"
+			ORDER BY " + GetParameterizedSql(db, "@sorter", string.Join(", ", sSorters), ArcsColumns) + @"
 
             " : "")
             + @"
@@ -372,8 +375,8 @@ using System.Web;
                 " : "") 
                 + @"
 			) arcs
-            " + (sFilters.Length > 0? " WHERE " + string.Join(" AND ", sFilters) : "") + @"
-			ORDER BY " + string.Join(", ", sSorters) + @"
+            " + (sFilters.Length > 0? " WHERE " + GetParameterizedSql(db, "@filter", string.Join(" AND ", sFilters), ArcsColumns) : "") + @"
+			ORDER BY " + GetParameterizedSql(db, "@sorter", string.Join(", ", sSorters), ArcsColumns) + @"
 
             " : "")
             + @"

@@ -8,6 +8,9 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using System.Web.Services;
 using AccessLibrary;
@@ -715,5 +718,46 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
 		";
 
         return oDBM.ExecuteQuery(sSql);
+    }
+
+    /// <summary>
+    /// The where or order by text that 003 writes from a grid's filters and sorters (conditions and
+    /// sort keys on the given columns), each quoted or numeric value moved into a parameter of db
+    /// named prefix and its number (0, 1...). Any other word or sign is refused, as CheckSqlFragment
+    /// refuses.
+    /// </summary>
+    private static string GetParameterizedSql(DbManager db, string prefix, string fragment, params string[] columns)
+    {
+        StringBuilder sql = new StringBuilder();
+        int end = 0, values = 0;
+        fragment = fragment ?? "";
+        foreach (Match token in Regex.Matches(fragment, @"\G\s*(?:'((?:[^']|'')*)'|(-?\d+(?:\.\d+)?(?:E[-+]?\d+)?)|([A-Za-z_][\w\.]*)|(<=|>=|<>|[=<>(),]))", RegexOptions.IgnoreCase))
+        {
+            end = token.Index + token.Length;
+            string word = token.Groups[3].Value;
+            if (token.Groups[1].Success || token.Groups[2].Success)
+            {
+                string name = prefix + values++;
+                if (token.Groups[1].Success)
+                    db.AddParameter(name, token.Groups[1].Value.Replace("''", "'"), SqlDbType.NVarChar);
+                else
+                    db.AddParameter(name, double.Parse(token.Groups[2].Value, CultureInfo.InvariantCulture), SqlDbType.Float);
+                sql.Append(" " + name);
+            }
+            else if (word.Length == 0 || Regex.IsMatch(word, "^(and|like|in|asc|desc)$", RegexOptions.IgnoreCase) || columns.Contains(word, StringComparer.OrdinalIgnoreCase))
+            {
+                sql.Append(" " + token.Value.Trim());
+            }
+            else
+            {
+                end = -1;
+                break;
+            }
+        }
+        if (end != fragment.TrimEnd().Length)
+        {
+            throw new ArgumentException("Invalid SQL fragment", "fragment");
+        }
+        return sql.ToString();
     }
 }
