@@ -502,9 +502,9 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
 		string sSql = @"
 			SELECT 
 	            " + vmsFields+ @" 
-            FROM " + refTable + @" S
+            FROM " + QuoteColumnName(refTable) + @" S
 	            where (1 = 1)
-	            " + sFilters + @"
+	            " + GetParameterizedSql(oDBM, "@filter", sFilters, "S.GUI_filter") + @"
 	            AND S.isDeleted <> 1 
 	            AND S.disabled <> 1";
 
@@ -595,9 +595,9 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
         string sSql = @"
 			SELECT 
 	            " + vmsFields + @" 
-            FROM " + refTable + @" S
+            FROM " + QuoteColumnName(refTable) + @" S
 	        WHERE (1 = 1)
-	            " + sFilters + @"
+	            " + GetParameterizedSql(oDBM, "@filter", sFilters, "S.GUI_filter") + @"
 	            AND S.isDeleted <> 1 
 	            AND S.disabled <> 1
 				AND S.GUID = '"+ tabReader.Rows[0]["GUID"] + @"'";
@@ -655,7 +655,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
         oDBM.CommandType = CommandType.Text;
 
         string sSql = @"
-            SELECT ISNULL(MAX("+idField+@"), 0) + 1 AS NextId FROM "+tableName+ @"
+            SELECT ISNULL(MAX("+QuoteColumnName(idField)+@"), 0) + 1 AS NextId FROM "+QuoteColumnName(tableName)+ @"
 		";
 
         return oDBM.ExecuteQuery(sSql);
@@ -670,10 +670,10 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
         string sSql ="";
         if(sAction == "lock" || sAction =="lock_all")
         {
-            sSql += "UPDATE "+tableName+" SET isLocked = @userID";
+            sSql += "UPDATE "+QuoteColumnName(tableName)+" SET isLocked = @userID";
         }
         if (sAction == "unlock" || sAction == "unlock_all"){
-            sSql += "UPDATE "+ tableName + " SET isLocked = 0 ";
+            sSql += "UPDATE "+ QuoteColumnName(tableName) + " SET isLocked = 0 ";
         }
 
         string whereClause = "";
