@@ -276,6 +276,9 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 
                         if (attacchments_file_name[i].Split('|')[0] == "0")
                         {
+                            // A new attachment is a file that Upload.aspx put in the temp folder by its name alone.
+                            if (attacchments_file_name[i].Split('|')[1].IndexOfAny(new char[] { '/', '\\' }) >= 0)
+                                throw new ArgumentException("Invalid attachment name", "attachments");
                             FileStream stfile = new FileStream(AttachmentsTempDir + "\\" + attacchments_file_name[i].Split('|')[1], FileMode.Open);
                             byte[] ImageContent = new byte[stfile.Length + 1];
                             int FileSize = (int)stfile.Length;
