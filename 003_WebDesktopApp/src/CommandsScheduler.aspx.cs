@@ -116,6 +116,7 @@ public partial class CommandsScheduler : OMNIAPage
     [WebMethod]
     public static bool DeleteScheduledCommand(int RequestID)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("COMMANDSCHEDULER_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return false;
         WebDesktopApp.WS_Status.WS_Status2 ws = new WebDesktopApp.WS_Status.WS_Status2();
         return ws.DeleteScheduledCommand(RequestID);
     }

@@ -133,6 +133,28 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void ScheduledCommandIsDeletedOnlyWithTheSchedulersRight()
+        {
+            string Delete(CookieContainer cookies)
+            {
+                using (var wc = new WebClient())
+                {
+                    wc.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                    wc.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(new Uri(WebHostFixture.Desktop));
+                    return wc.UploadString(WebHostFixture.Desktop + "CommandsScheduler.aspx/DeleteScheduledCommand", "{\"RequestID\":3}");
+                }
+            }
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                // a user without the page's right deletes nothing; one with it deletes the request
+                Assert.Equal("{\"d\":false}", Delete(WebHostFixture.Login("MAPVIEW_ACCESS")));
+                Assert.Equal("{\"d\":true}", Delete(WebHostFixture.Login("COMMANDSCHEDULER_ACCESS")));
+                var delete = sql.Requests.ToArray().Single(r => r.Procedure != null && r.Procedure.Contains("DeleteScheduledCommand"));
+                Assert.Equal("int 3", delete.Parameter("@RequestID"));
+            }
+        }
+
+        [Fact]
         public void TimeSpaceSelectorFiltersMatchJsonNumbersAndTextIgnoringCase()
         {
             var data = new TSDSelectorHandler.NData { Description = "Main Corridor", Creator = "Anna", ConfigurationType = 1 };
