@@ -107,6 +107,7 @@ public class MilestoneVideoPage : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StartPanTilt(string guid, int pan, int tilt)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             ServerWSContractsClient ServerProxy = new ServerWSContractsClient();
@@ -124,6 +125,7 @@ public class MilestoneVideoPage : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StopPanTilt(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -141,6 +143,7 @@ public class MilestoneVideoPage : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StopZoom(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -158,6 +161,7 @@ public class MilestoneVideoPage : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StartZoom(string guid, int speed,string typeOfZoom)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -180,6 +184,7 @@ public class MilestoneVideoPage : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void GoToPreset(string guid, int presetNumber)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -196,6 +201,7 @@ public class MilestoneVideoPage : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StartWipe(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -212,6 +218,7 @@ public class MilestoneVideoPage : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StopWipe(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {

@@ -123,11 +123,13 @@ namespace Omnia.Tests
         [Fact]
         public void CameraCommandsGoToTheCommunicationServer()
         {
-            var cookies = WebHostFixture.Login("VIDEO_STREAMING_ACCESS");
+            var cookies = WebHostFixture.Login("VIDEO_STREAMING_ACCESS", "VIDEOPAGE_ACCESS");
             var server = Listen("http://127.0.0.1:8090/OmniaCommunicationService/", 3, "", 500);
             const string guid = "6f1c2d3e-0000-4000-8000-000000000001";
             Assert.Equal(200, Post("VideoStreamingSelector.aspx/PlayBackLpr", "{\"id\":\"" + guid + "\",\"tileNumber\":\"2\",\"time\":\"01/02/2024 10:30\"}", cookies).Status);
             Assert.Equal(200, Post("VideoPage.aspx/GoToPreset", "{\"guid\":\"" + guid + "\",\"presetNumber\":3}", cookies).Status);
+            // a user without the video page's right moves no camera
+            Assert.Equal(200, Post("MilestoneVideoPage.aspx/StartWipe", "{\"guid\":\"" + guid + "\"}", WebHostFixture.Login("VIDEO_STREAMING_ACCESS")).Status);
             Assert.Equal(200, Post("MilestoneVideoPage.aspx/StartZoom", "{\"guid\":\"" + guid + "\",\"speed\":4,\"typeOfZoom\":\"far\"}", cookies).Status);
             Assert.True(server.Wait(60000));
             var calls = server.Result;
