@@ -59,6 +59,7 @@ public partial class VideoSearch : OMNIAPage
     [WebMethod()]
     public static object[][] SearchLprHits(string sFromDate, string sToDate, string sLprUnitId, string sPlate)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEO_STORAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         DateTime? dtFrom = null;
         if ((sFromDate != null) && (sFromDate.Length > 0))
         {
@@ -129,6 +130,7 @@ public partial class VideoSearch : OMNIAPage
     [WebMethod()]
     public static object[][] SearchIncidents(string sFromDate, string sToDate, string sUnitId, string sIncidentType)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEO_STORAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         DateTime? dtFrom = null;
         if ((sFromDate != null) && (sFromDate.Length > 0))
         {

@@ -156,6 +156,28 @@ namespace Omnia.Tests
             Assert.Equal("false", Post("api/videodecoder/index", "{\"omniaid\":2,\"nmon\":1,\"streams\":[null,{\"omniaCamId\":0,\"overlay\":\"----\"}]}", cookies).Body);
         }
 
+        [Fact]
+        public void VideoSearchAsksForHitsAndIncidentsOnlyWithTheStorageRight()
+        {
+            const string hits = "{\"sFromDate\":\"\",\"sToDate\":\"\",\"sLprUnitId\":\"4\",\"sPlate\":\"AB\"}";
+            const string incidents = "{\"sFromDate\":\"\",\"sToDate\":\"\",\"sUnitId\":\"\",\"sIncidentType\":\"-1\"}";
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                Func<string[]> searches = () => sql.Requests.ToArray().Select(r => r.Procedure ?? "").Where(p => p.Contains("VideoSearch")).ToArray();
+                var other = WebHostFixture.Login("VIDEOPAGE_ACCESS");
+                Assert.Equal((200, "{\"d\":[]}"), Post("VideoSearch.aspx/SearchLprHits", hits, other));
+                Assert.Equal((200, "{\"d\":[]}"), Post("VideoSearch.aspx/SearchIncidents", incidents, other));
+                Assert.Empty(searches());
+
+                var cookies = WebHostFixture.Login("VIDEO_STORAGE_ACCESS");
+                Assert.Equal((200, "{\"d\":[]}"), Post("VideoSearch.aspx/SearchLprHits", hits, cookies));
+                Assert.Equal((200, "{\"d\":[]}"), Post("VideoSearch.aspx/SearchIncidents", incidents, cookies));
+                Assert.Equal(2, searches().Length);
+                Assert.Contains("VideoSearchGetLprHits", searches()[0]);
+                Assert.Contains("VideoSearchGetVbidIncidents", searches()[1]);
+            }
+        }
+
         static object Call(object target, string method, params object[] args)
         {
             var m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
