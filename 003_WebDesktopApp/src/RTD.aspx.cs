@@ -198,7 +198,7 @@ public partial class RTD : OMNIAPage
     {
         WebDesktopApp.WS_Access.User currentUser = (WebDesktopApp.WS_Access.User)System.Web.HttpContext.Current.Session["currentUser"];
 
-        int iUserId = 1;
+        int iUserId = currentUser._iUserID;
 
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetControllersForUserAndArea(iUserId, 0);

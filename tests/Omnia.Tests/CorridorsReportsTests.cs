@@ -120,6 +120,19 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void RtdListsTheControllersOfTheSessionUser()
+        {
+            var user = new CookieContainer();
+            Assert.Equal(200, WebHostFixture.Get(D + "TestSession.ashx?functions=RTD_PLUGIN_SETUP&id=7", user).Status);
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                Assert.Equal((200, "{\"d\":[]}"), Post(D + "RTD.aspx/GetControllers", "{}", user, "application/json; charset=utf-8"));
+                var query = sql.Requests.ToArray().Single(r => r.Text != null && r.Text.Contains("GetIntersectionsForUserFilteredByArea"));
+                Assert.Equal("int 7", query.Parameter("@UserID"));
+            }
+        }
+
+        [Fact]
         public void GridExportWritesTheRowsItIsGivenIntoAWorkbook()
         {
             string web = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp");
