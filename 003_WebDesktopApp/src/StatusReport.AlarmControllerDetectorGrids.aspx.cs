@@ -38,7 +38,7 @@ public partial class StatusReport : OMNIAPage {
             area = areaPeriodSplitter[0];
         if (area == "") return rp;
         if (areaPeriodSplitter.Length > 1)
-            pArea = areaPeriodSplitter[1];
+            pArea = SafeWhere(areaPeriodSplitter[1]);
 
         WebDesktopApp.WS_Status.WS_Status2 ws = new WebDesktopApp.WS_Status.WS_Status2();
 
@@ -62,10 +62,13 @@ public partial class StatusReport : OMNIAPage {
         string sorter = null;
         if (SortField != "") {
             SortField = SortField.Replace("Severity", "SeverityID");
-            if (SortField != "AlarmTime") {
-                sorter = SortField + " " + Direction.ToUpper() + ", AlarmTime DESC";
+            string sortClause = SafeSort(SortField, Direction);
+            if (sortClause == null) {
+                sorter = "AlarmTime DESC";
+            } else if (SortField != "AlarmTime") {
+                sorter = sortClause + ", AlarmTime DESC";
             } else {
-                sorter = SortField + " " + Direction.ToUpper();
+                sorter = sortClause;
             }
         } else {
             sorter = "AlarmTime DESC";
@@ -164,7 +167,7 @@ public partial class StatusReport : OMNIAPage {
 
         string sFilter = string.Empty;
 
-        sArea = sArea.Replace("ObjectID", "DeviceID");
+        sArea = (SafeWhere(sArea) ?? "").Replace("ObjectID", "DeviceID");
         sArea = sArea.Split(new string[] { " AND Object" }, StringSplitOptions.None)[0];
 
     
@@ -330,6 +333,7 @@ public partial class StatusReport : OMNIAPage {
         WebDesktopApp.WS_Status.WS_Status2 ws = new WebDesktopApp.WS_Status.WS_Status2();
         DataTable dtParameters = ws.GetMoreControllerFields();
         string sFilter = null;
+        sArea = SafeWhere(sArea);
         if (filters != null) {
             sFilter = buildTextFiltert(filters);
             if (sArea != null) sFilter = sFilter + " AND " + sArea;
@@ -362,10 +366,13 @@ public partial class StatusReport : OMNIAPage {
                     bLocalizeEnumField = true;
                     break;
                 default:
-                    if (SortField != "StatusTime") {
-                        sorter = SortField + " " + Direction.ToUpper() + ", StatusTime DESC";
+                    string sortClause = SafeSort(SortField, Direction);
+                    if (sortClause == null) {
+                        sorter = "StatusTime DESC";
+                    } else if (SortField != "StatusTime") {
+                        sorter = sortClause + ", StatusTime DESC";
                     } else {
-                        sorter = SortField + " " + Direction.ToUpper();
+                        sorter = sortClause;
                     }
                     break;
             }
@@ -560,6 +567,7 @@ public partial class StatusReport : OMNIAPage {
         WebDesktopApp.WS_Status.WS_Status2 ws = new WebDesktopApp.WS_Status.WS_Status2();
 
         string sFilter = null;
+        sArea = SafeWhere(sArea);
         if (filters != null) {
             sFilter = buildTextFiltert(filters);
             if (sArea != null) sFilter = sFilter + " AND " + sArea;
@@ -588,10 +596,13 @@ public partial class StatusReport : OMNIAPage {
                     bLocalizeEnumField = true;
                     break;
                 default:
-                    if (SortField != "StatusTime") {
-                        sorter = SortField + " " + Direction.ToUpper() + ", StatusTime DESC";
+                    string sortClause = SafeSort(SortField, Direction);
+                    if (sortClause == null) {
+                        sorter = "StatusTime DESC";
+                    } else if (SortField != "StatusTime") {
+                        sorter = sortClause + ", StatusTime DESC";
                     } else {
-                        sorter = SortField + " " + Direction.ToUpper();
+                        sorter = sortClause;
                     }
                     break;
             }

@@ -25,6 +25,7 @@ public partial class StatusReport : OMNIAPage
         VbidUnitList oVbidUnitList = new VbidUnitList();
         WebDesktopApp.WS_Status.WS_Status2 endPoint = new WebDesktopApp.WS_Status.WS_Status2();
         string sDeviceListQuery = null;
+        sArea = SafeWhere(sArea);
         if (filters != null)
         {
             sDeviceListQuery = buildTextFiltert(filters);
@@ -138,7 +139,7 @@ public partial class StatusReport : OMNIAPage
         return oVbidUnitList;
     }
 
-    private static string SafeSort(string sortField, string direction)
+    internal static string SafeSort(string sortField, string direction)
     {
         if (sortField == null || !Regex.IsMatch(sortField, "^[A-Za-z_][A-Za-z0-9_.]*$"))
             return null;
@@ -146,6 +147,18 @@ public partial class StatusReport : OMNIAPage
         if (dir != "" && dir != "ASC" && dir != "DESC")
             return null;
         return sortField + " " + dir;
+    }
+
+    /// <summary>
+    /// The area and where texts of the status pages and their exports are where clauses that the
+    /// page's script builds: columns compared with numbers or quoted text, IN lists, IS NULL and
+    /// LIKE, joined by AND/OR. Text of any other form throws instead of reaching the query.
+    /// </summary>
+    internal static string SafeWhere(string where)
+    {
+        if (where != null && !Regex.IsMatch(where, @"^(?>\s*(?:[(),]|[<>=!]+|-?[0-9]+(?:\.[0-9]+)?|'(?:[^']|'')*'|(?:AND|OR|NOT|IN|IS|NULL|LIKE)\b|[A-Za-z_][A-Za-z0-9_.]*(?=\s*(?:[<>=!]|(?:NOT\s+)?(?:IN|LIKE)\b|IS\b))))*\s*$", RegexOptions.IgnoreCase))
+            throw new ArgumentException("The where clause is not of the form the page sends.", "where");
+        return where;
     }
 
     private static VbidUnit ValorizzaVbidUnit(DataRow row, int nRec)
@@ -199,6 +212,7 @@ public partial class StatusReport : OMNIAPage
         VMSList oVMSList = new VMSList();
         WebDesktopApp.WS_Status.WS_Status2 endPoint = new WebDesktopApp.WS_Status.WS_Status2();
         string newVmsExternalCode = "";
+        sArea = SafeWhere(sArea);
 
         if (filters != null && filters.Count() > 0)
         {
@@ -346,6 +360,7 @@ public partial class StatusReport : OMNIAPage
         LprList oLprList = new LprList();
         WebDesktopApp.WS_Status.WS_Status2 endPoint = new WebDesktopApp.WS_Status.WS_Status2();
         string sDeviceListQuery = null;
+        sArea = SafeWhere(sArea);
         if (filters != null)
         {
             sDeviceListQuery = buildTextFiltert(filters);
