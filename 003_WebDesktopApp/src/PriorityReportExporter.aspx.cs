@@ -56,6 +56,9 @@ public class PriorityReportExporter : System.Web.UI.Page
                         filter = area;
                     }
                 }
+                filter = StatusReport.SafeWhere(filter);
+                cq = StatusReport.SafeWhere(cq);
+                rq = StatusReport.SafeWhere(rq);
 
                 DateTime? dateFrom = getDate(dtFrom);
                 DateTime? dateTo = getDate(dtTo);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -500,6 +501,7 @@ public class StatusReportExporter : System.Web.UI.Page
                     where = area;
                 }
             }
+            where = StatusReport.SafeWhere(where);
 
             string swhereConditions = null;
             if (!string.IsNullOrEmpty(where))
@@ -519,6 +521,8 @@ public class StatusReportExporter : System.Web.UI.Page
             DateTime? toDate = getDate(to);
 
             bool bOkIsSent = false;
+            if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, "^[A-Za-z_][A-Za-z0-9_.]*( (ASC|DESC))?$", RegexOptions.IgnoreCase))
+                sort = null;
             if (!string.IsNullOrEmpty(sort))
             {
                 sort = sort.Replace("Severity", "SeverityID");
@@ -589,6 +593,8 @@ public class StatusReportExporter : System.Web.UI.Page
                         }
 
                     }
+                    filterOnArea = StatusReport.SafeWhere(filterOnArea);
+                    swhereConditions = StatusReport.SafeWhere(swhereConditions);
                     #endregion FILTERS
 
                     if (filterOnArea != "")
