@@ -2313,6 +2313,9 @@ public class SystemOverview : OMNIAPage
         {                      
             aree = aree + buildTextFiltert(filters, source);
         }
+        aree = StatusReport.SafeWhere(aree);
+        if (StatusReport.SafeSort(SortField, Direction) == null)
+            SortField = Direction = "";
         DataTable dt;
 
         if (urlDGApiSPWithoutParams == "")
@@ -3286,6 +3289,9 @@ public class SystemOverview : OMNIAPage
 
 
         }
+        aree = StatusReport.SafeWhere(aree);
+        if (StatusReport.SafeSort(SortField, Direction) == null)
+            SortField = Direction = "";
         DataTable dt;
         if (urlDGApiSPWithoutParams == "")
         {
