@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -259,6 +260,53 @@ namespace Omnia.Tests
                 + " AND (CT.Name IN ('A', 'B') OR CT.Name IS NULL)", call("buildTextFiltert", new object[] { filters }));
             Assert.Equal(new DateTime(2024, 3, 5, 14, 7, 0), call("getDate", new object[] { "03/05/2024 14:07" }));
             Assert.Null(call("getDate", new object[] { "2024-03-05" }));
+        }
+
+        [Fact]
+        public void StatusGridsAndExportsSendTheAreaClauseAndOrderOnlyInTheFormThePageBuilds()
+        {
+            var cookies = WebHostFixture.Login("STATUSREPORT_ACCESS", "SYSTEMOVERVIEW_ACCESS", "PRIORITY_REPORT_ACCESS");
+            Func<string, string, string, int> vms = (direction, area, page) =>
+            {
+                using (var wc = new WebClient())
+                {
+                    wc.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                    wc.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(new Uri(WebHostFixture.Desktop));
+                    var json = "{\"PageNumber\":0,\"MaximumRows\":25,\"SortField\":\"VmsExternalCode\",\"Direction\":\"" + direction
+                        + "\",\"filters\":null,\"sFrom\":\"\",\"sTo\":\"\",\"sArea\":" + (area == null ? "null" : "\"" + area + "\"") + "}";
+                    try { wc.UploadString(WebHostFixture.Desktop + page, json); return 200; }
+                    catch (WebException e) when (e.Response != null) { return (int)((HttpWebResponse)e.Response).StatusCode; }
+                }
+            };
+            Func<SqlServer.TdsRecorder, List<SqlServer.TdsRecorder.Request>> sent = sql =>
+            {
+                var l = new List<SqlServer.TdsRecorder.Request>();
+                SqlServer.TdsRecorder.Request r;
+                while (sql.Requests.TryTake(out r, 2000)) l.Add(r);
+                return l;
+            };
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                // the areas chosen in the tree, by id, and a column of the grid: sent as they come
+                Assert.Equal(200, vms("ASC", "AreaID IN (1, 2)", "SystemOverview.aspx/GetVmsPaginated"));
+                var call = sent(sql).Single(r => (r.Procedure ?? "").Contains("SOGetVmsPaginated"));
+                Assert.Equal(new[] { "nvarchar  AND AreaID IN (1, 2)", "nvarchar V.ExternalCode", "nvarchar ASC" },
+                    new[] { call.Parameter("@Filter"), call.Parameter("@SortField"), call.Parameter("@Direction") });
+
+                // a direction in words orders nothing: the grid's own default
+                Assert.Equal(200, vms("Ascending order", null, "SystemOverview.aspx/GetVmsPaginated"));
+                call = sent(sql).Single(r => (r.Procedure ?? "").Contains("SOGetVmsPaginated"));
+                Assert.Equal(new[] { "nvarchar ", "nvarchar " }, new[] { call.Parameter("@SortField"), call.Parameter("@Direction") });
+
+                // an area named with an apostrophe is no clause of that form: it reaches no query
+                const string named = "Description = 'Dell'Orto'";
+                Assert.Equal(500, vms("ASC", named, "SystemOverview.aspx/GetVmsPaginated"));
+                Assert.Equal(500, vms("ASC", "CET***" + named, "StatusReport.aspx/GetAlarms"));
+                Assert.Equal(500, vms("ASC", named, "StatusReport.aspx/GetControllers"));
+                Assert.Equal(500, Get("StatusReportExporter.aspx?tabella=controller&where=(0%3D0)&area=" + Uri.EscapeDataString(named), cookies).Status);
+                Assert.Equal(500, Get("PriorityReportExporter.aspx?tabella=pr&area=" + Uri.EscapeDataString(named), cookies).Status);
+                Assert.DoesNotContain(sent(sql), r => (r.Text ?? "").Contains("Dell'Orto") || r.Parameters.Any(p => Convert.ToString(p.Item3).Contains("Dell'Orto")));
+            }
         }
 
         [Fact]
