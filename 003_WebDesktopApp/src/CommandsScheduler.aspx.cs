@@ -124,6 +124,7 @@ public partial class CommandsScheduler : OMNIAPage
     [WebMethod]
     public static object[][] GetScheduledData()
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("COMMANDSCHEDULER_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         WebDesktopApp.WS_Status.WS_Status2 ws = new WebDesktopApp.WS_Status.WS_Status2();
 
         DataTable dt = ws.ShowActiveScheduledCommand();

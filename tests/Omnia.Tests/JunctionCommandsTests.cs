@@ -133,22 +133,25 @@ namespace Omnia.Tests
         }
 
         [Fact]
-        public void ScheduledCommandIsDeletedOnlyWithTheSchedulersRight()
+        public void ScheduledCommandsAreListedAndDeletedOnlyWithTheSchedulersRight()
         {
-            string Delete(CookieContainer cookies)
+            string Call(CookieContainer cookies, string method, string json)
             {
                 using (var wc = new WebClient())
                 {
                     wc.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
                     wc.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(new Uri(WebHostFixture.Desktop));
-                    return wc.UploadString(WebHostFixture.Desktop + "CommandsScheduler.aspx/DeleteScheduledCommand", "{\"RequestID\":3}");
+                    return wc.UploadString(WebHostFixture.Desktop + "CommandsScheduler.aspx/" + method, json);
                 }
             }
             using (var sql = new SqlServer.TdsRecorder(1433))
             {
-                // a user without the page's right deletes nothing; one with it deletes the request
-                Assert.Equal("{\"d\":false}", Delete(WebHostFixture.Login("MAPVIEW_ACCESS")));
-                Assert.Equal("{\"d\":true}", Delete(WebHostFixture.Login("COMMANDSCHEDULER_ACCESS")));
+                // a user without the page's right lists and deletes nothing; one with it deletes the request
+                var other = WebHostFixture.Login("MAPVIEW_ACCESS");
+                Assert.Equal("{\"d\":[]}", Call(other, "GetScheduledData", "{}"));
+                Assert.Equal("{\"d\":false}", Call(other, "DeleteScheduledCommand", "{\"RequestID\":3}"));
+                Assert.DoesNotContain(sql.Requests.ToArray(), r => r.Procedure != null && r.Procedure.Contains("ShowActiveScheduledCommand"));
+                Assert.Equal("{\"d\":true}", Call(WebHostFixture.Login("COMMANDSCHEDULER_ACCESS"), "DeleteScheduledCommand", "{\"RequestID\":3}"));
                 var delete = sql.Requests.ToArray().Single(r => r.Procedure != null && r.Procedure.Contains("DeleteScheduledCommand"));
                 Assert.Equal("int 3", delete.Parameter("@RequestID"));
             }
