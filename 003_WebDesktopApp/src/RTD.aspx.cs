@@ -53,6 +53,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod]
     public static object[][] GetReports()
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetRTDReports();
         ArrayList result = new ArrayList();
@@ -78,6 +79,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod]
     public static object[][] GetSectionsForReport(int reportid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetRTDSectionsForReport(reportid);
         ArrayList result = new ArrayList();
@@ -112,6 +114,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod]
     public static object[][] GetMotsForReport(int reportid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetRTDMotsForReport(reportid);
         ArrayList result = new ArrayList();
@@ -150,6 +153,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod]
     public static object[][] GetMedsForReport(int reportid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetRTDMedsForReport(reportid);
         ArrayList result = new ArrayList();
@@ -223,6 +227,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static object[][] GetSections()
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
 
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetSections();
@@ -248,6 +253,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static object[][] GetDetectors(int controllerid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return new object[0][];
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetDetectorsForController(controllerid);
         ArrayList result = new ArrayList();
@@ -278,6 +284,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static bool SaveReportConfiguration(int reportid, object reportconfig, object[] sections, object[] mots, object[] meds)
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return false;
         Dictionary<string, object> config = (Dictionary<string, object>)reportconfig;
 
         object[] parameters = (object[])config["params"];
@@ -355,6 +362,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod]
     public static bool InsertReport(string description)
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return false;
         WS_Configuration c = new WS_Configuration();
         return c.InsertRTDReport(description, 1440, 15, 1440);
     }
@@ -362,6 +370,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod]
     public static bool DeleteReport(int reportid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return false;
         WS_Configuration c = new WS_Configuration();
         return c.DeleteRTDReport(reportid);
     }
@@ -375,6 +384,7 @@ public partial class RTD : OMNIAPage
     [System.Web.Services.WebMethod(EnableSession = true)]
     public static String GetComputerApplicationMaker()
     {
+        if (!OmniaUserRights.GetRightsFromSession(System.Web.HttpContext.Current.Session).UserCan("RTD_PLUGIN_SETUP", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return "";
 
         WS_Configuration c = new WS_Configuration();
         DataTable table = c.GetComputerAppMaker();

@@ -120,12 +120,18 @@ namespace Omnia.Tests
         }
 
         [Fact]
-        public void RtdListsTheControllersOfTheSessionUser()
+        public void RtdListsTheControllersOfTheSessionUserAndTheReportsOnlyWithItsRight()
         {
             var user = new CookieContainer();
             Assert.Equal(200, WebHostFixture.Get(D + "TestSession.ashx?functions=RTD_PLUGIN_SETUP&id=7", user).Status);
             using (var sql = new SqlServer.TdsRecorder(1433))
             {
+                // a user without the page's right reads, adds and deletes no report
+                var other = WebHostFixture.Login("MAPVIEW_ACCESS");
+                Assert.Equal((200, "{\"d\":[]}"), Post(D + "RTD.aspx/GetReports", "{}", other, "application/json; charset=utf-8"));
+                Assert.Equal((200, "{\"d\":false}"), Post(D + "RTD.aspx/InsertReport", "{\"description\":\"North road\"}", other, "application/json; charset=utf-8"));
+                Assert.Equal((200, "{\"d\":false}"), Post(D + "RTD.aspx/DeleteReport", "{\"reportid\":2}", other, "application/json; charset=utf-8"));
+                Assert.DoesNotContain(sql.Requests.ToArray(), r => r.Text != null && r.Text.Contains("Rtd_Tasks"));
                 Assert.Equal((200, "{\"d\":[]}"), Post(D + "RTD.aspx/GetControllers", "{}", user, "application/json; charset=utf-8"));
                 var query = sql.Requests.ToArray().Single(r => r.Text != null && r.Text.Contains("GetIntersectionsForUserFilteredByArea"));
                 Assert.Equal("int 7", query.Parameter("@UserID"));
