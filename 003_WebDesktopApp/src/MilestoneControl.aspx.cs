@@ -95,6 +95,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StartWipe(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -111,6 +112,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void StopWipe(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -128,6 +130,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void IrisOpen(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -144,6 +147,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void IrisClose(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -161,6 +165,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void IrisReset(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -178,6 +183,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void FocusNear(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -194,6 +200,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void FocusFar(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {
@@ -212,6 +219,7 @@ public class MilestoneControl : OMNIAPage
     [System.Web.Services.WebMethod]
     public static void AutoFocus(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
 
         try
         {

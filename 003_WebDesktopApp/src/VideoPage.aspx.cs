@@ -90,6 +90,7 @@ public partial class VideoPage : OMNIAPage
     [WebMethod]
     public static void StartPanTilt(string guid, int pan, int tilt)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient service = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
@@ -107,6 +108,7 @@ public partial class VideoPage : OMNIAPage
     [WebMethod]
     public static void StopPanTilt(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient service = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
@@ -122,6 +124,7 @@ public partial class VideoPage : OMNIAPage
     [WebMethod]
     public static void StopZoom(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient service = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
@@ -137,6 +140,7 @@ public partial class VideoPage : OMNIAPage
     [WebMethod]
     public static void StartZoom(string guid, int speed, string typeOfZoom)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient service = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
@@ -161,6 +165,7 @@ public partial class VideoPage : OMNIAPage
     [WebMethod]
     public static void GoToPreset(string guid, int presetNumber)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient service = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
@@ -176,6 +181,7 @@ public partial class VideoPage : OMNIAPage
     [WebMethod]
     public static void StartWipe(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient service = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();
@@ -191,6 +197,7 @@ public partial class VideoPage : OMNIAPage
     [WebMethod]
     public static void StopWipe(string guid)
     {
+        if (!OmniaUserRights.GetRightsFromSession(HttpContext.Current.Session).UserCan("VIDEOPAGE_ACCESS", OmniaUserRights.OBJECT_TYPE.SYSTEM)) return;
         try
         {
             WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient service = new WebDesktopApp.OmniaCommunicationService.ServerWSContractsClient();

@@ -129,7 +129,10 @@ namespace Omnia.Tests
             Assert.Equal(200, Post("VideoStreamingSelector.aspx/PlayBackLpr", "{\"id\":\"" + guid + "\",\"tileNumber\":\"2\",\"time\":\"01/02/2024 10:30\"}", cookies).Status);
             Assert.Equal(200, Post("VideoPage.aspx/GoToPreset", "{\"guid\":\"" + guid + "\",\"presetNumber\":3}", cookies).Status);
             // a user without the video page's right moves no camera
-            Assert.Equal(200, Post("MilestoneVideoPage.aspx/StartWipe", "{\"guid\":\"" + guid + "\"}", WebHostFixture.Login("VIDEO_STREAMING_ACCESS")).Status);
+            var other = WebHostFixture.Login("VIDEO_STREAMING_ACCESS");
+            Assert.Equal(200, Post("MilestoneVideoPage.aspx/StartWipe", "{\"guid\":\"" + guid + "\"}", other).Status);
+            Assert.Equal(200, Post("MilestoneControl.aspx/StartWipe", "{\"guid\":\"" + guid + "\"}", other).Status);
+            Assert.Equal(200, Post("VideoPage.aspx/GoToPreset", "{\"guid\":\"" + guid + "\",\"presetNumber\":3}", other).Status);
             Assert.Equal(200, Post("MilestoneVideoPage.aspx/StartZoom", "{\"guid\":\"" + guid + "\",\"speed\":4,\"typeOfZoom\":\"far\"}", cookies).Status);
             Assert.True(server.Wait(60000));
             var calls = server.Result;
