@@ -67,6 +67,7 @@ public partial class StatusReport : OMNIAPage
 
         // costruisco la stringa di filtro
         string filter = null;
+        sArea = SafeWhere(sArea);
         if (filters != null)
         {
             filter = buildTextFiltert(filters);
@@ -89,6 +90,8 @@ public partial class StatusReport : OMNIAPage
         bool specialSorting = false;
         string sorting = null;
 
+        if (SafeSort(SortField, Direction) == null)
+            SortField = Direction = "";
         if (SortField != "")
         {
 
@@ -276,6 +279,7 @@ public partial class StatusReport : OMNIAPage
 
         // costruisco la stringa di filtro
         string filter = null;
+        sArea = SafeWhere(sArea);
         if (filters != null)
         {
             filter = buildTextFiltert(filters);
@@ -298,6 +302,8 @@ public partial class StatusReport : OMNIAPage
         bool specialSorting = false;
         string sorting = null;
 
+        if (SafeSort(SortField, Direction) == null)
+            SortField = Direction = "";
         if (SortField != "")
         {
 
@@ -483,6 +489,7 @@ public partial class StatusReport : OMNIAPage
 
         // costruisco la stringa di filtro
         string filter = null;
+        sArea = SafeWhere(sArea);
         if (filters != null)
         {
             filter = buildTextFiltert(filters);
@@ -505,6 +512,8 @@ public partial class StatusReport : OMNIAPage
         bool specialSorting = false;
         string sorting = null;
 
+        if (SafeSort(SortField, Direction) == null)
+            SortField = Direction = "";
         if (SortField != "")
         {
 
@@ -689,6 +698,7 @@ public partial class StatusReport : OMNIAPage
 
         // costruisco la stringa di filtro
         string filter = null;
+        sArea = SafeWhere(sArea);
         if (filters != null)
         {
             filter = buildTextFiltert(filters);
@@ -711,6 +721,8 @@ public partial class StatusReport : OMNIAPage
         bool specialSorting = false;
         string sorting = null;
 
+        if (SafeSort(SortField, Direction) == null)
+            SortField = Direction = "";
         if (SortField != "")
         {
 
@@ -894,6 +906,7 @@ public partial class StatusReport : OMNIAPage
 
         // costruisco la stringa di filtro
         string filter = null;
+        sArea = SafeWhere(sArea);
         if (filters != null)
         {
             filter = buildTextFiltert(filters);
@@ -916,6 +929,8 @@ public partial class StatusReport : OMNIAPage
         bool specialSorting = false;
         string sorting = null;
 
+        if (SafeSort(SortField, Direction) == null)
+            SortField = Direction = "";
         if (SortField != "")
         {
 
