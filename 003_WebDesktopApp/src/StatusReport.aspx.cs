@@ -14,6 +14,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Drawing.Imaging;
 
@@ -694,6 +695,8 @@ public partial class StatusReport : OMNIAPage
         {
             object[] o = filters[i];
             string dataIndex = o[0].ToString();
+            if (!Regex.IsMatch(dataIndex, "^[A-Za-z_][A-Za-z0-9_.]*$"))
+                continue;
             Dictionary<string, object> condition = (Dictionary<string, object>)o[1];
             string type = condition["type"].ToString();
 
@@ -746,6 +749,8 @@ public partial class StatusReport : OMNIAPage
                     break;
                 case "omnia":
                     string colNameType = condition["columName"].ToString();
+                    if (!Regex.IsMatch(colNameType, "^[A-Za-z_][A-Za-z0-9_.]*$"))
+                        break;
                     object osValueList = condition["value"];
                     object[] valueList = (object[])osValueList;
 
