@@ -266,6 +266,7 @@ namespace Omnia.Tests
         public void StatusGridsAndExportsSendTheAreaClauseAndOrderOnlyInTheFormThePageBuilds()
         {
             var cookies = WebHostFixture.Login("STATUSREPORT_ACCESS", "SYSTEMOVERVIEW_ACCESS", "PRIORITY_REPORT_ACCESS");
+            string filters = "null";
             Func<string, string, string, int> vms = (direction, area, page) =>
             {
                 using (var wc = new WebClient())
@@ -273,7 +274,7 @@ namespace Omnia.Tests
                     wc.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
                     wc.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(new Uri(WebHostFixture.Desktop));
                     var json = "{\"PageNumber\":0,\"MaximumRows\":25,\"SortField\":\"VmsExternalCode\",\"Direction\":\"" + direction
-                        + "\",\"filters\":null,\"sFrom\":\"\",\"sTo\":\"\",\"sArea\":" + (area == null ? "null" : "\"" + area + "\"") + "}";
+                        + "\",\"filters\":" + filters + ",\"sFrom\":\"\",\"sTo\":\"\",\"sArea\":" + (area == null ? "null" : "\"" + area + "\"") + "}";
                     try { wc.UploadString(WebHostFixture.Desktop + page, json); return 200; }
                     catch (WebException e) when (e.Response != null) { return (int)((HttpWebResponse)e.Response).StatusCode; }
                 }
@@ -303,9 +304,13 @@ namespace Omnia.Tests
                 Assert.Equal(500, vms("ASC", named, "SystemOverview.aspx/GetVmsPaginated"));
                 Assert.Equal(500, vms("ASC", "CET***" + named, "StatusReport.aspx/GetAlarms"));
                 Assert.Equal(500, vms("ASC", named, "StatusReport.aspx/GetControllers"));
+                Assert.Equal(500, vms("ASC", named, "StatusReport.aspx/GetParkingHouses"));
+                // nor does a filter on a column named by its header: the grid sends only its data index
+                filters = "[[\"Area Name\",{\"type\":\"string\",\"value\":\"Rain\"}]]";
+                Assert.Equal(500, vms("ASC", null, "StatusReport.aspx/GetEnvironmentSensors"));
                 Assert.Equal(500, Get("StatusReportExporter.aspx?tabella=controller&where=(0%3D0)&area=" + Uri.EscapeDataString(named), cookies).Status);
                 Assert.Equal(500, Get("PriorityReportExporter.aspx?tabella=pr&area=" + Uri.EscapeDataString(named), cookies).Status);
-                Assert.DoesNotContain(sent(sql), r => (r.Text ?? "").Contains("Dell'Orto") || r.Parameters.Any(p => Convert.ToString(p.Item3).Contains("Dell'Orto")));
+                Assert.DoesNotContain(sent(sql), r => (r.Text ?? "").Contains("Dell'Orto") || r.Parameters.Any(p => Convert.ToString(p.Item3).Contains("Dell'Orto") || Convert.ToString(p.Item3).Contains("Area Name")));
             }
         }
 
