@@ -972,6 +972,7 @@ WHERE uv.UserId = @UserId";
     [WebMethod(Description = "User Command Panel - Return the controller command parameters")]
     public DataTable GetUCControllerCommandParameters(string where)
     {
+        DbManager dbMgr = new DbManager();
         string sqlQuery = @"
 			SELECT CG.CommandGroupID, CG.GroupName,C.CommandID, C.Name AS CommandName, C.Description, P.ParameterID, P.ParameterName, P.ParameterTypeID, P.ParameterRange, P.Description As ParamDescription
 			FROM UC_CommandGroups CG
@@ -979,11 +980,10 @@ WHERE uv.UserId = @UserId";
 			UC_Commands C ON CG.CommandGroupID = C.CommandGroupID
 			INNER JOIN 
 			UC_Parameters P ON C.CommandID = P.CommandID
-			WHERE 1 = 1 " + where + @"
+			WHERE 1 = 1 " + WS_Gartatro.GetParameterizedSql(dbMgr, "@where", where, "C.Name") + @"
 			ORDER BY C.CommandID
 		";
 
-        DbManager dbMgr = new DbManager();
         dbMgr.CommandType = System.Data.CommandType.Text;
 
         return dbMgr.ExecuteQuery(sqlQuery);

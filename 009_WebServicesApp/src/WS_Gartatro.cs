@@ -721,12 +721,12 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
     }
 
     /// <summary>
-    /// The where or order by text that 003 writes from a grid's filters and sorters (conditions and
-    /// sort keys on the given columns), each quoted or numeric value moved into a parameter of db
+    /// The where or order by text that 003 writes from a grid's filters and sorters or a panel's
+    /// condition (conditions and sort keys on the given columns), each quoted or numeric value moved into a parameter of db
     /// named prefix and its number (0, 1...). Any other word or sign is refused, as CheckSqlFragment
     /// refuses.
     /// </summary>
-    private static string GetParameterizedSql(DbManager db, string prefix, string fragment, params string[] columns)
+    internal static string GetParameterizedSql(DbManager db, string prefix, string fragment, params string[] columns)
     {
         StringBuilder sql = new StringBuilder();
         int end = 0, values = 0;

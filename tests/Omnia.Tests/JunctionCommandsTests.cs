@@ -68,6 +68,20 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void ScatsLockAndTrimCommandIsLookedUpWithItsNameAsAParameter()
+        {
+            var cookies = WebHostFixture.Login("COMMANDPANEL_ACCESS", "COMMANDPANEL");
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                // no command is stored (no rows): the panel answers its database error
+                Assert.Equal("Database error", Get("ScatsCommandPanelHandler.ashx?request=sendCommandRemoveLockAndTrim&commandNumber=3&value=1", cookies).Body);
+                var call = sql.Requests.Single(c => (c.Text ?? "").Contains("FROM UC_CommandGroups CG"));
+                Assert.Contains("WHERE 1 = 1  AND C.Name = @where0", call.Text);
+                Assert.Equal("nvarchar ScatsRunLocksAndTrims$3", call.Parameter("@where0"));
+            }
+        }
+
+        [Fact]
         public void CommandManagerSendsTheRequestToTheCommunicationServer()
         {
             // the host reads both settings from 003's web.config; here they are set as it names them
