@@ -19,6 +19,9 @@ using Newtonsoft.Json.Linq;
 
 public class WS_Corridor : System.Web.Services.WebService
 {
+	/// <summary>The columns of the corridors that their list filters and sorts on.</summary>
+	private static readonly string[] CorridorColumns = { "C.CorridorID", "C.CorridorName", "CorridorID", "CorridorName" };
+
 	public WS_Corridor()
 	{
 	}
@@ -92,7 +95,7 @@ public class WS_Corridor : System.Web.Services.WebService
 
             WHERE C.Deleted = 0";
 
-        query += !String.IsNullOrEmpty(sFilters) ? " AND " + sFilters : "";
+        query += !String.IsNullOrEmpty(sFilters) ? " AND " + WS_Gartatro.GetParameterizedSql(dbMan, "@filter", sFilters, CorridorColumns) : "";
 
         dbMan.ExecuteScalar(query, ref cont);
         return cont;
@@ -136,7 +139,7 @@ public class WS_Corridor : System.Web.Services.WebService
 			
 			WHERE C.Deleted = 0";
 
-        strQuery += !String.IsNullOrEmpty(sFilters) ? " AND " + sFilters : "";
+        strQuery += !String.IsNullOrEmpty(sFilters) ? " AND " + WS_Gartatro.GetParameterizedSql(dbMan, "@filter", sFilters, CorridorColumns) : "";
         strQuery += sSorters == null ? " ORDER BY C.CorridorID ASC " : string.Format(" ORDER BY {0} ", sSorters);
         strQuery += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", pageNumber, rowsPerPage);
 

@@ -97,6 +97,27 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void CorridorListSendsItsFilterValuesAsParameters()
+        {
+            // the corridor grid filters on a name with an apostrophe and on an id
+            string filters = "[{\"property\":\"CorridorName\",\"type\":\"string\",\"operator\":\"like\",\"value\":\"Sant'Anna\"},"
+                + "{\"property\":\"CorridorID\",\"type\":\"numeric\",\"operator\":\"gt\",\"value\":\"2\"}]";
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                var r = WebHostFixture.Get(D + "CorridorSelectorHandler.ashx?request=getCorridors&currentPage=1&rowsPerPage=25&filters=" + Uri.EscapeDataString(filters), WebHostFixture.Login());
+                Assert.Equal("{\"list\":[],\"total\":0}", r.Body);
+                // the list, then its count
+                var calls = sql.Requests.Where(c => (c.Text ?? "").Contains("FROM Corridors C")).ToList();
+                Assert.Equal(2, calls.Count);
+                foreach (var call in calls)
+                {
+                    Assert.Contains("WHERE C.Deleted = 0 AND  C.CorridorName like @filter0 AND C.CorridorID > @filter1", call.Text);
+                    Assert.Equal("nvarchar %Sant'Anna%", call.Parameter("@filter0"));
+                }
+            }
+        }
+
+        [Fact]
         public void StrategyExportOfAUrlOffTheBackendIsAnEmptyExport()
         {
             using (new SqlServer.TdsRecorder(1433))
