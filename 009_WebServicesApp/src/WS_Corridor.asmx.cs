@@ -140,7 +140,7 @@ public class WS_Corridor : System.Web.Services.WebService
 			WHERE C.Deleted = 0";
 
         strQuery += !String.IsNullOrEmpty(sFilters) ? " AND " + WS_Gartatro.GetParameterizedSql(dbMan, "@filter", sFilters, CorridorColumns) : "";
-        strQuery += sSorters == null ? " ORDER BY C.CorridorID ASC " : string.Format(" ORDER BY {0} ", sSorters);
+        strQuery += sSorters == null ? " ORDER BY C.CorridorID ASC " : string.Format(" ORDER BY {0} ", WS_Gartatro.GetParameterizedSql(dbMan, "@sorter", sSorters, CorridorColumns));
         strQuery += string.Format(" OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", pageNumber, rowsPerPage);
 
         return dbMan.ExecuteQuery(strQuery);
