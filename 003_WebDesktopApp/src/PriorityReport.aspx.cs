@@ -328,6 +328,7 @@ public class PriorityReport : OMNIAPage
 
 		// Create the 'where' clause:
 		string sTextWhere = null;
+		sArea = StatusReport.SafeWhere(sArea);
 
 		if (filters != null)
 		{
@@ -489,6 +490,7 @@ public class PriorityReport : OMNIAPage
 
 		// Create the 'where' clause:
 		string sTextWhere = null;
+		sArea = StatusReport.SafeWhere(sArea);
 
 		if (filters != null)
 		{

@@ -299,12 +299,18 @@ namespace Omnia.Tests
                 call = sent(sql).Single(r => (r.Procedure ?? "").Contains("SOGetVmsPaginated"));
                 Assert.Equal(new[] { "nvarchar ", "nvarchar " }, new[] { call.Parameter("@SortField"), call.Parameter("@Direction") });
 
+                // the priority grids send the chosen areas as they come too
+                vms("ASC", "AreaID IN (1, 2)", "PriorityReport.aspx/GetPriorityRequests");
+                Assert.Equal("nvarchar AreaID IN (1, 2)", sent(sql).First(r => (r.Procedure ?? "").Contains("PRCountPriorityRequests")).Parameter("@p_where_clause"));
+
                 // an area named with an apostrophe is no clause of that form: it reaches no query
                 const string named = "Description = 'Dell'Orto'";
                 Assert.Equal(500, vms("ASC", named, "SystemOverview.aspx/GetVmsPaginated"));
                 Assert.Equal(500, vms("ASC", "CET***" + named, "StatusReport.aspx/GetAlarms"));
                 Assert.Equal(500, vms("ASC", named, "StatusReport.aspx/GetControllers"));
                 Assert.Equal(500, vms("ASC", named, "StatusReport.aspx/GetParkingHouses"));
+                Assert.Equal(500, vms("ASC", named, "PriorityReport.aspx/GetPriorityRequests"));
+                Assert.Equal(500, vms("ASC", named, "PriorityReport.aspx/GetPriorityPerformances"));
                 // nor does a filter on a column named by its header: the grid sends only its data index
                 filters = "[[\"Area Name\",{\"type\":\"string\",\"value\":\"Rain\"}]]";
                 Assert.Equal(500, vms("ASC", null, "StatusReport.aspx/GetEnvironmentSensors"));
