@@ -1840,6 +1840,12 @@ public class WS_Access2 : WS_Access
         return row;
     }
 
+    /// <summary>The columns of the activity log that its grid filters and sorts on.</summary>
+    private static readonly string[] UserActivityColumns = { "LogID", "UserID", "AccessID", "ActionTypeID", "Username", "Firstname", "Lastname", "ActivityTime", "ActivityType", "ActivityDescription", "ActionID", "ActionName", "IP_client" };
+
+    /// <summary>The columns of the user descriptions' query that the activity grid's filter and the descriptions' sort use.</summary>
+    private static readonly string[] UserDescriptionColumns = { "LogID", "ActionTypeID", "ActionID", "LogTime", "Username", "Firstname", "Lastname", "IP_client", "Description", "ActivityDescription" };
+
     [WebMethod(Description = "Get Active Sistem Alarms for the Omnia Notifier")]
     public DataTable GetUserActivities(int userId, DateTime? from, DateTime? to, string filterConditions, string orderConditions, int start, int limit)
     {
@@ -1860,14 +1866,14 @@ public class WS_Access2 : WS_Access
 
         if (stringConditions != string.Empty)
         {
-            filterConditions = (filterConditions == null) ? stringConditions : stringConditions + " AND " + filterConditions;
+            filterConditions = (filterConditions == null) ? stringConditions : stringConditions + " AND " + WS_Gartatro.GetParameterizedSql(manager, "@filter", filterConditions, UserActivityColumns);
         }
 
         string query = @"
 
 			WITH Results_CTE AS
 			(
-					select UA.*, ROW_NUMBER() OVER (ORDER BY " + ((orderConditions != null) ? orderConditions : " ActivityTime DESC ") + ") AS RowNum, COUNT(*) OVER(PARTITION BY 1) as TotalRows from " +
+					select UA.*, ROW_NUMBER() OVER (ORDER BY " + ((orderConditions != null) ? WS_Gartatro.GetParameterizedSql(manager, "@order", orderConditions, UserActivityColumns) : " ActivityTime DESC ") + ") AS RowNum, COUNT(*) OVER(PARTITION BY 1) as TotalRows from " +
                         @"(
 						(
 							select LA.LogID, U.UserID, LA.AccessID, AT.ActionTypeID, U.Username, U.Firstname, U.Lastname, LA.LogTime as ActivityTime, 
@@ -1922,7 +1928,7 @@ public class WS_Access2 : WS_Access
     {
         var manager = new DbManager();
         manager.CommandType = CommandType.Text;
-        string query = "select * from LB_UserActionTypes WHERE Visible = 1 ORDER BY " + ((orderConditions != null) ? orderConditions : " Code ASC");
+        string query = "select * from LB_UserActionTypes WHERE Visible = 1 ORDER BY " + ((orderConditions != null) ? WS_Gartatro.GetParameterizedSql(manager, "@order", orderConditions, "ActionTypeID", "Code", "Visible") : " Code ASC");
         return manager.ExecuteQuery(query);
     }
 
@@ -1931,7 +1937,7 @@ public class WS_Access2 : WS_Access
     {
         var manager = new DbManager();
         manager.CommandType = CommandType.Text;
-        string query = "select * from LB_UserActionsList WHERE Visible = 1 ORDER BY " + ((orderConditions != null) ? orderConditions : " Code ASC");
+        string query = "select * from LB_UserActionsList WHERE Visible = 1 ORDER BY " + ((orderConditions != null) ? WS_Gartatro.GetParameterizedSql(manager, "@order", orderConditions, "ActionID", "ActionName", "Code", "Visible") : " Code ASC");
         return manager.ExecuteQuery(query);
     }
 
@@ -1955,7 +1961,7 @@ public class WS_Access2 : WS_Access
 
         if (stringConditions != string.Empty)
         {
-            filterConditions = (filterConditions == null) ? stringConditions : stringConditions + " AND " + filterConditions;
+            filterConditions = (filterConditions == null) ? stringConditions : stringConditions + " AND " + WS_Gartatro.GetParameterizedSql(manager, "@filter", filterConditions, UserDescriptionColumns);
         }
 
         string query = @"
@@ -1963,7 +1969,7 @@ public class WS_Access2 : WS_Access
 			from LB_UserActions LA
 			inner join UR_Functions UF on LA.FunctionID = UF.FunctionID
 			inner join UserWebAccess WA on WA.AccessID = LA.AccessID
-			inner join Users UA on UA.UserID = WA.UserID" + (filterConditions != null ? " WHERE " + filterConditions : "") + " GROUP BY Description ORDER BY " + ((orderConditions != null) ? orderConditions : " ActivityDescription ASC");
+			inner join Users UA on UA.UserID = WA.UserID" + (filterConditions != null ? " WHERE " + filterConditions : "") + " GROUP BY Description ORDER BY " + ((orderConditions != null) ? WS_Gartatro.GetParameterizedSql(manager, "@order", orderConditions, UserDescriptionColumns) : " ActivityDescription ASC");
 
         return manager.ExecuteQuery(query);
     }

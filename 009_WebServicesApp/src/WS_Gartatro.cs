@@ -722,16 +722,16 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
 
     /// <summary>
     /// The where or order by text that 003 writes from a grid's filters and sorters or a panel's
-    /// condition (conditions and sort keys on the given columns), each quoted or numeric value moved into a parameter of db
-    /// named prefix and its number (0, 1...). Any other word or sign is refused, as CheckSqlFragment
-    /// refuses.
+    /// condition (conditions and sort keys on the given columns, plain or bracketed), each quoted (or N'' quoted) or numeric
+    /// value moved into a parameter of db named prefix and its number (0, 1...). Any other word or sign is refused, as
+    /// CheckSqlFragment refuses.
     /// </summary>
     internal static string GetParameterizedSql(DbManager db, string prefix, string fragment, params string[] columns)
     {
         StringBuilder sql = new StringBuilder();
         int end = 0, values = 0;
         fragment = fragment ?? "";
-        foreach (Match token in Regex.Matches(fragment, @"\G\s*(?:'((?:[^']|'')*)'|(-?\d+(?:\.\d+)?(?:E[-+]?\d+)?)|([A-Za-z_][\w\.]*)|(<=|>=|<>|[=<>(),]))", RegexOptions.IgnoreCase))
+        foreach (Match token in Regex.Matches(fragment, @"\G\s*(?:N?'((?:[^']|'')*)'|(-?\d+(?:\.\d+)?(?:E[-+]?\d+)?)|([A-Za-z_][\w\.]*|\[\w+\](?:\.\[\w+\])*)|(<=|>=|<>|!=|[=<>(),]))", RegexOptions.IgnoreCase))
         {
             end = token.Index + token.Length;
             string word = token.Groups[3].Value;
@@ -744,7 +744,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
                     db.AddParameter(name, double.Parse(token.Groups[2].Value, CultureInfo.InvariantCulture), SqlDbType.Float);
                 sql.Append(" " + name);
             }
-            else if (word.Length == 0 || Regex.IsMatch(word, "^(and|like|in|asc|desc)$", RegexOptions.IgnoreCase) || columns.Contains(word, StringComparer.OrdinalIgnoreCase))
+            else if (word.Length == 0 || Regex.IsMatch(word, "^(and|not|like|in|asc|desc)$", RegexOptions.IgnoreCase) || columns.Contains(word.Replace("[", "").Replace("]", ""), StringComparer.OrdinalIgnoreCase))
             {
                 sql.Append(" " + token.Value.Trim());
             }

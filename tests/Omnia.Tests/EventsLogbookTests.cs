@@ -162,6 +162,11 @@ namespace Omnia.Tests
                 WebHostFixture.Get(WebHostFixture.Desktop + "EmergencyReportsHandler.ashx?action=get&page=1&start=0&limit=25&areaid=0&ctrlid=-1", cookies));
             Assert.Equal((200, "{\"MacroTypes\":[]}"), WebHostFixture.Get(WebHostFixture.Desktop + "EventTypeSubTypeHandler.ashx?request=GetMacroTypes", cookies));
             Assert.Equal((200, "\"value\""), WebHostFixture.Get(WebHostFixture.Desktop + "api/bpr/index", cookies));
+
+            // the logbook's action type and action lists sort only on their own columns: a stray quote reaches no query
+            var logbook = WebHostFixture.Proxy<WebDesktopApp.WS_Access.WS_Access2>();
+            Assert.Throws<System.Web.Services.Protocols.SoapException>(() => logbook.GetUserActionTypes("Code'"));
+            Assert.Throws<System.Web.Services.Protocols.SoapException>(() => logbook.GetUserActions("Code'"));
         }
 
         [Fact]
