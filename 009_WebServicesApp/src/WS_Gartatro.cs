@@ -399,7 +399,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService {
             JOIN S_EQP_TYPE T ON S.Type = T.id_type
             WHERE S.isDeleted <> 1 
 	            AND S.isDisabled <> 1
-                " + (String.IsNullOrEmpty(sFilters) ? "" : sFilters) + @"
+                " + (String.IsNullOrEmpty(sFilters) ? "" : GetParameterizedSql(oDBM, "@filter", sFilters, "S.main_type", "S.Id", "S.Type", "S.Description", "S.FormType", "S.GUIFilter", "S.id_gateway", "S.id_system_agreement", "S.RefTable", "T.descr")) + @"
 			ORDER BY S.Id ASC
 
 		";
