@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing.Drawing2D;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Services;
 using System.Web.Configuration;
@@ -160,22 +161,15 @@ public partial class WS_Status2 : WS_Status
         DbManager mysticDb = new DbManager(System.Configuration.ConfigurationManager.ConnectionStrings["GartatroDb"].ConnectionString);
         mysticDb.CommandType = CommandType.Text;
 
-        // escape ' char in sqlcommand
-        statusTranslated = statusTranslated.Replace("'", "''");
-
         // Gets last status for VMS in vmsList
         sqlCommand = @"
-            DECLARE @statusTranslated varchar(max)
-
-            SET @statusTranslated = '" + statusTranslated + @"'
-
 	        CREATE TABLE #VmsStatus (
 		        status int NOT NULL,
 		        statusName varchar(200) NULL
 	        )
 
 	        -- fill #VmsStatus table
-	        EXEC(@statusTranslated)
+	        " + GetVmsStatusSql(mysticDb, statusTranslated) + @"
 
             SELECT 
 				P.GUID
@@ -233,6 +227,31 @@ public partial class WS_Status2 : WS_Status
         return dt;
     }
 
+    /// <summary>
+    /// The lines INSERT INTO #VmsStatus VALUES (code, 'name') that 003 sends as statusTranslated
+    /// (Util.GetVMSStatusTranslated), each code and name moved into a parameter of db named @status and
+    /// @statusName and its number (0, 1...); with no db, the text itself, for a procedure that runs it.
+    /// Any other text is refused.
+    /// </summary>
+    private static string GetVmsStatusSql(DbManager db, string statusTranslated)
+    {
+        Match rows = Regex.Match(statusTranslated ?? "", @"^(?:\s*INSERT INTO #VmsStatus VALUES \(([0-9]{1,9}), '((?:[^']|'')*)'\))*\s*\z");
+        if (!rows.Success)
+            throw new ArgumentException("Invalid VMS status text", "statusTranslated");
+        if (db == null)
+            return statusTranslated;
+
+        string sql = "";
+        for (int i = 0; i < rows.Groups[1].Captures.Count; i++)
+        {
+            db.AddParameter("@status" + i, int.Parse(rows.Groups[1].Captures[i].Value), SqlDbType.Int);
+            db.AddParameter("@statusName" + i, rows.Groups[2].Captures[i].Value.Replace("''", "'"), SqlDbType.NVarChar, 200);
+            sql = sql + @"
+            INSERT INTO #VmsStatus VALUES (@status" + i + ", @statusName" + i + ")";
+        }
+        return sql;
+    }
+
     [WebMethod(Description = "Get Vms GUID list filter by area")]
     public string SRGetVMSbyArea(string sWhereArea)
     {
@@ -245,22 +264,24 @@ public partial class WS_Status2 : WS_Status
             FROM VariableMessageSigns
         ";
 
+        DbManager dbManager = new DbManager();
+        dbManager.CommandType = CommandType.Text;
+
+        // the areas and sign code of the report's grid, their values as parameters
         if (sWhereArea != null && sWhereArea != "")
         {
             sqlCommand = sqlCommand + @"
-                WHERE " + sWhereArea;
+                WHERE " + WS_Gartatro.GetParameterizedSql(dbManager, "@area", sWhereArea, "AreaID", "ExternalCode");
         }
 
         sqlCommand += @"
             SELECT @GUIDs AS GUIDs";
 
         // Call db
-        DbManager dbManager = new DbManager();
-        dbManager.CommandType = CommandType.Text;
         string strGUIDs = "";
         try
         {
-            DataTable dt = dbManager.ExecuteQueryWithPrepare(sqlCommand);
+            DataTable dt = dbManager.ExecuteQuery(sqlCommand); // not prepared: the code's text parameter has no size
             strGUIDs = dt.Rows[0]["GUIDs"].ToString();
             // remove last comma
             if (strGUIDs.EndsWith(","))
@@ -293,7 +314,7 @@ public partial class WS_Status2 : WS_Status
         dbManager.AddParameter("@p_from_date", dtFrom);
         dbManager.AddParameter("@p_to_date", dtTo);
         dbManager.AddParameter("@p_vmsGuidList", vmsGuidList);
-        dbManager.AddParameter("@p_statusTranslated", statusTranslated);
+        dbManager.AddParameter("@p_statusTranslated", GetVmsStatusSql(null, statusTranslated));
 
         // more than 3 days query can take very long, we increase the standard timeout
         dbManager.SetTimeout(300);

@@ -558,7 +558,7 @@ public partial class WS_Status2 : WS_Status
 		        StatusID int NOT NULL,
 		        Description varchar(200) NULL
 	        )
-            " + statusTranslated + @"
+            " + GetVmsStatusSql(dbm, statusTranslated) + @"
             SELECT StatusID, Description FROM #VmsStatus
             DROP TABLE #VmsStatus
             ";

@@ -214,6 +214,23 @@ namespace Omnia.Tests
                 Assert.NotNull(call);
                 Assert.Equal(new[] { "datetime 1753-01-01 00:00", "datetime 9999-12-31 23:59" },
                     new[] { call.Parameter("@p_from_date"), call.Parameter("@p_to_date") });
+
+                // the sign status names that the pages send: each code and name goes to SQL as a parameter
+                ws.SRGetDeviceStatusList("VariableMessageSign", "\r\n    INSERT INTO #VmsStatus VALUES (0, 'Up')\r\n    INSERT INTO #VmsStatus VALUES (100, 'Dell''Orto')\r\n");
+                call = sql.Next();
+                Assert.Contains("INSERT INTO #VmsStatus VALUES (@status1, @statusName1)", call.Text);
+                Assert.Equal(new[] { "int 100", "nvarchar Dell'Orto" }, new[] { call.Parameter("@status1"), call.Parameter("@statusName1") });
+                // the report's areas and sign code: values as parameters, on the signs' columns
+                ws.SRGetVMSbyArea("AreaID IN (1,2) AND ExternalCode like '%Dell''Orto%'");
+                call = sql.Next();
+                Assert.Contains("WHERE  AreaID IN ( @area0 , @area1 ) AND ExternalCode like @area2", call.Text);
+                Assert.Equal("nvarchar %Dell'Orto%", call.Parameter("@area2"));
+                // a name with a stray quote, or a column not of the form, reaches no query
+                const string stray = "INSERT INTO #VmsStatus VALUES (100, 'Dell'Orto')";
+                Assert.ThrowsAny<Exception>(() => ws.SRGetDeviceStatusList("VariableMessageSign", stray));
+                Assert.ThrowsAny<Exception>(() => ws.SRGetVMS(1, 10, "", "", null, null, "", stray));
+                Assert.ThrowsAny<Exception>(() => ws.SRGetVMSbyArea("Description = 'Dell'Orto'"));
+                Assert.False(sql.Requests.TryTake(out call, 1000));
             }
         }
 
