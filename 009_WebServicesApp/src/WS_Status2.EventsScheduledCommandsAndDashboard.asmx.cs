@@ -296,7 +296,7 @@ public partial class WS_Status2 : WS_Status
 		DbManager dManager = new DbManager();
 		System.Data.DataTable dt = new System.Data.DataTable();
 		if (sWhereClause != null && sWhereClause.Length != 0)
-			dManager.AddParameter("@p_where_clause", sWhereClause);
+			dManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
 		else
 			dManager.AddParameter("@p_where_clause", null);
 
@@ -375,7 +375,7 @@ public partial class WS_Status2 : WS_Status
 		{
 			dManager.CommandType = CommandType.Text;
 
-			string query = this.GetControllersQuery(1, 25, sWhereClause, null, dtFrom, dtTo, true);
+			string query = this.GetControllersQuery(1, 25, WhereValuesToParameters(dManager, sWhereClause), null, dtFrom, dtTo, true);
 			dt = dManager.ExecuteQuery (query);
 		}
 		else
@@ -383,7 +383,7 @@ public partial class WS_Status2 : WS_Status
 			dManager.CommandType = CommandType.StoredProcedure;
 
 			if (sWhereClause != null && sWhereClause.Length != 0)
-				dManager.AddParameter("@p_where_clause", sWhereClause);
+				dManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
 			else
 				dManager.AddParameter("@p_where_clause", null);
 			 				
@@ -397,7 +397,7 @@ public partial class WS_Status2 : WS_Status
 			else
 				dManager.AddParameter("@p_to_date", null);
 
-			dt = dManager.ExecuteQuery(sp);
+			dt = dManager.ExecuteQuery(DeviceReportProcedure(sp));
 		}
 
 		int rowsNum = 0;
@@ -438,12 +438,12 @@ public partial class WS_Status2 : WS_Status
 		if (string.IsNullOrEmpty(filters))
 			dManager.AddParameter("@filters", null);
 		else
-			dManager.AddParameter("@filters", filters);
+			dManager.AddParameter("@filters", SafeWhere(filters));
 
 		if (string.IsNullOrEmpty(area))
 			dManager.AddParameter("@area", null);
 		else
-			dManager.AddParameter("@area", area);
+			dManager.AddParameter("@area", SafeWhere(area));
 
 		System.Data.DataTable dt = dManager.ExecuteQuery("SRCountAccumulatedAlarms");
 
@@ -488,12 +488,12 @@ public partial class WS_Status2 : WS_Status
 		if (string.IsNullOrEmpty(filters))
 			dManager.AddParameter("@filters", null);
 		else
-			dManager.AddParameter("@filters", filters);
+			dManager.AddParameter("@filters", SafeWhere(filters));
 
 		if (string.IsNullOrEmpty(area))
 			dManager.AddParameter("@area", null);
 		else
-			dManager.AddParameter("@area", area);
+			dManager.AddParameter("@area", SafeWhere(area));
 		  			
 		return dManager.ExecuteQuery("SRAccumulatedAlarms");
 	}
@@ -514,12 +514,12 @@ public partial class WS_Status2 : WS_Status
 		dManager.AddParameter("@p_page_size", PageSize);
 
 		if (sWhereClause != null && sWhereClause.Length != 0)
-			dManager.AddParameter("@p_where_clause", sWhereClause);
+			dManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
 		else
 			dManager.AddParameter("@p_where_clause", null);
 
 		if (sOrderByClause != null && sOrderByClause.Length != 0)
-			dManager.AddParameter("@p_order_by", sOrderByClause);
+			dManager.AddParameter("@p_order_by", SafeOrderBy(sOrderByClause));
 		else
 			dManager.AddParameter("@p_order_by", null);
 
@@ -594,7 +594,7 @@ public partial class WS_Status2 : WS_Status
 		man.SetTimeout(300);
 
 		// La colonna objectid corrisponde a ControllerID
-		string query = this.GetControllersQuery(Page, PageSize, sWhereClause, sOrderByClause, dtFrom, dtTo, false);
+		string query = this.GetControllersQuery(Page, PageSize, WhereValuesToParameters(man, sWhereClause), SafeOrderBy(sOrderByClause), dtFrom, dtTo, false);
 
 		return man.ExecuteQuery(query);
 	}

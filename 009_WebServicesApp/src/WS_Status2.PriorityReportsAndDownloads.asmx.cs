@@ -23,12 +23,12 @@ public partial class WS_Status2 : WS_Status
         dbManager.AddParameter("@p_page_size", PageSize);
 
         if (!String.IsNullOrEmpty(sWhereClause))
-            dbManager.AddParameter("@p_where_clause", sWhereClause);
+            dbManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
         else
             dbManager.AddParameter("@p_where_clause", null);
 
         if (!String.IsNullOrEmpty(sOrderByClause))
-            dbManager.AddParameter("@p_order_by", sOrderByClause);
+            dbManager.AddParameter("@p_order_by", SafeOrderBy(sOrderByClause));
         else
             dbManager.AddParameter("@p_order_by", null);
 
@@ -43,12 +43,12 @@ public partial class WS_Status2 : WS_Status
             dbManager.AddParameter("@p_to_date", null);
 
         if (!String.IsNullOrEmpty(sControllerWhereClause))
-            dbManager.AddParameter("@p_controller_where_clause", sControllerWhereClause);
+            dbManager.AddParameter("@p_controller_where_clause", SafeWhere(sControllerWhereClause));
         else
             dbManager.AddParameter("@p_controller_where_clause", null);
 
         if (!String.IsNullOrEmpty(sRouteWhereClause))
-            dbManager.AddParameter("@p_route_where_clause", sRouteWhereClause);
+            dbManager.AddParameter("@p_route_where_clause", SafeWhere(sRouteWhereClause));
         else
             dbManager.AddParameter("@p_route_where_clause", null);
 
@@ -61,7 +61,7 @@ public partial class WS_Status2 : WS_Status
         DbManager dbManager = new DbManager();
 
         if (!String.IsNullOrEmpty(sWhereClause))
-            dbManager.AddParameter("@p_where_clause", sWhereClause);
+            dbManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
         else
             dbManager.AddParameter("@p_where_clause", null);
 
@@ -76,12 +76,12 @@ public partial class WS_Status2 : WS_Status
             dbManager.AddParameter("@p_to_date", null);
 
         if (!String.IsNullOrEmpty(sControllerWhereClause))
-            dbManager.AddParameter("@p_controller_where_clause", sControllerWhereClause);
+            dbManager.AddParameter("@p_controller_where_clause", SafeWhere(sControllerWhereClause));
         else
             dbManager.AddParameter("@p_controller_where_clause", null);
 
         if (!String.IsNullOrEmpty(sRouteWhereClause))
-            dbManager.AddParameter("@p_route_where_clause", sRouteWhereClause);
+            dbManager.AddParameter("@p_route_where_clause", SafeWhere(sRouteWhereClause));
         else
             dbManager.AddParameter("@p_route_where_clause", null);
 
@@ -103,12 +103,12 @@ public partial class WS_Status2 : WS_Status
         dbManager.AddParameter("@p_page_size", PageSize);
 
         if (!String.IsNullOrEmpty(sWhereClause))
-            dbManager.AddParameter("@p_where_clause", sWhereClause);
+            dbManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
         else
             dbManager.AddParameter("@p_where_clause", null);
 
         if (!String.IsNullOrEmpty(sOrderByClause))
-            dbManager.AddParameter("@p_order_by", sOrderByClause);
+            dbManager.AddParameter("@p_order_by", SafeOrderBy(sOrderByClause));
         else
             dbManager.AddParameter("@p_order_by", null);
 
@@ -133,12 +133,12 @@ public partial class WS_Status2 : WS_Status
         dbManager.AddParameter("@p_page_size", PageSize);
 
         if (!String.IsNullOrEmpty(sWhereClause))
-            dbManager.AddParameter("@p_where_clause", sWhereClause);
+            dbManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
         else
             dbManager.AddParameter("@p_where_clause", null);
 
         if (!String.IsNullOrEmpty(sOrderByClause))
-            dbManager.AddParameter("@p_order_by", sOrderByClause);
+            dbManager.AddParameter("@p_order_by", SafeOrderBy(sOrderByClause));
         else
             dbManager.AddParameter("@p_order_by", null);
 
@@ -162,7 +162,7 @@ public partial class WS_Status2 : WS_Status
         DbManager dbManager = new DbManager();
 
         if (!String.IsNullOrEmpty(sWhereClause))
-            dbManager.AddParameter("@p_where_clause", sWhereClause);
+            dbManager.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
         else
             dbManager.AddParameter("@p_where_clause", null);
 

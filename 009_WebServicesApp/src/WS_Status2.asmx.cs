@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -154,6 +155,68 @@ public partial class WS_Status2 : WS_Status
     #endregion
 
     #region Devices history
+    /// <summary>
+    /// The device report procedures that the status report pages and the historical status name to
+    /// SRGetDevices and SRCountDevices.
+    /// </summary>
+    private static readonly string[] DeviceReportProcedures =
+    {
+        "SRGetAdapters", "SRGetCameras", "SRGetDetectionUnits", "SRGetDetectors", "SRGetEnvironmentSensors", "SRGetLprs", "SRGetParkingHouses",
+        "SRGetParkingSigns", "SRGetRoadsideUnits", "SRGetServices", "SRGetSignalGroups", "SRGetTunnels", "SRGetVbidUnits", "SRGetVehicles",
+        "SRCountAdapters", "SRCountCameras", "SRCountDetectionUnits", "SRCountDetectors", "SRCountEnvironmentSensors", "SRCountLprs", "SRCountParkingHouses",
+        "SRCountParkingSigns", "SRCountRoadsideUnits", "SRCountServices", "SRCountSignalGroups", "SRCountVbidUnits", "SRCountVehicles"
+    };
+
+    private static string DeviceReportProcedure(string sp)
+    {
+        if (Array.IndexOf(DeviceReportProcedures, sp) < 0)
+            throw new ArgumentException("The procedure is not a device report.", "sp");
+        return sp;
+    }
+
+    // A column as the report pages write it: a plain name, or names in brackets.
+    private const string ReportColumn = @"(?:[A-Za-z_][A-Za-z0-9_.]*|\[[^\[\]']+\](?:\.\[[^\[\]']+\])*)";
+
+    /// <summary>
+    /// The where texts of the status and priority reports are the ones their pages build: columns
+    /// compared with numbers or quoted text, IN lists, IS NULL and LIKE, joined by AND/OR. The report
+    /// procedures splice them into their SQL, so text of any other form throws instead.
+    /// </summary>
+    private static string SafeWhere(string where)
+    {
+        if (!string.IsNullOrEmpty(where) && !Regex.IsMatch(where, @"^(?>\s*(?:[(),]|[<>=!]+|-?[0-9]+(?:\.[0-9]+)?|'(?:[^']|'')*'|(?:AND|OR|NOT|IN|IS|NULL|LIKE)\b|" + ReportColumn + @"(?=\s*(?:[<>=!]|(?:NOT\s+)?(?:IN|LIKE)\b|IS\b))))*\s*$", RegexOptions.IgnoreCase))
+            throw new ArgumentException("The where clause is not of the form the report pages send.", "where");
+        return where;
+    }
+
+    /// <summary>The order-by texts of the reports: columns, each with ASC, DESC or neither, split by commas.</summary>
+    private static string SafeOrderBy(string orderBy)
+    {
+        string item = @"\s*" + ReportColumn + @"(?:\s+(?:ASC|DESC))?\s*";
+        if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, "^" + item + "(?:," + item + ")*$", RegexOptions.IgnoreCase))
+            throw new ArgumentException("The order by clause is not of the form the report pages send.", "orderBy");
+        return orderBy;
+    }
+
+    /// <summary>
+    /// A where text of the reports' form (SafeWhere) with its quoted texts and numbers moved to
+    /// parameters of db, @where0, @where1..., for the queries that are built here.
+    /// </summary>
+    private static string WhereValuesToParameters(DbManager db, string where)
+    {
+        int n = 0;
+        return string.IsNullOrEmpty(where) ? where : Regex.Replace(SafeWhere(where), @"(?<name>" + ReportColumn + @")|'(?<text>(?:[^']|'')*)'|(?<number>-?[0-9]+(?:\.[0-9]+)?)", m =>
+        {
+            if (m.Groups["name"].Success)
+                return m.Value;
+            if (m.Groups["text"].Success)
+                db.AddParameter("@where" + n, m.Groups["text"].Value.Replace("''", "'"), SqlDbType.NVarChar);
+            else
+                db.AddParameter("@where" + n, double.Parse(m.Value, CultureInfo.InvariantCulture), SqlDbType.Float);
+            return "@where" + n++;
+        });
+    }
+
     [WebMethod(Description = "Get Devices history")]
     public DataTable SRGetDevices(int Page, int PageSize, String sWhereClause,
                                        String sOrderByClause, DateTime? dtFrom, DateTime? dtTo, String sp)
@@ -202,7 +265,7 @@ public partial class WS_Status2 : WS_Status
         dbm.AddParameter("@p_page_size", PageSize);
         if ((sWhereClause != null) && (sWhereClause.Length > 0))
         {
-            dbm.AddParameter("@p_where_clause", sWhereClause);
+            dbm.AddParameter("@p_where_clause", SafeWhere(sWhereClause));
         }
         else
         {
@@ -210,7 +273,7 @@ public partial class WS_Status2 : WS_Status
         }
         if ((sOrderByClause != null) && (sOrderByClause.Length > 0))
         {
-            dbm.AddParameter("@p_order_by", sOrderByClause);
+            dbm.AddParameter("@p_order_by", SafeOrderBy(sOrderByClause));
         }
         else
         {
@@ -229,7 +292,7 @@ public partial class WS_Status2 : WS_Status
             dbm.AddParameter("@p_to_date", null);
         }
 
-        DataTable dtResult = dbm.ExecuteQuery(sp);
+        DataTable dtResult = dbm.ExecuteQuery(DeviceReportProcedure(sp));
 
         return dtResult;
     }

@@ -333,7 +333,18 @@ namespace Omnia.Tests
                 Assert.Equal(500, vms("ASC", null, "StatusReport.aspx/GetEnvironmentSensors"));
                 Assert.Equal(500, Get("StatusReportExporter.aspx?tabella=controller&where=(0%3D0)&area=" + Uri.EscapeDataString(named), cookies).Status);
                 Assert.Equal(500, Get("PriorityReportExporter.aspx?tabella=pr&area=" + Uri.EscapeDataString(named), cookies).Status);
-                Assert.DoesNotContain(sent(sql), r => (r.Text ?? "").Contains("Dell'Orto") || r.Parameters.Any(p => Convert.ToString(p.Item3).Contains("Dell'Orto") || Convert.ToString(p.Item3).Contains("Area Name")));
+                // 009 itself takes the texts only in that form, and a device report only by its procedure
+                var ws = WebHostFixture.Proxy<WebDesktopApp.WS_Status.WS_Status2>();
+                Assert.Throws<System.Web.Services.Protocols.SoapException>(() => ws.SRGetAlarms(1, 25, named, "AlarmTime DESC", null, null, "CET"));
+                Assert.Throws<System.Web.Services.Protocols.SoapException>(() => ws.SRGetControllers(1, 25, named, null, null, null));
+                Assert.Throws<System.Web.Services.Protocols.SoapException>(() => ws.PRGetPriorityRequests(1, 25, null, "Area Name", null, null));
+                Assert.Throws<System.Web.Services.Protocols.SoapException>(() => ws.SRGetDevices(1, 25, null, null, null, null, "SOGetAlarms"));
+                Assert.DoesNotContain(sent(sql), r => (r.Procedure ?? "").Contains("SOGetAlarms") || (r.Text ?? "").Contains("Dell'Orto") || r.Parameters.Any(p => Convert.ToString(p.Item3).Contains("Dell'Orto") || Convert.ToString(p.Item3).Contains("Area Name")));
+                // the controllers' query, built in 009, takes the values of the page's text as parameters
+                ws.SRGetControllers(1, 25, "(0 = 0) AND ControllerDescription LIKE '%O''Hara%'", "StatusTime DESC", null, null);
+                var query = sent(sql).Single(r => (r.Text ?? "").Contains("INTO #mylist"));
+                Assert.Contains("WHERE (@where0 = @where1) AND ControllerDescription LIKE @where2", query.Text);
+                Assert.Equal("nvarchar %O'Hara%", query.Parameter("@where2"));
             }
         }
 
