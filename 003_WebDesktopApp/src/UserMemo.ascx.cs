@@ -307,7 +307,9 @@ public partial class Controls_UserMemo : System.Web.UI.UserControl
         {
             return currUser._iUserID;
         }
-        return 1;
+        // Without a logged-in user no one's favorites are read or written: the request is answered as unauthorized.
+        Util.ReturnUnauthorized(Context);
+        return 0;
     }
 
     /// <summary>

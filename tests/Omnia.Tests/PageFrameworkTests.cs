@@ -53,14 +53,30 @@ namespace Omnia.Tests
                 page.ProcessRequest(context);
                 return new[] { response.StatusCode.ToString(), response.RedirectLocation, page.UserName };
             }
+
+            /// <summary>The user whose favorites the desktop's memo control reads, in a session without a user; and the status.</summary>
+            public string[] MemoUserWithoutSessionUser()
+            {
+                var response = new HttpResponse(new StringWriter());
+                var context = new HttpContext(new HttpRequest("Default.aspx", "http://localhost/Default.aspx", ""), response);
+                SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s1", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+                HttpContext.Current = context;
+                int user = new Controls_UserMemo { Page = new System.Web.UI.Page() }.UserID();
+                return new[] { response.StatusCode.ToString(), user.ToString() };
+            }
         }
 
         static string[] Open(bool withUser, string function)
         {
+            return Run(runner => runner.Open(withUser, function));
+        }
+
+        static string[] Run(Func<PageRunner, string[]> call)
+        {
             var domain = AppDomain.CreateDomain("page", null, AppDomain.CurrentDomain.SetupInformation);
             domain.SetData(".appPath", Path.Combine(WebHostFixture.Top, "003_WebDesktopApp") + "/");
             domain.SetData(".appVPath", "/");
-            try { return ((PageRunner)domain.CreateInstanceAndUnwrap(typeof(PageRunner).Assembly.FullName, typeof(PageRunner).FullName)).Open(withUser, function); }
+            try { return call((PageRunner)domain.CreateInstanceAndUnwrap(typeof(PageRunner).Assembly.FullName, typeof(PageRunner).FullName)); }
             finally { AppDomain.Unload(domain); }
         }
 
@@ -74,6 +90,9 @@ namespace Omnia.Tests
             var noUser = Open(false, "MAPVIEW_ACCESS");
             Assert.Equal("302", noUser[0]);
             Assert.StartsWith("/SessionExpired.aspx?req=http%3a%2f%2flocalhost%2fMapView.aspx", noUser[1]);
+
+            // the desktop's memo control reads and writes no one's favorites without a session user
+            Assert.Equal(new[] { "401", "0" }, Run(runner => runner.MemoUserWithoutSessionUser()));
         }
 
         [Fact]
