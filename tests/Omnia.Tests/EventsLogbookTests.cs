@@ -5,7 +5,16 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Net;
 using System.Runtime.Serialization;
+using System.Text;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Services.Protocols;
+using System.Web.SessionState;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using Braroro.Elvovia.TC.Libs.Rest.HttpClientExtensions;
 using WebDesktopApp;
 using Xunit;
 
@@ -127,6 +136,84 @@ namespace Omnia.Tests
                 Sort = "RequestStart DESC",
             };
             Assert.Equal(new[] { "V2" }, day.ToTable().Rows.Cast<DataRow>().Select(r => (string)r["Code"]));
+        }
+
+        [Fact]
+        public void ALockGoesToAnotherUserOnlyFromAUserWhoMayLockInTheObjectsArea()
+        {
+            // one listener stands for 009 (the user's functions, the object's area 4) and for the lock manager
+            int port = TestPorts.Free(), rightsArea = 0;
+            var commands = new List<string>();
+            XNamespace omnia = "http://omnia.elvovia.it/";
+            string Soap(string method, object result) => "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                + new XElement(omnia + (method + "Response"), new XElement(omnia + (method + "Result"), result)) + "</soap:Body></soap:Envelope>";
+            object Functions()
+            {
+                var t = new DataTable("Functions");
+                t.Columns.Add("FunctionCode");
+                t.Columns.Add("AreaID", typeof(int));
+                t.Rows.Add("DEVICE_LOCK_UNLOCK", rightsArea);
+                var xml = new StringWriter();
+                new XmlSerializer(typeof(DataTable)).Serialize(xml, t);
+                return XElement.Parse(xml.ToString()).Elements();
+            }
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                listener.Start();
+                Task.Run(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext c;
+                        try { c = listener.GetContext(); } catch { return; }
+                        string action = c.Request.Headers["SOAPAction"] ?? "";
+                        string body = action.Contains("GetUserEnabledFunctions") ? Soap("GetUserEnabledFunctions", Functions())
+                            : action.Contains("GetAssetInfoByGuid") ? Soap("GetAssetInfoByGuid", new XElement(omnia + "AreaId", 4)) : "";
+                        if (action == "") lock (commands) commands.Add(c.Request.Url.AbsolutePath);
+                        var bytes = Encoding.UTF8.GetBytes(body);
+                        c.Response.ContentType = "text/xml; charset=utf-8";
+                        c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        c.Response.Close();
+                    }
+                });
+                var domain = AppDomain.CreateDomain("lock", null, AppDomain.CurrentDomain.SetupInformation);
+                domain.SetData(".appPath", Path.Combine(WebHostFixture.Top, "003_WebDesktopApp") + "/");
+                domain.SetData(".appVPath", "/");
+                var runner = (LockRunner)domain.CreateInstanceAndUnwrap(typeof(LockRunner).Assembly.FullName, typeof(LockRunner).FullName);
+                string ChangeLockUser() => runner.ChangeLockUser($"http://127.0.0.1:{port}/");
+
+                rightsArea = 9;
+                Assert.Equal("false", ChangeLockUser());
+                Assert.Empty(commands);
+
+                rightsArea = 4;
+                Assert.Equal("true", ChangeLockUser());
+                Assert.Equal(new[] { "/api/Lock/ChangeLockUser" }, commands);
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>Runs LockManagerHandler in a domain set up like the web application's, with the lock manager and 009 at the address given.</summary>
+        public class LockRunner : MarshalByRefObject
+        {
+            public string ChangeLockUser(string address)
+            {
+                HttpClientProvider.Instance.GetOrAdd("LockManager", tag => new HttpClientProviderOptions(tag, new Uri(address), TimeSpan.FromSeconds(10)));
+                var output = new StringWriter();
+                var context = new HttpContext(new HttpRequest("LockManagerHandler.ashx", "http://localhost/LockManagerHandler.ashx", "lockFun=ChangeLockUser&ObjectId=1b4e28ba-2fa1-11d2-883f-0016d3cca427&NewUserId=8"), new HttpResponse(output));
+                SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s1", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+                context.Session["Culture"] = "en-US";
+                context.Session["currentUser"] = new WebDesktopApp.WS_Access.User { _iUserID = 7 };
+                WebHostFixture.Proxy<WebDesktopApp.WS_Access.WS_Access2>();  // the proxies' settings, as 003's web.config sets them
+                WebHostFixture.Proxy<WebDesktopApp.WS_Topology.WS_Topology2>();
+                var handler = new LockManagerHandler();
+                foreach (string proxy in new[] { "wsAccess", "wsTopology" })
+                    ((SoapHttpClientProtocol)typeof(LockManagerHandler).GetField(proxy, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(handler)).Url = address + proxy;
+                HttpContext.Current = context;
+                handler.ProcessRequest(context);
+                return output.ToString();
+            }
         }
     }
 

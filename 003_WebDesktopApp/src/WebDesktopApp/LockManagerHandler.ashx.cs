@@ -109,6 +109,14 @@ namespace WebDesktopApp
                     }
                     break;
                 case "ChangeLockUser":
+                    // The lock goes to another user only at the request of a user who may lock or force-unlock in the object's area.
+                    DataTable changeUserFunctionList = wsAccess.GetUserEnabledFunctions(user._iUserID);
+                    long changeAreaID = wsTopology.GetAssetInfoByGuid(ObjectId)?.AreaId ?? -1;
+                    if (!CheckUserAutorization(changeUserFunctionList, "DEVICE_LOCK_UNLOCK", changeAreaID) && !CheckUserAutorization(changeUserFunctionList, "DEVICE_FORCE_UNLOCK", changeAreaID))
+                    {
+                        result = JsonConvert.SerializeObject(false);
+                        break;
+                    }
                     result = JsonConvert
                         .SerializeObject(lockClient.ChangeLockUserAsync(
                         new ChangeLockUserCmd()
