@@ -181,10 +181,11 @@ namespace Omnia.Tests
                 domain.SetData(".appPath", Path.Combine(WebHostFixture.Top, "003_WebDesktopApp") + "/");
                 domain.SetData(".appVPath", "/");
                 var runner = (LockRunner)domain.CreateInstanceAndUnwrap(typeof(LockRunner).Assembly.FullName, typeof(LockRunner).FullName);
-                string ChangeLockUser() => runner.ChangeLockUser($"http://127.0.0.1:{port}/");
+                string ChangeLockUser(string fun = "ChangeLockUser") => runner.ChangeLockUser($"http://127.0.0.1:{port}/", fun);
 
                 rightsArea = 9;
                 Assert.Equal("false", ChangeLockUser());
+                Assert.Equal("false", ChangeLockUser("AcceptUnLockObject"));
                 Assert.Empty(commands);
 
                 rightsArea = 4;
@@ -197,11 +198,11 @@ namespace Omnia.Tests
         /// <summary>Runs LockManagerHandler in a domain set up like the web application's, with the lock manager and 009 at the address given.</summary>
         public class LockRunner : MarshalByRefObject
         {
-            public string ChangeLockUser(string address)
+            public string ChangeLockUser(string address, string fun)
             {
                 HttpClientProvider.Instance.GetOrAdd("LockManager", tag => new HttpClientProviderOptions(tag, new Uri(address), TimeSpan.FromSeconds(10)));
                 var output = new StringWriter();
-                var context = new HttpContext(new HttpRequest("LockManagerHandler.ashx", "http://localhost/LockManagerHandler.ashx", "lockFun=ChangeLockUser&ObjectId=1b4e28ba-2fa1-11d2-883f-0016d3cca427&NewUserId=8"), new HttpResponse(output));
+                var context = new HttpContext(new HttpRequest("LockManagerHandler.ashx", "http://localhost/LockManagerHandler.ashx", "lockFun=" + fun + "&ObjectId=1b4e28ba-2fa1-11d2-883f-0016d3cca427&NewUserId=8"), new HttpResponse(output));
                 SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s1", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
                 context.Session["Culture"] = "en-US";
                 context.Session["currentUser"] = new WebDesktopApp.WS_Access.User { _iUserID = 7 };

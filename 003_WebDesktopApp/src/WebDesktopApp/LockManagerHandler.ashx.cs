@@ -144,6 +144,14 @@ namespace WebDesktopApp
                     }));
                     break;
                 case "AcceptUnLockObject":
+                    // as ChangeLockUser: the lock goes to another user only from a user who may lock or force-unlock in the object's area
+                    DataTable acceptUserFunctionList = wsAccess.GetUserEnabledFunctions(user._iUserID);
+                    long acceptAreaID = wsTopology.GetAssetInfoByGuid(ObjectId)?.AreaId ?? -1;
+                    if (!CheckUserAutorization(acceptUserFunctionList, "DEVICE_LOCK_UNLOCK", acceptAreaID) && !CheckUserAutorization(acceptUserFunctionList, "DEVICE_FORCE_UNLOCK", acceptAreaID))
+                    {
+                        result = JsonConvert.SerializeObject(false);
+                        break;
+                    }
                     result = JsonConvert.SerializeObject(
                         lockClient.AcceptUnLockObjectAsync(
                         new UnlockObjectCmd()
