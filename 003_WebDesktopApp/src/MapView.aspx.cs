@@ -257,7 +257,7 @@ using WebDesktopApp.WS_Topology;
 
 
           [WebMethod()]
-        public static bool GetAreaVehicles(int areaId)
+        public static string GetAreaVehicles(int areaId)
         {
             WS_Topology2 topologyService = new WS_Topology2();
 
@@ -320,9 +320,9 @@ using WebDesktopApp.WS_Topology;
 
                 }
 
-                overrideLayer.ToGeoJSON(((string)Global.OmniaSettings["MAP_COORDINATES_SYSTEM"]));
+                return overrideLayer.ToGeoJSON(((string)Global.OmniaSettings["MAP_COORDINATES_SYSTEM"]));
             }
-            return false;
+            return null;
         }
 
         [WebMethod()]

@@ -41,6 +41,15 @@ namespace Omnia.Tests
             Assert.Contains("var sEventCode = null;", page.Body);
             Assert.Contains("fileId=ISUMission.js", page.Body);
             Assert.Contains(@"var sEventCode = 'E\u00271';", Get("ISUMission.aspx?eventCode=E'1", cookies).Body);
+
+            // the vehicles of an area reach the map as the GeoJSON of their layer
+            using (new TdsRecorder(1433))
+            using (var wc = new WebClient())
+            {
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                wc.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(new Uri(WebHostFixture.Desktop));
+                Assert.Contains(@"{\""type\"":\""FeatureCollection\"",\""layerid\"":\""vehicles\""", wc.UploadString(WebHostFixture.Desktop + "MapView.aspx/GetAreaVehicles", "{\"areaId\":1}"));
+            }
         }
 
         [Fact]
