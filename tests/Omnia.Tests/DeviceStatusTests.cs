@@ -44,6 +44,7 @@ namespace Omnia.Tests
                 { "LiveStatus.aspx", "SYSTEMOVERVIEW_ACCESS" }, { "StatusReport.aspx", "STATUSREPORT_ACCESS" },
                 { "SystemOverview.aspx", "SYSTEMOVERVIEW_ACCESS" }, { "Synoptic24Hours.aspx", "SYSTEMOVERVIEW_ACCESS" },
                 { "VehicleManagement.aspx", "VEHICLE_MANAGEMENT_ACCESS" }, { "EmptyPage_ShowElectronicSigns.aspx", "ELECTRONIC_SIGN_DYNAMIC_CONTENT_ACCESS" },
+                { "LogicalNodesConfigurator.aspx", "SYSTEM_CONFIGURATOR_ACCESS" },
             };
             foreach (var page in pages)
             {

@@ -11,7 +11,7 @@ namespace WebDesktopApp
 	{
 		public override string GetPageAccessFunctionCode()
 		{
-			return "ELECTRONIC_SIGN_DYNAMIC_CONTENT_ACCESS";
+			return "SYSTEM_CONFIGURATOR_ACCESS";
 		}
 
 		protected void Page_Load(object sender, EventArgs e)
