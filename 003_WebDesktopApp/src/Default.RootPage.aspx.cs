@@ -428,7 +428,7 @@ public partial class _Default : System.Web.UI.Page
     #endregion events
 
     [WebMethod]
-    private static bool PopulateNotifierSession(int instanceID, string AlarmDescription, string Description)
+    public static bool PopulateNotifierSession(int instanceID, string AlarmDescription, string Description)
     {
         DataTable dt = null;
         if (HttpContext.Current.Session["SystemAlarmsNotifier"] != null)

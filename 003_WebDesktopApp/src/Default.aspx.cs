@@ -422,7 +422,7 @@ public partial class Omnia2_frameworks_omnia_desktop_Default :System.Web.UI.Page
         /// created on first use with four untyped columns, and new rows start as not seen.
         /// </summary>
         [System.Web.Services.WebMethod]
-        private static bool PopulateNotifierSession(int instanceID, string AlarmDescription, string Description)
+        public static bool PopulateNotifierSession(int instanceID, string AlarmDescription, string Description)
         {
             bool bExists = false;
             DataTable dtTable = null;

@@ -131,6 +131,18 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void AnAlarmPutInTheNotifierIsThenMarkedSeen()
+        {
+            var session = WebHostFixture.Login();
+            foreach (var page in new[] { "Frontend/2/Default.aspx/", "Default.aspx/" })
+            {
+                byte[] alarm = Encoding.UTF8.GetBytes("{\"instanceID\":5,\"AlarmDescription\":\"Door\",\"Description\":\"open\"}");
+                Assert.Equal("{\"d\":true}", Post(Desktop + page + "PopulateNotifierSession", "application/json; charset=utf-8", alarm, session).Body);
+                Assert.Equal("{\"d\":true}", Post(Desktop + page + "setAlarmAsSeenOnSession", "application/json; charset=utf-8", Encoding.UTF8.GetBytes("{\"instanceID\":5}"), session).Body);
+            }
+        }
+
+        [Fact]
         public void WithoutASessionUserTheLockScreenLoginAndTheApiAnswerTheirRefusals()
         {
             // an expired session: the lock screen's login answers its JSON wrong-password text, the API 401
