@@ -50,11 +50,8 @@ public partial class Controls_EventViewer : OmniaWebControl
         // one copy per page.
         ScriptManager.RegisterStartupScript(this, this.GetType(), "EventViewerInclude", File.ReadAllText(Server.MapPath("Scripts/EventViewer.js")), true);
 
-        if (!IsPostBack)
-        {
-            // Rights go out only on the first request.
-            GetUserRights();
-        }
+        // Rights go out on every request, postbacks too, as the script above that reads them.
+        GetUserRights();
     }
 
     /// <summary>

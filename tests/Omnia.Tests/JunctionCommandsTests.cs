@@ -45,6 +45,15 @@ namespace Omnia.Tests
             Assert.Contains("value=\"10.00\"", move.Body);
 
             Assert.Contains("_selectedFieldId = '_selectedId';", Get("SelectIntersections.aspx", cookies).Body);
+
+            // a full postback of the junction map gives the event viewer's script its rights again
+            using (new SqlServer.TdsRecorder(1433))
+            using (var wc = new WebClient())
+            {
+                wc.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                wc.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(new Uri(WebHostFixture.Desktop));
+                Assert.Contains("var rights_BUS_TRACKING_REPORT = false;", wc.UploadString(WebHostFixture.Desktop + "IntersectionMap.aspx?id=1", "__EVENTTARGET="));
+            }
         }
 
         [Fact]
