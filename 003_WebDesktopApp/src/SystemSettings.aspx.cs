@@ -182,7 +182,8 @@ public class SystemSettings : OMNIAPage
 
             access.UpdateUser(userid, username, firstname, lastname, domain, enabled, (userid == 0 ? int.Parse(usergroupid) : -1), useremail);
 
-            if (skills.Length > 0)
+            // an edited user's skills are set even when none is left, so that the removed ones go
+            if (skills.Length > 0 || userid != 0)
             {
                 access.AddUserSkills(skills, userid);
             }

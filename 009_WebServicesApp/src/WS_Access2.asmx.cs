@@ -804,12 +804,12 @@ public class WS_Access2 : WS_Access
         BEGIN TRANSACTION;
 
         DELETE FROM UserSkills where userId =  {userId}
-
+{(tuple.Count == 0 ? "" : $@"
         INSERT INTO UserSkills (
             SkillID, 
             UserID
         ) 
-        VALUES {string.Join(",", tuple)}
+        VALUES {string.Join(",", tuple)}")}
         
         COMMIT;
         ";

@@ -106,6 +106,19 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void AUsersSkillsAreSetEvenToNone()
+        {
+            using (var sql = new TdsRecorder(1433))
+            {
+                var access = WebHostFixture.Proxy<WebDesktopApp.WS_Access.WS_Access2>();
+                access.AddUserSkills(new[] { 3 }, 7);
+                Assert.Contains("VALUES (3, 7)", Sent(sql, "DELETE FROM UserSkills where userId =  7").Text);
+                access.AddUserSkills(new int[0], 7);
+                Assert.DoesNotContain("INSERT", Sent(sql, "DELETE FROM UserSkills where userId =  7").Text);
+            }
+        }
+
+        [Fact]
         public void FaultManagementWritesServiceLevels()
         {
             var cookies = WebHostFixture.Login();
