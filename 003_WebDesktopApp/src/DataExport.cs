@@ -227,8 +227,8 @@ public class DataExport
     }
 
     /// <summary>
-    /// Both branches run the same export. The result is false only when ExcelSave throws, because
-    /// workbook errors are caught inside it.
+    /// Both branches run the same export. The result is false when ExcelSave throws, as it does when
+    /// the workbook cannot be built or saved.
     /// </summary>
     private bool checkMth()
     {
@@ -1163,9 +1163,8 @@ public class DataExport
             catch (Exception ex)
             {
                 Logger.Error(ex.StackTrace);
+                throw;
             }
-            // Delivery runs even when building the workbook failed, since that failure is only
-            // logged.
             User user = ((User)HttpContext.Current.Session["currentUser"]);
 
             // An export setting of 2 with a non-empty address mails the file. Otherwise the
@@ -1383,6 +1382,7 @@ public class DataExport
             }
             catch (Exception)
             {
+                throw;
             }
 
             User user = ((User)HttpContext.Current.Session["currentUser"]);

@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using SqlServer;
 using Xunit;
@@ -118,6 +119,26 @@ namespace Omnia.Tests
                 };
                 Assert.Equal("nvarchar MapEventPlanningInterval=nvarchar 604800;nvarchar TypeFilterEvents=nvarchar eventsScheduledWithin;", set("MapEventPlanningInterval"));
                 Assert.Equal("", set("TypeFilterEvents"));
+            }
+        }
+
+        [Fact]
+        public void ArcsAreExportedAsTheGridAsksAndAnExportNotSavedIsNotSent()
+        {
+            var cookies = MapSession();
+            const string export = "MapViewHandler.ashx?target=objoverview&objtype=exportArcs&x1=9.1&y1=45.4&x2=9.3&y2=45.5&arcType=normal&page=2&limit=10&start=10";
+            string temp = Path.Combine(WebHostFixture.Top, "003_WebDesktopApp", "temp");
+            using (var sql = new TdsRecorder(1433))
+            {
+                var saved = Get(export, cookies);
+                Assert.Equal(302, saved.Status);
+                File.Delete(Path.Combine(temp, saved.Body.Split(new[] { "/temp/" }, StringSplitOptions.None)[1].Split('"')[0]));
+                Assert.Contains(sql.Requests.ToArray(), q => Regex.IsMatch(q.Text ?? "", @"rowID > 10\s+AND rowID <= 20"));
+
+                // the export folder is missing: no file to send the browser to
+                Directory.Move(temp, temp + ".away");
+                try { Assert.Equal(200, Get(export, cookies).Status); }
+                finally { Directory.Move(temp + ".away", temp); }
             }
         }
 

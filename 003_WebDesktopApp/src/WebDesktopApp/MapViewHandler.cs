@@ -314,7 +314,7 @@ namespace WebDesktopApp
                                 arcType = context.Request["arcType"].ToString();
                             }
 
-                            map_arcs = m_Gartatro.GetMapArcsByBounds(5, 40, 0, x1, y1, x2, y2, filters, sorters, arcType);
+                            map_arcs = m_Gartatro.GetMapArcsByBounds(page, limit, start, x1, y1, x2, y2, filters, sorters, arcType);
 
                             if (map_arcs != null)
                             {
