@@ -1016,6 +1016,7 @@ namespace WebDesktopApp
                                 elemento.EventIcon = row["EventIcon"] as string;
                                 elemento.Description = row["Description"] as string;
                                 elemento.EventCode = row["EventCode"] as string;
+                                elemento.count = (int)row["TotalCount"];
                                 string eventCode = elemento.EventCode;
                                 if (!string.IsNullOrWhiteSpace(eventCode))
                                 {
