@@ -49,6 +49,16 @@ public partial class WS_Configuration : System.Web.Services.WebService {
         return Convert.ToInt32(dtResult.Rows[0]["counter"]);
     }
 
+    [WebMethod(Description = "Get detectors measurements count")]
+    public int GetDetectorsMeasurementsCount() {
+        DbManager dbManager = new DbManager();
+        dbManager.CommandType = CommandType.Text;
+        String strSQL = "SELECT count(*) as counter FROM DetectorMeasurements";
+
+        DataTable dtResult = dbManager.ExecuteQuery(strSQL);
+        return Convert.ToInt32(dtResult.Rows[0]["counter"]);
+    }
+
     [WebMethod(Description = "Get environment of detectors")]
     public int GetDetectionUnitsCount()
     {

@@ -11,6 +11,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using SqlServer;
 using Xunit;
 
 namespace Omnia.Tests
@@ -85,6 +86,16 @@ namespace Omnia.Tests
             Assert.Equal(500, Get("LaneManagementHandler.ashx?request=configurations", cookies).Status);
             Assert.Equal("{\"list\":[],\"total\":0}", Get("api/systemoverview/detectors?id=1&errorid=2", cookies).Body);
             Assert.Equal(404, Get("api/systemoverview/nosuchaction", cookies).Status);
+        }
+
+        [Fact]
+        public void ElectronicSignsDetectorMeasurementsAreCountedForTheGridsPaging()
+        {
+            using (var sql = new TdsRecorder(1433))
+            {
+                Get("ElectronicSignsDynamicContentHandler.ashx?request=detectorsMeasurements&page=2&limit=10");
+                Assert.Contains(sql.Requests.ToArray(), q => q.Text == "SELECT count(*) as counter FROM DetectorMeasurements");
+            }
         }
 
         [Fact]

@@ -56,7 +56,7 @@ namespace WebDesktopApp {
                         limit = Convert.ToInt32(context.Request["limit"]);
                         dataTable = ws_conf.GetDetectorsMeasurementsList(page, limit);
                         List<MeasurementsData> detectorsMeasurements = PrepareMeasurementData(dataTable);
-                        total = dataTable.Rows.Count;
+                        total = ws_conf.GetDetectorsMeasurementsCount();
                         detectorsMeasurementsData.list = detectorsMeasurements;
                         detectorsMeasurementsData.Count = total;
                         resultJson = JsonConvert.SerializeObject(detectorsMeasurementsData);
