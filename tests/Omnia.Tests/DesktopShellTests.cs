@@ -1,10 +1,13 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.SessionState;
 using SqlServer;
 using WebDesktopApp;
 using Xunit;
@@ -175,6 +178,18 @@ namespace Omnia.Tests
                 Assert.Equal("DELETE FROM NM_TemplateParameters WHERE TemplateId = @templateId AND ParameterKey NOT IN (@delKey0)", delete.Text);
                 Assert.Equal(new[] { "int 4", "nvarchar K1" }, new[] { delete.Parameter("@templateId"), delete.Parameter("@delKey0") });
             }
+        }
+
+        [Fact]
+        public void ApplicationLaunchersKeepTheApostrophesAndLineBreaksOfTheirTexts()
+        {
+            var context = new HttpContext(new HttpRequest("Applications.ashx", "http://localhost/Applications.ashx", "target=window"), new HttpResponse(new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s1", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            var map = new Hashtable { { "ApplicationKey", "Map" }, { "Description", "Driver's map" }, { "Type", "2" }, { "Location", "" }, { "Parameters", "id={OBJECTID}\nx" } };
+            new ExternalApplication { Data = new Hashtable { { "Map", map } } }.StoreInSession(context.Session);
+            var script = (string)typeof(Applications).GetMethod("GetApplications", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new Applications(), new object[] { "window", context.Session, context });
+            Assert.Contains(@"var desc = 'Driver\u0027s map';", script);
+            Assert.Contains(@"parent.openWindow('Map',desc2,'id={OBJECTID}\nx'.replace('{OBJECTID}',id), true);", script);
         }
 
         [Fact]
