@@ -32,7 +32,7 @@ namespace Omnia.Tests
                         if (ctx.Request.Url.AbsolutePath == "/auth/token")
                         {
                             int n = Interlocked.Increment(ref tokens);
-                            body = "{\"token_type\":\"bearer\",\"access_token\":\"tk" + n + "\",\"expires_in\":3,\"refresh_expires_in\":3}";
+                            body = "{\"token_type\":\"bearer\",\"access_token\":\"tk" + n + "\",\"expires_in\":3,\"refresh_expires_in\":60}";
                         }
                         else
                         {
@@ -57,7 +57,7 @@ namespace Omnia.Tests
                 var info = client.GetEventInfoByCode("EV1");
                 client.GetEventInfoByCode("EV2");
                 Assert.Equal(1, tokens);
-                Thread.Sleep(3200); // the token lives three seconds
+                Thread.Sleep(3200); // the access token lives three seconds, its refresh token a minute
                 client.GetEventInfoByCode("EV3");
                 listener.Stop();
 

@@ -73,6 +73,7 @@ namespace Braroro.Elvovia.EventsEngineClient
                 {
                     Token = result.Token,
                     TokenType = "Bearer",
+                    ExpiresIn = GetExpirationFromToken(result.ExpiresIn),
                     RefreshTokenExpiresIn = GetExpirationFromToken(result.RefreshTokenExpiresIn),
                 };
             }
@@ -88,7 +89,7 @@ namespace Braroro.Elvovia.EventsEngineClient
                 return true;
             }
 
-            return lastRefresh.Value.AddSeconds(accessToken.RefreshTokenExpiresIn) <= DateTime.Now;
+            return lastRefresh.Value.AddSeconds(accessToken.ExpiresIn) <= DateTime.Now;
         }
 
 
