@@ -70,6 +70,11 @@ namespace RalviDex.RestMicrosoft
             // handler.
             if (handler == null) {
                 handler = new HttpClientHandler();
+                // Over https, the configured .PFX certificate is sent as the client certificate.
+                if (config.UseHttps && !string.IsNullOrEmpty(config.SecurityCertificationPath)) {
+                    handler.ClientCertificateOptions = ClientCertificateOption.Manual;
+                    handler.ClientCertificates.Add(new System.Security.Cryptography.X509Certificates.X509Certificate2(config.SecurityCertificationPath, config.SecurityCertificationPassword));
+                }
             }
 
             return handler;

@@ -200,8 +200,8 @@ namespace RalviDex.RestMicrosoft
         /// </summary>
         private HttpContent ReadFromData()
         {
-            // Joins pairs as key=value with "&" between them in dictionary order, writing keys and
-            // values as given; {a:1, b:2} becomes "a=1&b=2".
+            // Joins pairs as key=value with "&" between them in dictionary order, keys and values
+            // URL-encoded; {a:1, b:"x y"} becomes "a=1&b=x+y".
             var stringBuilder = new System.Text.StringBuilder();
             var data = ReadAsFormData();
             var iterations = 0;
@@ -211,9 +211,9 @@ namespace RalviDex.RestMicrosoft
                 if (iterations != 0) {
                     stringBuilder.Append("&");
                 }
-                stringBuilder.Append(pair.Key);
+                stringBuilder.Append(System.Net.WebUtility.UrlEncode(pair.Key));
                 stringBuilder.Append("=");
-                stringBuilder.Append(pair.Value);
+                stringBuilder.Append(System.Net.WebUtility.UrlEncode(pair.Value));
                 ++iterations;
             }
 
