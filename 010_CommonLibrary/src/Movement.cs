@@ -6,12 +6,12 @@ namespace CommonLibrary {
         public int _iMovementID;
         public int _iRoadID;
         public int _iProgressID;
-        public string _strMovementDescription;
-        public string _strRoadName;
+        public string _strMovementDescription = "";
+        public string _strRoadName = "";
 
         /// <summary>
         /// Example: road "Via Roma" with progress 3 gives "Via Roma 3". Throws if _strRoadName is
-        /// null.
+        /// set to null.
         /// </summary>
         public string ExtendedDescription {
             get {
@@ -19,8 +19,7 @@ namespace CommonLibrary {
             }
         }
         /// <summary>
-        /// The string fields stay null here, and ToString calls ToString on them, so they must be
-        /// set before serializing.
+        /// The string fields stay empty here until they are set.
         /// </summary>
         public Movement(int movementID) : base(movementID) {
 
@@ -44,7 +43,7 @@ namespace CommonLibrary {
                 "<_iRoadID>" + _iRoadID.ToString() + "</_iRoadID>" +
                 "<_iProgressID>" + _iProgressID.ToString() + "</_iProgressID>" +
                 "<_strMovementDescription>" + System.Security.SecurityElement.Escape(_strMovementDescription.ToString()) + "</_strMovementDescription>" +
-                "<_strRoadName>" + _strRoadName.ToString() + "</_strRoadName>" +
+                "<_strRoadName>" + System.Security.SecurityElement.Escape(_strRoadName.ToString()) + "</_strRoadName>" +
                 "</Movement>";
         }
     }

@@ -59,7 +59,7 @@ namespace CommonLibrary {
         /// </summary>
         public override string ToString() {
             return "<OmniaPlan><_iPlanId>" + this._iPlanId +
-                        "</_iPlanId><_strName>" + _strName +
+                        "</_iPlanId><_strName>" + System.Security.SecurityElement.Escape(_strName) +
                         "</_strName><_dtCreationTime>" + _dtCreationTime +
                         "</_dtCreationTime><_dtLastUpdate>" + _dtLastUpdate +
                         "</_dtLastUpdate><_iCycleLength>" + _iCycleLength +

@@ -20,8 +20,8 @@ namespace CommonLibrary {
             try {
                 doc.LoadXml(strXml);
 
-                // Init looks for an OmniaPlan element, which this class's ToString does not write,
-                // so a string it produced fails here and only the defaults remain.
+                // Init reads the base plan from the OmniaPlan element that ToString writes inside
+                // the root element.
                 Init((XmlElement)doc.SelectSingleNode("//RoadsideUnitPlan/OmniaPlan"));
                 _iRoadsideUnitId = Convert.ToInt32(doc.SelectSingleNode("//RoadsideUnitPlan/_iRoadsideUnitId").InnerText);
                 _iProgressId = Convert.ToInt32(doc.SelectSingleNode("//RoadsideUnitPlan/_iProgressId").InnerText);
@@ -36,9 +36,9 @@ namespace CommonLibrary {
         }
 
         public override string ToString() {
-            // Only angle brackets are escaped; an ampersand in the revision is written as is.
-            string revision = _strRevision.Replace("<", "&lt;").Replace(">", "&gt;");
-            return "<RoadsideUnitPlan><_iRoadsideUnitId>" + this._iRoadsideUnitId +
+            // Ampersands and angle brackets are escaped.
+            string revision = _strRevision.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+            return "<RoadsideUnitPlan>" + base.ToString() + "<_iRoadsideUnitId>" + this._iRoadsideUnitId +
                         "</_iRoadsideUnitId><_iProgressId>" + this._iProgressId +
                         "</_iProgressId><_iOffset>" + this._iOffset +
                         "</_iOffset><_strRevision>" + revision +

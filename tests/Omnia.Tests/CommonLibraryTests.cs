@@ -29,6 +29,19 @@ namespace Omnia.Tests
 
             Assert.Equal("Left & right", ((SignalGroup)OmniaUIObject.CreateObject(group.ToString()))._strDescription);
             Assert.Equal("9 - Main (North & <east>)", ((Intersection)OmniaUIObject.CreateObject(intersection.ToString())).ExtendedDescription);
+            var movement = new Movement(4) { _strMovementDescription = "Left", _strRoadName = "Corso Mazzini & Via Roma", _iProgressID = 3 };
+            Assert.Equal("Corso Mazzini & Via Roma 3", ((Movement)OmniaUIObject.CreateObject(movement.ToString())).ExtendedDescription);
+        }
+
+        [Fact]
+        public void PlansAndNewMovementsComeBackFromXml()
+        {
+            var plan = new RoadsideUnitPlan(4) { _strName = "Peak & night", _iCycleLength = 90, _iRoadsideUnitId = 3, _iOffset = 15, _strRevision = "r2 & r3" };
+            var p = Assert.IsType<RoadsideUnitPlan>(OmniaPlan.CreateObject(plan.ToString()));
+            Assert.Equal(new object[] { 4, "Peak & night", 90, 3, 15, "r2 & r3" }, new object[] { p.PlanId, p._strName, p._iCycleLength, p._iRoadsideUnitId, p._iOffset, p._strRevision });
+
+            var m = Assert.IsType<Movement>(OmniaUIObject.CreateObject(new Movement(6) { _iRoadID = 2 }.ToString()));
+            Assert.Equal(new object[] { 6, 2, "" }, new object[] { m.objectId, m._iRoadID, m._strRoadName });
         }
     }
 }
