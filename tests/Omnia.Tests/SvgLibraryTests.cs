@@ -84,6 +84,15 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void GroupStatusDiagramIsDrawnWithoutItsStylesFile()
+        {
+            var diagram = new CSVGGroupStatusDiagram { StartTime = new System.DateTime(2024, 1, 1, 10, 0, 0), EndTime = new System.DateTime(2024, 1, 1, 10, 1, 0), AutoStart = false };
+            diagram.AddGroup(new CSVGLampGroup { Description = "SG1" });
+
+            Assert.Equal("svg", diagram.GenerateSVG(Path.Combine(Path.GetTempPath(), "no-styles.xml")).DocumentElement.LocalName);
+        }
+
+        [Fact]
         public void TimeSpaceDiagramDrawsRecordedStatesInTheScriptsColoursEachTimeItIsGenerated()
         {
             var t0 = new System.DateTime(2024, 1, 1, 10, 0, 0);

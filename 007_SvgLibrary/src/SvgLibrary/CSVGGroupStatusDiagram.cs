@@ -44,7 +44,7 @@ namespace SvgLibrary
         private ArrayList _Notes = new ArrayList();
         private ArrayList _Groups = new ArrayList();
         private List<CSVGWorkingCounterCycle> _WorkingCounterCycles = new List<CSVGWorkingCounterCycle>();
-        private string[][] _Styles = null;
+        private string[][] _Styles = new string[0][];
         public enum enmManifierRation
         { 
             second = 0,
@@ -2020,7 +2020,7 @@ namespace SvgLibrary
             catch (Exception ex)
             {
                 // Load or parse errors are only written to the console, and _Styles keeps whatever
-                // it held before.
+                // it held before (no styles at first).
                 Console.Write(ex.Message);
             }
         }
