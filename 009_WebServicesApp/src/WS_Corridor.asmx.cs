@@ -356,7 +356,7 @@ public class WS_Corridor : System.Web.Services.WebService
         dbMan.AddParameter("@PathID", PathID, SqlDbType.Int);
 
         string strQuery = @"
-            SELECT ID_ARC FROM S_ARC WHERE id_arc_vendor = @ArcID
+            SELECT ID_ARC FROM D_PATH_ARC WHERE ID_PATH = @PathID
 		";
 
         return dbMan.ExecuteQueryWithPrepare(strQuery);

@@ -141,6 +141,23 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void PathValuesAreTheArcsOfThePath()
+        {
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                SqlServer.TdsRecorder.Request query = null;
+                // the host's GartatroDb pool, after a failed connection (to an earlier recorder or none), fails for some seconds
+                for (int i = 0; i < 20 && query == null; i++)
+                {
+                    Assert.Equal(200, WebHostFixture.Get(WebHostFixture.Services + "WS_Corridor.asmx/GetPathValues?PathID=7").Status);
+                    sql.Requests.TryTake(out query, 1000);
+                }
+                Assert.Equal("SELECT ID_ARC FROM D_PATH_ARC WHERE ID_PATH = @PathID", query?.Text.Trim());
+                Assert.Equal("int 7", query.Parameter("@PathID"));
+            }
+        }
+
+        [Fact]
         public void RtdListsTheControllersOfTheSessionUserAndTheReportsOnlyWithItsRight()
         {
             var user = new CookieContainer();
