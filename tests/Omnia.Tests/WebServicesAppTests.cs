@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Omnia.Tests
 {
-    /// <summary>009_WebServicesApp through the web host: the services' WSDL and SecurityHttpModule's IP filter.</summary>
+    /// <summary>009_WebServicesApp through the web host: the services' WSDL and SecurityHttpModule's IP filter; and its input check (OmniaUtils).</summary>
     [Collection("web host")]
     public class WebServicesAppTests
     {
@@ -64,6 +64,12 @@ namespace Omnia.Tests
                 var response = new StreamReader(tcp.GetStream()).ReadToEnd();
                 return (int.Parse(response.Split(' ')[1]), response.Substring(response.IndexOf("\r\n\r\n") + 4));
             }
+        }
+
+        [Fact]
+        public void SqlInjectionCheckPassesWordsAndAddressesThatOnlyHoldAKeyword()
+        {
+            Assert.False(OmniaUtils.Utilities.checkForSQLInjection("Weekend portable recreation, info@example.com"));
         }
 
         [Fact]

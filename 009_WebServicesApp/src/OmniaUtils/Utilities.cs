@@ -16,7 +16,9 @@ namespace OmniaUtils
             string CheckString = userInput.Replace("'", "''");
             for (int i = 0; i <= sqlCheckList.Length - 1; i++)
             {
-                if ((CheckString.IndexOf(sqlCheckList[i], StringComparison.OrdinalIgnoreCase) >= 0))
+                // a keyword counts as a whole word and '@' as the start of a name, not inside one (words, e-mail addresses)
+                string pattern = (Regex.IsMatch(sqlCheckList[i], @"^[\w@]") ? @"(?<!\w)" : "") + Regex.Escape(sqlCheckList[i]) + (Regex.IsMatch(sqlCheckList[i], @"\w$") ? @"(?!\w)" : "");
+                if (Regex.IsMatch(CheckString, pattern, RegexOptions.IgnoreCase))
                 {
                     isSQLInjection = true;
                 }
