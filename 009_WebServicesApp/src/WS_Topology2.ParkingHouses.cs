@@ -82,8 +82,9 @@ public partial class WS_Topology2 : WS_Topology
         DB.CommandType = System.Data.CommandType.Text;
         DB.AddParameter("@UserID", userId, System.Data.SqlDbType.Int, null);
         DB.AddParameter("@AreaID", areaId, System.Data.SqlDbType.Int, null);
+        DB.AddParameter("@StatusID", statusId, System.Data.SqlDbType.NVarChar, 255);
         var obj = new WS_Configuration();
-        string SQL = @"SELECT IncidentID,StatusID, StatusDate, AssetNumber,ExternalFrameZone,LatitudeY, LongitudeX,ChangedBy, ChangeDate FROM D_ServiceRequestAssetFault";
+        string SQL = @"SELECT IncidentID,StatusID, StatusDate, AssetNumber,ExternalFrameZone,LatitudeY, LongitudeX,ChangedBy, ChangeDate FROM D_ServiceRequestAssetFault WHERE StatusID = @StatusID";
         return DB.ExecuteQueryWithPrepare(SQL);
     }
 }

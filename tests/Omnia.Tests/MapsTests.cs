@@ -103,6 +103,18 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void ServiceRequestsAreReadOfTheStatusAskedFor()
+        {
+            using (var sql = new TdsRecorder(1433))
+            {
+                WebHostFixture.Proxy<WebDesktopApp.WS_Topology.WS_Topology2>().WGetServiceRequest(7, 2, "OPEN");
+                var query = sql.Next();
+                Assert.EndsWith("FROM D_ServiceRequestAssetFault WHERE StatusID = @StatusID", query.Text);
+                Assert.Equal("nvarchar OPEN", query.Parameter("@StatusID"));
+            }
+        }
+
+        [Fact]
         public void TheScheduledWithinEventFilterSetsOnlyThePlanningInterval()
         {
             var cookies = MapSession();
