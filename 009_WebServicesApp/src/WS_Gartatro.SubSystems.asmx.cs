@@ -75,6 +75,7 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 idLegend = Convert.ToInt32(dt2.Rows[0]["nextIDLegend"]);
                 idLegend++;
             }
+            int firstIdLegend = idLegend;
             #endregion
 
             #region Insert legend
@@ -285,7 +286,17 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 }
                 #endregion
             }
-            // A return of true only means no exception was thrown. The results of the individual
+            else
+            {
+                // The subsystem row was not inserted (for example a duplicate id): the legend rows
+                // copied above for it are removed again, and the failure is reported.
+                dbManager.AddParameter("@subsystemId", ssid);
+                dbManager.AddParameter("@firstId", firstIdLegend);
+                dbManager.AddParameter("@nextId", idLegend);
+                dbManager.ExecuteNonQuery("DELETE FROM S_EQP_LEGENDS WHERE subsystemId = @subsystemId AND ID >= @firstId AND ID < @nextId");
+                return false;
+            }
+            // A return of true means the subsystem row was inserted. The results of the later
             // statements do not change it.
             return true;
             #endregion

@@ -100,6 +100,14 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void SubsystemThatIsNotInsertedIsReportedAsFailed()
+        {
+            // no SQL Server on its port: the subsystem row is not inserted
+            var ws = WebHostFixture.Proxy<WebDesktopApp.WS_Gartatro.WS_Gartatro>();
+            Assert.False(ws.AddSubSystem(42, "North", "S_VMS_PANELS", "North", 2, 1, 3, "North", "VMS", "G1", 5));
+        }
+
+        [Fact]
         public void LogManagerPageOperationsSendEveryValueAsAParameter()
         {
             var ws = WebHostFixture.Proxy<WebDesktopApp.WS_LogManager.WS_LogManager>();
