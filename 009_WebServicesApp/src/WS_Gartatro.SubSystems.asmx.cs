@@ -359,7 +359,8 @@ public partial class WS_Gartatro : System.Web.Services.WebService
 		            id_system_agreement = " + SqlValue(ssidsysagreem) + @"
             " + strSelStatement; ;
             
-            // The rights are renamed only when the subsystem update reports success.
+            // The rights are renamed only when the subsystem update reports success; a failed update
+            // is reported as failed.
             if (dbManager.ExecuteNonQuery(strInsStatement))
             {
                 #region Update WG_RIGHTS
@@ -373,6 +374,8 @@ public partial class WS_Gartatro : System.Web.Services.WebService
                 dbManager.ExecuteNonQuery(strUpdStatement);
                 #endregion
             }
+            else
+                return false;
 
 
             return true;

@@ -100,11 +100,12 @@ namespace Omnia.Tests
         }
 
         [Fact]
-        public void SubsystemThatIsNotInsertedIsReportedAsFailed()
+        public void SubsystemThatIsNotWrittenIsReportedAsFailed()
         {
-            // no SQL Server on its port: the subsystem row is not inserted
+            // no SQL Server on its port: the subsystem row is neither inserted nor updated
             var ws = WebHostFixture.Proxy<WebDesktopApp.WS_Gartatro.WS_Gartatro>();
             Assert.False(ws.AddSubSystem(42, "North", "S_VMS_PANELS", "North", 2, 1, 3, "North", "VMS", "G1", 5));
+            Assert.False(ws.EditSubSystem(42, "North", "G1", 5));
         }
 
         [Fact]
