@@ -146,6 +146,19 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void TheSideBarsAlarmsWithoutASessionStartAreAllTheOpenOnes()
+        {
+            var session = WebHostFixture.Login();
+            using (var sql = new TdsRecorder(1433))
+            {
+                WebHostFixture.Get(Desktop + "NotificationSideBarHandler.ashx?request=CamerasAlarm&notificationSessionStartDateTimeUtc=", session);
+                var query = sql.Next();
+                Assert.Contains("(@SessionStartUtc IS NULL OR DATEADD(", query.Text);
+                Assert.Equal("nvarchar NULL", query.Parameter("@SessionStartUtc"));
+            }
+        }
+
+        [Fact]
         public void WithoutASessionUserTheLockScreenLoginAndTheApiAnswerTheirRefusals()
         {
             // an expired session: the lock screen's login answers its JSON wrong-password text, the API 401

@@ -450,7 +450,7 @@ namespace WebServicesApp
                 return null;
 
             string strQuery = GetAlarmQueryString(objType, sessionDateTimeStartStr, notAcknowledged, notBlocked);
-            dbManager.AddParameter("@SessionStartUtc", string.IsNullOrEmpty(sessionDateTimeStartStr) ? null : sessionDateTimeStartStr);
+            dbManager.AddParameter("@SessionStartUtc", string.IsNullOrEmpty(sessionDateTimeStartStr) ? (object)DBNull.Value : sessionDateTimeStartStr);
 
             DataTable dt = dbManager.ExecuteQuery(strQuery);
 
@@ -516,7 +516,7 @@ namespace WebServicesApp
 
 				        WHERE (D.AlarmEndTime IS NULL OR D.AlarmEndTime > GetDate())                        
 
-                        and (DATEADD(hh, DATEDIFF(hh, GETDATE(), GETUTCDATE()), D.AlarmTime) >= @SessionStartUtc)
+                        and (@SessionStartUtc IS NULL OR DATEADD(hh, DATEDIFF(hh, GETDATE(), GETUTCDATE()), D.AlarmTime) >= @SessionStartUtc)
                         
 						{0}
                         {1}
@@ -550,7 +550,7 @@ namespace WebServicesApp
 
                     WHERE (D.AlarmEndTime IS NULL OR D.AlarmEndTime > GetDate())
 
-                    and (DATEADD(hh, DATEDIFF(hh, GETDATE(), GETUTCDATE()), D.AlarmTime) >= @SessionStartUtc)
+                    and (@SessionStartUtc IS NULL OR DATEADD(hh, DATEDIFF(hh, GETDATE(), GETUTCDATE()), D.AlarmTime) >= @SessionStartUtc)
 
 					{1}
                     {2}
