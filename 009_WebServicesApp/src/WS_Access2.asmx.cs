@@ -863,7 +863,7 @@ public class WS_Access2 : WS_Access
             else
             {
                 query = "UPDATE Users SET UserName = @UserName, FirstName = @FirstName, " +
-                                "LastName = @LastName, ServerID = (SELECT ServerID FROM UserServers WHERE name IS NULL), [Enabled] = @Enabled, EMail = @EMail WHERE UserID = @UserID";
+                                "LastName = @LastName, ServerID = (SELECT ServerID FROM UserServers WHERE Url IS NULL), [Enabled] = @Enabled, EMail = @EMail WHERE UserID = @UserID";
             }
         }
 
