@@ -1613,7 +1613,7 @@ public class WS_Access2 : WS_Access
         var now = DateTime.Now;
 
         return response.Value.Events
-            .Where(e => isforpopup == 0 || (e.InputTime >= now.AddSeconds(-60) && e.InputTime <= now))
+            .Where(e => isforpopup == 0 || (e.InputTime.ToLocalTime() >= now.AddSeconds(-60) && e.InputTime.ToLocalTime() <= now))
             .Select(x => new ActiveEventDto
             {
                 Code = x.EventCode,
