@@ -241,7 +241,7 @@ public class WorkflowHandler : OmniaBaseHandler
                             TaskInstanceId = taskInstanceId,
                             UserId = takeoverUserId,
                             WorkflowInstanceId = workflowInstanceId
-                        })
+                        }).ToString()
                     });
                     break;
                 }

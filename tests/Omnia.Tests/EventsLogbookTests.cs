@@ -195,7 +195,27 @@ namespace Omnia.Tests
             }
         }
 
-        /// <summary>Runs LockManagerHandler in a domain set up like the web application's, with the lock manager and 009 at the address given.</summary>
+        [Fact]
+        public void ATakeoverRequestAnswersAsTheOtherWorkflowCommands()
+        {
+            // a listener stands for the workflow manager, which accepts every command
+            int port = TestPorts.Free();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                listener.Start();
+                Task.Run(() => { while (listener.IsListening) { try { listener.GetContext().Response.Close(); } catch { return; } } });
+                var domain = AppDomain.CreateDomain("workflow", null, AppDomain.CurrentDomain.SetupInformation);
+                domain.SetData(".appPath", Path.Combine(WebHostFixture.Top, "003_WebDesktopApp") + "/");
+                domain.SetData(".appVPath", "/");
+                var runner = (LockRunner)domain.CreateInstanceAndUnwrap(typeof(LockRunner).Assembly.FullName, typeof(LockRunner).FullName);
+                foreach (var request in new[] { "RequestHandover&handoverCandidateId=user_5", "RequestTakeover&takeoverCandidateId=user_5" })
+                    Assert.Equal("{\"value\":\"True\"}", runner.Workflow($"http://127.0.0.1:{port}/", "request=" + request + "&taskInstanceId=3"));
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>Runs LockManagerHandler (or WorkflowHandler) in a domain set up like the web application's, with the lock manager and 009 (or the workflow manager) at the address given.</summary>
         public class LockRunner : MarshalByRefObject
         {
             public string ChangeLockUser(string address, string fun)
@@ -213,6 +233,20 @@ namespace Omnia.Tests
                     ((SoapHttpClientProtocol)typeof(LockManagerHandler).GetField(proxy, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(handler)).Url = address + proxy;
                 HttpContext.Current = context;
                 handler.ProcessRequest(context);
+                return output.ToString();
+            }
+
+            /// <summary>Runs WorkflowHandler on the query given, with the workflow manager at the address given.</summary>
+            public string Workflow(string address, string query)
+            {
+                HttpClientProvider.Instance.GetOrAdd("WorkflowManager", tag => new HttpClientProviderOptions(tag, new Uri(address), TimeSpan.FromSeconds(10)));
+                var output = new StringWriter();
+                var context = new HttpContext(new HttpRequest("WorkflowHandler.ashx", "http://localhost/WorkflowHandler.ashx", query), new HttpResponse(output));
+                SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s1", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+                context.Session["Culture"] = "en-US";
+                context.Session["currentUser"] = new WebDesktopApp.WS_Access.User { _iUserID = 7 };
+                HttpContext.Current = context;
+                new WorkflowHandler().ProcessRequest(context);
                 return output.ToString();
             }
         }
