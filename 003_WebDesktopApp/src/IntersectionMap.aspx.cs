@@ -660,6 +660,8 @@ public class IntersectionMap : OMNIAPage
 			bool b = ws_topology.SetUIIntersectionObject(Convert.ToInt32(HttpContext.Current.Session["_iIntersectionId"]), id, strType, x, y, width, height, rotation, iSymbolId, 0, 0, false);
 			result = result && b;
 		}
+		if (!result)
+			throw new Exception("Configuration was not saved.");
 	}
 
 	static int findSymbolId(ArrayList Symbols, string url)

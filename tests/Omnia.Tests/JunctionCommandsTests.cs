@@ -236,5 +236,55 @@ namespace Omnia.Tests
                 Directory.Delete(root, true);
             }
         }
+
+        [Fact]
+        public void JunctionMapStoreThatTheServiceRefusesFails()
+        {
+            // a listener stands for 009's topology service: no symbols, and the object's store refused
+            int port = TestPorts.Free();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                listener.Start();
+                Task.Run(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext c;
+                        try { c = listener.GetContext(); } catch { return; }
+                        string method = c.Request.Headers["SOAPAction"].Trim('"').Replace("http://omnia.elvovia.it/", "");
+                        var body = System.Text.Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><" + method + "Response xmlns=\"http://omnia.elvovia.it/\"><"
+                            + method + "Result>" + (method == "SetUIIntersectionObject" ? "false" : "") + "</" + method + "Result></" + method + "Response></soap:Body></soap:Envelope>");
+                        c.Response.ContentType = "text/xml; charset=utf-8";
+                        c.Response.OutputStream.Write(body, 0, body.Length);
+                        c.Response.Close();
+                    }
+                });
+                var domain = AppDomain.CreateDomain("junction", null, AppDomain.CurrentDomain.SetupInformation);
+                domain.SetData(".appPath", Path.Combine(WebHostFixture.Top, "003_WebDesktopApp") + "/");
+                domain.SetData(".appVPath", "/");
+                var runner = (StoreRunner)domain.CreateInstanceAndUnwrap(typeof(StoreRunner).Assembly.FullName, typeof(StoreRunner).FullName);
+                Assert.Equal("Configuration was not saved.", runner.Store($"http://127.0.0.1:{port}/"));
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>Runs IntersectionMap.StoreConfiguration on a session with one moved lamp, with 009's topology service at the address given.</summary>
+        public class StoreRunner : MarshalByRefObject
+        {
+            public string Store(string topologyUrl)
+            {
+                var settings = (ApplicationSettingsBase)typeof(WebDesktopApp.WS_Topology.WS_Topology2).Assembly.GetType("WebDesktopApp.Properties.Settings").GetProperty("Default").GetValue(null);
+                settings["WebDesktopApp_WS_Topology_WS_Topology2"] = topologyUrl;
+                var context = new System.Web.HttpContext(new System.Web.HttpRequest("IntersectionMap.aspx", "http://localhost/IntersectionMap.aspx", ""), new System.Web.HttpResponse(new StringWriter()));
+                System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(context, new System.Web.SessionState.HttpSessionStateContainer("s1", new System.Web.SessionState.SessionStateItemCollection(),
+                    new System.Web.HttpStaticObjectsCollection(), 20, true, System.Web.HttpCookieMode.UseCookies, System.Web.SessionState.SessionStateMode.InProc, false));
+                context.Session["_iIntersectionId"] = 1;
+                context.Session["ModifiedObjects"] = new System.Collections.ArrayList { new object[] { "lamp_5", "lamp", 1.5, 2.0, 10.0, 12.0, 0, "lamp_1.svg", "" } };
+                System.Web.HttpContext.Current = context;
+                try { IntersectionMap.StoreConfiguration(); return "stored"; }
+                catch (Exception e) { return e.Message; }
+            }
+        }
     }
 }
