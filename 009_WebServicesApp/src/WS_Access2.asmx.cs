@@ -2248,16 +2248,16 @@ public class WS_Access2 : WS_Access
         string queryCommand = "DELETE FROM Savedlayout  WHERE userId =1";
 
 
-        manager.ExecuteNonQuery(queryCommand);
+        bool result = manager.ExecuteNonQuery(queryCommand);
 
         string queryCommandSavedViews = "DELETE FROM SavedViews  WHERE userId =1";
-        manager.ExecuteNonQuery(queryCommandSavedViews);
+        result = manager.ExecuteNonQuery(queryCommandSavedViews) && result;
 
         foreach (var view in workspace)
         {
             manager.AddParameter("@TITLE", view.title, SqlDbType.VarChar, 200);
             var queryCommand2 = String.Format("INSERT INTO SavedViews(UserId, Title, TilesNo,TabNo) VALUES ( 1, @TITLE, {0},{1})", view.tilesNo, view.tabNo);
-            manager.ExecuteNonQuery(queryCommand2);
+            result = manager.ExecuteNonQuery(queryCommand2) && result;
 
 
             foreach (var layout in view.layouts)
@@ -2266,14 +2266,14 @@ public class WS_Access2 : WS_Access
                 manager.AddParameter("@CamDesc", layout.text, SqlDbType.VarChar, 200);
                 manager.AddParameter("@CamCode", layout.code, SqlDbType.VarChar, 200);
                 var queryCommand3 = String.Format("INSERT INTO SavedLayout(UserId, Guid, CamId,CamDesc,CamCode,TabNo) VALUES ( 1, @Guid,{0}, @CamDesc,@CamCode,{1})", layout.objectId, view.tabNo);
-                manager.ExecuteNonQuery(queryCommand3);
+                result = manager.ExecuteNonQuery(queryCommand3) && result;
             }
         }
 
 
 
 
-        return true;
+        return result;
     }
 
     [WebMethod(Description = "Get workSpace")]

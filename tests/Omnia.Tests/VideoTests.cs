@@ -160,6 +160,15 @@ namespace Omnia.Tests
         }
 
         [Fact]
+        public void AWorkspaceTheDatabaseDoesNotStoreIsAnsweredAsNotSaved()
+        {
+            // no SQL Server on its port: none of the workspace's statements is carried out
+            var cookies = WebHostFixture.Login("VIDEO_STORAGE_ACCESS");
+            Assert.Equal("{\"result\":false}", Get("GenetecStorageHandler.ashx?action=SaveWorkSpace&workSpace="
+                + Uri.EscapeDataString("[{\"title\":\"Gate\",\"tilesNo\":4,\"tabNo\":1,\"layouts\":[]}]"), cookies).Body);
+        }
+
+        [Fact]
         public void VideoSearchAsksForHitsAndIncidentsOnlyWithTheStorageRight()
         {
             const string hits = "{\"sFromDate\":\"\",\"sToDate\":\"\",\"sLprUnitId\":\"4\",\"sPlate\":\"AB\"}";
