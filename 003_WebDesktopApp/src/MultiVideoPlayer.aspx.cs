@@ -263,7 +263,7 @@ public partial class MultiVideoPlayer : OMNIAPage
     {
         WS_Access2 _ws = new WS_Access2();
 
-        DataTable viewLayoutList = _ws.GetViewLayout(tabNo);
+        DataTable viewLayoutList = _ws.GetViewLayout(tabNo, ((User)Session["currentUser"])._iUserID);
 
         List<layouts> viewCommepositionList = new List<layouts>();
 

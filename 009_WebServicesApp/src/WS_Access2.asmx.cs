@@ -2240,32 +2240,36 @@ public class WS_Access2 : WS_Access
 
 
     [WebMethod(Description = "Save Work space")]
-    public bool SaveWorkspace(List<view> workspace)
+    public bool SaveWorkspace(List<view> workspace, int iUserID)
     {
         DbManager manager = new DbManager(System.Configuration.ConfigurationManager.ConnectionStrings["OmniaDb"].ConnectionString);
         manager.CommandType = CommandType.Text;
 
-        string queryCommand = "DELETE FROM Savedlayout  WHERE userId =1";
+        string queryCommand = "DELETE FROM Savedlayout  WHERE userId = @UserID";
 
 
+        manager.AddParameter("@UserID", iUserID, SqlDbType.Int);
         bool result = manager.ExecuteNonQuery(queryCommand);
 
-        string queryCommandSavedViews = "DELETE FROM SavedViews  WHERE userId =1";
+        string queryCommandSavedViews = "DELETE FROM SavedViews  WHERE userId = @UserID";
+        manager.AddParameter("@UserID", iUserID, SqlDbType.Int);
         result = manager.ExecuteNonQuery(queryCommandSavedViews) && result;
 
         foreach (var view in workspace)
         {
+            manager.AddParameter("@UserID", iUserID, SqlDbType.Int);
             manager.AddParameter("@TITLE", view.title, SqlDbType.VarChar, 200);
-            var queryCommand2 = String.Format("INSERT INTO SavedViews(UserId, Title, TilesNo,TabNo) VALUES ( 1, @TITLE, {0},{1})", view.tilesNo, view.tabNo);
+            var queryCommand2 = String.Format("INSERT INTO SavedViews(UserId, Title, TilesNo,TabNo) VALUES ( @UserID, @TITLE, {0},{1})", view.tilesNo, view.tabNo);
             result = manager.ExecuteNonQuery(queryCommand2) && result;
 
 
             foreach (var layout in view.layouts)
             {
+                manager.AddParameter("@UserID", iUserID, SqlDbType.Int);
                 manager.AddParameter("@Guid", layout.guid, SqlDbType.VarChar, 200);
                 manager.AddParameter("@CamDesc", layout.text, SqlDbType.VarChar, 200);
                 manager.AddParameter("@CamCode", layout.code, SqlDbType.VarChar, 200);
-                var queryCommand3 = String.Format("INSERT INTO SavedLayout(UserId, Guid, CamId,CamDesc,CamCode,TabNo) VALUES ( 1, @Guid,{0}, @CamDesc,@CamCode,{1})", layout.objectId, view.tabNo);
+                var queryCommand3 = String.Format("INSERT INTO SavedLayout(UserId, Guid, CamId,CamDesc,CamCode,TabNo) VALUES ( @UserID, @Guid,{0}, @CamDesc,@CamCode,{1})", layout.objectId, view.tabNo);
                 result = manager.ExecuteNonQuery(queryCommand3) && result;
             }
         }
@@ -2286,11 +2290,12 @@ public class WS_Access2 : WS_Access
     }
 
     [WebMethod(Description = "GetViewLayout")]
-    public DataTable GetViewLayout(int tabNo)
+    public DataTable GetViewLayout(int tabNo, int iUserID)
     {
         DbManager manager = new DbManager();
         manager.CommandType = CommandType.Text;
-        string query = string.Format("select * from SavedLayout where userId= 1 And tabNo= '{0}' ", tabNo);
+        manager.AddParameter("@UserID", iUserID, SqlDbType.Int);
+        string query = string.Format("select * from SavedLayout where userId= @UserID And tabNo= '{0}' ", tabNo);
         return manager.ExecuteQuery(query);
     }
 

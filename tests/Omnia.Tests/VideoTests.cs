@@ -160,12 +160,19 @@ namespace Omnia.Tests
         }
 
         [Fact]
-        public void AWorkspaceTheDatabaseDoesNotStoreIsAnsweredAsNotSaved()
+        public void AWorkspaceIsSavedForItsUserAndAnsweredAsNotSavedWhenTheDatabaseDoesNotStoreIt()
         {
+            var cookies = new CookieContainer();
+            WebHostFixture.Get(WebHostFixture.Desktop + "TestSession.ashx?functions=VIDEO_STORAGE_ACCESS&id=7", cookies);
+            string save = "GenetecStorageHandler.ashx?action=SaveWorkSpace&workSpace="
+                + Uri.EscapeDataString("[{\"title\":\"Gate\",\"tilesNo\":4,\"tabNo\":1,\"layouts\":[]}]");
             // no SQL Server on its port: none of the workspace's statements is carried out
-            var cookies = WebHostFixture.Login("VIDEO_STORAGE_ACCESS");
-            Assert.Equal("{\"result\":false}", Get("GenetecStorageHandler.ashx?action=SaveWorkSpace&workSpace="
-                + Uri.EscapeDataString("[{\"title\":\"Gate\",\"tilesNo\":4,\"tabNo\":1,\"layouts\":[]}]"), cookies).Body);
+            Assert.Equal("{\"result\":false}", Get(save, cookies).Body);
+            using (var sql = new SqlServer.TdsRecorder(1433))
+            {
+                Assert.Equal("{\"result\":true}", Get(save, cookies).Body);
+                Assert.Equal("int 7", sql.Requests.ToArray().First(r => (r.Text ?? "").Contains("INSERT INTO SavedViews")).Parameter("@UserID"));
+            }
         }
 
         [Fact]

@@ -1080,7 +1080,7 @@ namespace WebDesktopApp
                 tilesNo = x.tilesNo,
                 title = x.title,
                 layouts = x.layouts.Select(y => new WS_Access.layouts { code = y.code, guid = y.guid, objectId = y.objectId, tabNo = y.tabNo, text = y.text, viewId = y.viewId }).ToArray()
-            }).ToArray());
+            }).ToArray(), ((WS_Access.User)_context.Session["currentUser"])._iUserID);
         }
 
 

@@ -225,30 +225,32 @@ namespace WebDesktopApp.WS_Access {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/SaveWorkspace", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool SaveWorkspace(view[] workspace) {
+        public bool SaveWorkspace(view[] workspace, int iUserID) {
             // The whole view array goes out in one request, so the message grows with the number
             // of views.
             object[] results = this.Invoke("SaveWorkspace", new object[] {
-                        workspace});
+                        workspace,
+                        iUserID});
             // The bool reports the service's outcome for the save; a false value does not raise an
             // exception.
             return ((bool)(results[0]));
         }
         
         /// <remarks/>
-        public void SaveWorkspaceAsync(view[] workspace) {
-            this.SaveWorkspaceAsync(workspace, null);
+        public void SaveWorkspaceAsync(view[] workspace, int iUserID) {
+            this.SaveWorkspaceAsync(workspace, iUserID, null);
         }
         
         /// <remarks/>
-        public void SaveWorkspaceAsync(view[] workspace, object userState) {
+        public void SaveWorkspaceAsync(view[] workspace, int iUserID, object userState) {
             if ((this.SaveWorkspaceOperationCompleted == null)) {
                 this.SaveWorkspaceOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSaveWorkspaceOperationCompleted);
             }
             // The array is serialized when the request is built, so it should not be changed until
             // the completion event fires.
             this.InvokeAsync("SaveWorkspace", new object[] {
-                        workspace}, this.SaveWorkspaceOperationCompleted, userState);
+                        workspace,
+                        iUserID}, this.SaveWorkspaceOperationCompleted, userState);
         }
         
         private void OnSaveWorkspaceOperationCompleted(object arg) {
@@ -291,25 +293,27 @@ namespace WebDesktopApp.WS_Access {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://omnia.elvovia.it/GetViewLayout", RequestNamespace="http://omnia.elvovia.it/", ResponseNamespace="http://omnia.elvovia.it/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public System.Data.DataTable GetViewLayout(int tabNo) {
+        public System.Data.DataTable GetViewLayout(int tabNo, int iUserID) {
             // tabNo is sent as is; an unknown tab gives whatever table the service returns.
             object[] results = this.Invoke("GetViewLayout", new object[] {
-                        tabNo});
+                        tabNo,
+                        iUserID});
             return ((System.Data.DataTable)(results[0]));
         }
         
         /// <remarks/>
-        public void GetViewLayoutAsync(int tabNo) {
-            this.GetViewLayoutAsync(tabNo, null);
+        public void GetViewLayoutAsync(int tabNo, int iUserID) {
+            this.GetViewLayoutAsync(tabNo, iUserID, null);
         }
         
         /// <remarks/>
-        public void GetViewLayoutAsync(int tabNo, object userState) {
+        public void GetViewLayoutAsync(int tabNo, int iUserID, object userState) {
             if ((this.GetViewLayoutOperationCompleted == null)) {
                 this.GetViewLayoutOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetViewLayoutOperationCompleted);
             }
             this.InvokeAsync("GetViewLayout", new object[] {
-                        tabNo}, this.GetViewLayoutOperationCompleted, userState);
+                        tabNo,
+                        iUserID}, this.GetViewLayoutOperationCompleted, userState);
         }
         
         private void OnGetViewLayoutOperationCompleted(object arg) {
